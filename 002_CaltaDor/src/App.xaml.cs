@@ -1,0 +1,76 @@
+using System.Threading.Tasks;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+public partial class App2 : Application
+{
+    /// <summary>
+    /// This field is separate from the "AppStatus" preference written by the lifecycle methods;
+    /// neither updates the other.
+    /// </summary>
+    private static bool appStatus;
+
+    public static bool GetAppStatus()
+    {
+        return appStatus;
+    }
+
+    public static void SetAppStatus(bool value)
+    {
+        appStatus = value;
+    }
+
+    public App2()
+    {
+        InitializeComponent();
+
+        DependencyService.Register<AccountStore>();
+        DependencyService.Register<QrCodeStore>();
+        DependencyService.Register<ThrottledSample>();
+        DependencyService.Register<PageState>();
+
+        MainPage = new AppShell();
+
+        // Not awaited, so the constructor finishes before the permission check completes.
+        _ = getLocation();
+        CheckForRTOGap();
+    }
+
+    protected override void OnStart()
+    {
+        Preferences.Set("AppStatus", true);
+    }
+
+    protected override void OnSleep()
+    {
+        Preferences.Set("AppStatus", false);
+    }
+
+    protected override void OnResume()
+    {
+        Preferences.Set("AppStatus", true);
+    }
+
+    async Task getLocation()
+    {
+        var status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
+        // Only a Denied status triggers a request; Unknown, Restricted or Granted leave the
+        // permission untouched, so a first-run user is not prompted here.
+        if (status == PermissionStatus.Denied)
+        {
+            status = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
+        }
+    }
+
+    private void CheckForRTOGap()
+    {
+        // The log writer is flushed only when it reports it is not running.
+        if (DependencyService.Get<ILogWriter>().IsRunning())
+        {
+        }
+        else
+        {
+            DependencyService.Get<ILogWriter>().Flush();
+        }
+    }
+}

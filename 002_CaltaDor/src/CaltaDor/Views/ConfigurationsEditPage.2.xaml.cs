@@ -1,0 +1,355 @@
+using System;
+using System.Windows.Input;
+using Xamarin.Forms;
+using CaltaDor.Resources;
+
+namespace CaltaDor.Views
+{
+	public partial class ConfigurationsEditPage : ContentPage
+	{
+		private void UpdateCounterEntry(object sender)
+		{
+			// An empty address becomes "1" before the enabled check runs, so this happens even
+			// when the box is disabled. Otherwise the value steps up to a ceiling of 30.
+			if (ReaderAddressBox.Text == "")
+			{
+				ReaderAddressBox.Text = "1";
+				return;
+			}
+			if (!ReaderAddressBox.IsEnabled)
+				return;
+			// The ceiling is an exact text match. A typed value above 30 keeps incrementing, and
+			// non-numeric text makes int.Parse throw.
+			if (ReaderAddressBox.Text == "30") return;
+			else ReaderAddressBox.Text = (int.Parse(ReaderAddressBox.Text) + 1).ToString();
+		}
+
+		public ICommand ReaderAddressArrowLeft_Pressed { get => new Command(DecrementReaderAddress); }
+		private void DecrementReaderAddress(object sender)
+		{
+			// For "ATS" the entry steps within 1..16, and 0..128 otherwise. The lower bound is
+			// enforced only by exact text match, so a value typed below it is still decremented.
+			if (savedValue == "ATS")
+			{
+				if (!inputEntry.IsEnabled || inputEntry.Text == "1" || inputEntry.Text == "")
+				{
+					return;
+				}
+				inputEntry.Text = (int.Parse(inputEntry.Text) - 1).ToString();
+				return;
+			}
+			if (!inputEntry.IsEnabled || inputEntry.Text == "0" || inputEntry.Text == "")
+			{
+				return;
+			}
+			inputEntry.Text = (int.Parse(inputEntry.Text) - 1).ToString();
+		}
+		public ICommand ReaderAddressArrowRight_Pressed { get => new Command(IncrementReaderAddress); }
+		private void IncrementReaderAddress(object sender)
+		{
+			// An empty entry jumps straight to "2" here and to "1" below, one step above the
+			// lowest value, rather than being parsed.
+			if (savedValue == "ATS")
+			{
+				if (inputEntry.Text == "")
+				{
+					inputEntry.Text = "2";
+					return;
+				}
+				// The upper limit is checked only after the empty case, so an empty entry is
+				// filled even when the entry is disabled.
+				if (!inputEntry.IsEnabled || inputEntry.Text == "16") return;
+				inputEntry.Text = (int.Parse(inputEntry.Text) + 1).ToString();
+				return;
+			}
+			if (inputEntry.Text == "")
+			{
+				inputEntry.Text = "1";
+				return;
+			}
+			if (!inputEntry.IsEnabled || inputEntry.Text == "128") return;
+			else inputEntry.Text = (int.Parse(inputEntry.Text) + 1).ToString();
+		}
+		private void OnOptionCheckedChanged(object sender, CheckedChangedEventArgs e)
+		{
+			RefreshSettingsSummary("");
+		}
+		/// <summary>
+		/// Counts the section three settings that differ from the saved model, shows each changed
+		/// row with its previous value, and writes the total to the header. Any exception, such as
+		/// an unset control, leaves the rows and the counter as they were.
+		/// </summary>
+		private void RefreshSettingsSummary(string text = "")
+		{
+			int counter = 0;
+			try
+			{
+				int backlight = (int)sliderTemplate.GetValue();
+				bool backlight_constant = enabledSwitch.IsToggled;
+
+				// The constant flag is compared first. When it differs, the timer value is not
+				// compared, so the row counts once. For example, saved not-constant at 10s and now
+				// constant counts 1 and shows "10s".
+				if (backlight_constant != configurationModel.IsReady())
+				{
+					counter++;
+					backlightTimerChangedRow.IsVisible = true;
+					if (configurationModel.IsReady())
+						backlightTimerPreviousLabel.Text = Strings.settings_previous_value + Strings.settings_backlight_constant;
+					else
+						backlightTimerPreviousLabel.Text = Strings.settings_previous_value + configurationModel.Retries().ToString() + "s";
+				}
+				else if (backlight != configurationModel.Retries() && !backlight_constant)
+				{
+					counter++;
+					backlightTimerChangedRow.IsVisible = true;
+					backlightTimerPreviousLabel.Text = Strings.settings_previous_value + configurationModel.Retries().ToString() + "s";
+				}
+				else
+				{
+					backlightTimerChangedRow.IsVisible = false;
+				}
+
+				// The selector index is compared with the numeric value of the saved kind, so the
+				// order of the selector items must follow the enum values.
+				if (backlightColorSelector.GetSelectedIndex() != (int)configurationModel.Kind())
+				{
+					counter++;
+					backlightColorChangedRow.IsVisible = true;
+					// A kind outside these four cases leaves the previous label text unchanged
+					// while the row is still shown.
+					switch (configurationModel.Kind())
+					{
+						case ProtocolPacket.PacketKind.Standard:
+							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
+							break;
+						case ProtocolPacket.PacketKind.Alternate:
+							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.colorstring_green;
+							break;
+						case ProtocolPacket.PacketKind.Manual:
+							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.colorstring_red;
+							break;
+						case ProtocolPacket.PacketKind.Automatic:
+							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.colorstring_blue;
+							break;
+					}
+				}
+				else
+				{
+					backlightColorChangedRow.IsVisible = false;
+				}
+
+				if (backlightSwitch.IsToggled != configurationModel.IsLocked())
+				{
+					backlightChangedRow.IsVisible = true;
+					counter++;
+					if (configurationModel.IsLocked())
+						backlightPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_on;
+					else
+						backlightPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
+				}
+				else
+				{
+					backlightChangedRow.IsVisible = false;
+				}
+
+				sectionThreeHeader.SetCounter(counter.ToString());
+			}
+			catch
+			{
+			}
+		}
+
+
+		private void OnSettingsRefreshRequested(object sender, EventArgs e)
+		{
+			RefreshAllSettingsSummaries();
+		}
+		private void OnDetailsRefreshRequested(object sender, EventArgs e)
+		{
+			RefreshAllSettingsSummaries();
+		}
+		private void OnPrimaryToggled(object sender, ToggledEventArgs e)
+		{
+			RefreshAllSettingsSummaries();
+		}
+		/// <summary>
+		/// Despite the name, this refreshes only the section four timer and its counter, which is 0
+		/// or 1.
+		/// </summary>
+		private void RefreshAllSettingsSummaries()
+		{
+			int counter = 0;
+			try
+			{
+				if ((int)PirTimerBox.GetValue() != configurationModel.Offset())
+				{
+					counter++;
+					TimerPIR.IsVisible = true;
+					PirValue.Text = Strings.settings_previous_value + configurationModel.Offset().ToString();
+				}
+				else
+				{
+					TimerPIR.IsVisible = false;
+				}
+				sectionFourHeader.SetCounter(counter.ToString());
+			}
+			catch (Exception)
+			{
+			}
+		}
+		private void OnSecondaryToggled(object sender, ToggledEventArgs e)
+		{
+			RefreshDetailValues();
+		}
+		/// <summary>
+		/// Unlike the other refreshes, this has no try/catch, so an exception from a control or the
+		/// model reaches the toggle handler.
+		/// </summary>
+		private void RefreshDetailValues()
+		{
+			int counter = 0;
+			int value = (int)detailValueSelector.GetValue();
+			bool toggled = detailSwitch.IsToggled;
+
+			// The value row is compared only when the saved model is compressed. Otherwise the row
+			// keeps its last visibility and does not count.
+			if (configurationModel.IsCompressed())
+			{
+				if (value == configurationModel.Stride())
+				{
+					detailValueChangedRow.IsVisible = false;
+				}
+				else
+				{
+					counter++;
+					detailValueChangedRow.IsVisible = true;
+					detailValuePreviousLabel.Text = Strings.settings_previous_value + configurationModel.Stride().ToString();
+				}
+			}
+
+			if (toggled != configurationModel.IsVisible())
+			{
+				counter++;
+				detailSwitchChangedRow.IsVisible = true;
+				if (configurationModel.IsVisible())
+					detailSwitchPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_on;
+				else
+					detailSwitchPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
+			}
+			else
+			{
+				detailSwitchChangedRow.IsVisible = false;
+			}
+
+			// The option is compared only while its row is visible, so a hidden row never adds to
+			// the counter.
+			if (detailOptionRow.IsVisible)
+			{
+				if (DecodeFlags(detailOptionSelector.GetSelectedIndex()) == configurationModel.Checksum())
+				{
+					detailOptionChangedRow.IsVisible = false;
+				}
+				else
+				{
+					counter++;
+					detailOptionChangedRow.IsVisible = true;
+					// The previous label uses the saved checksum mapped back to a selector index.
+					// It relies on MapByteToIndex returning an index inside the item list.
+					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + detailOptionSelector.GetItems()[MapByteToIndex(configurationModel.Checksum())];
+				}
+			}
+
+			sectionFiveHeader.SetCounter(counter.ToString());
+		}
+		private void OnSectionOneArrowTapped(object sender, EventArgs e)
+		{
+			// The toggle is queued to the main thread, while the arrow check below runs
+			// immediately on the current state.
+			Device.BeginInvokeOnMainThread(() => sectionOneExpander.IsExpanded = !sectionOneExpander.IsExpanded);
+			if (sectionOneExpander.IsExpanded == true)
+			{
+				sectionOneHeader.SetArrow("arrow_up.svg");
+			}
+			else
+			{
+				sectionOneHeader.SetArrow("arrow_down.svg");
+			}
+		}
+		private void OnSectionTwoArrowTapped(object sender, EventArgs e)
+		{
+			Device.BeginInvokeOnMainThread(() => sectionTwoExpander.IsExpanded = !sectionTwoExpander.IsExpanded);
+			if (sectionTwoExpander.IsExpanded == true)
+			{
+				sectionTwoHeader.SetArrow("arrow_up.svg");
+			}
+			else
+			{
+				sectionTwoHeader.SetArrow("arrow_down.svg");
+			}
+		}
+
+		private void OnSectionThreeArrowTapped(object sender, EventArgs e)
+		{
+			Device.BeginInvokeOnMainThread(() => sectionThreeExpander.IsExpanded = !sectionThreeExpander.IsExpanded);
+			if (sectionThreeExpander.IsExpanded == true)
+			{
+				sectionThreeHeader.SetArrow("arrow_up.svg");
+			}
+			else
+			{
+				sectionThreeHeader.SetArrow("arrow_down.svg");
+			}
+		}
+
+		private void OnSectionFourArrowTapped(object sender, EventArgs e)
+		{
+			Device.BeginInvokeOnMainThread(() => sectionFourExpander.IsExpanded = !sectionFourExpander.IsExpanded);
+			if (sectionFourExpander.IsExpanded == true)
+			{
+				sectionFourHeader.SetArrow("arrow_up.svg");
+			}
+			else
+			{
+				sectionFourHeader.SetArrow("arrow_down.svg");
+			}
+		}
+
+		private void OnSectionFiveArrowTapped(object sender, EventArgs e)
+		{
+			Device.BeginInvokeOnMainThread(() => sectionFiveExpander.IsExpanded = !sectionFiveExpander.IsExpanded);
+			if (sectionFiveExpander.IsExpanded == true)
+			{
+				sectionFiveHeader.SetArrow("arrow_up.svg");
+			}
+			else
+			{
+				sectionFiveHeader.SetArrow("arrow_down.svg");
+			}
+		}
+		private void OnSectionSixArrowTapped(object sender, EventArgs e)
+		{
+			Device.BeginInvokeOnMainThread(() => sectionSixExpander.IsExpanded = !sectionSixExpander.IsExpanded);
+			if (sectionSixExpander.IsExpanded == true)
+			{
+				sectionSixHeader.SetArrow("arrow_up.svg");
+			}
+			else
+			{
+				sectionSixHeader.SetArrow("arrow_down.svg");
+			}
+		}
+		private void OnSectionSevenArrowTapped(object sender, EventArgs e)
+		{
+			Device.BeginInvokeOnMainThread(() => sectionSevenExpander.IsExpanded = !sectionSevenExpander.IsExpanded);
+			if (sectionSevenExpander.IsExpanded == true)
+			{
+				sectionSevenHeader.SetArrow("arrow_up.svg");
+			}
+			else
+			{
+				sectionSevenHeader.SetArrow("arrow_down.svg");
+			}
+		}
+	}
+}

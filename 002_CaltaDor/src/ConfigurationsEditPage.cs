@@ -1,0 +1,92 @@
+using System;
+using Xamarin.Forms;
+
+public partial class ConfigurationsEditPage : ContentPage {
+
+	/// <summary>
+	/// Maps a stored level code to a list position: 4→0, 6→1, 8→2, 18→3, 26→4, 32→5; any other code
+	/// also gives 0, same as 4.
+	/// </summary>
+	private int MapIntToIndex(int value) {
+		switch(value) {
+		case 4:
+			return 0;
+		case 6:
+			return 1;
+		case 8:
+			return 2;
+		case 18:
+			return 3;
+		case 26:
+			return 4;
+		case 32:
+			return 5;
+		}
+		return 0;
+	}
+
+	/// <summary>
+	/// Single flag bits map to 4, 3, 2; the combined value 0b00000111 maps to 1; anything else,
+	/// including zero, gives 0.
+	/// </summary>
+	private int MapByteToIndex(byte bits) {
+		switch(bits) {
+		case 0b00000001:
+			return 4;
+		case 0b00000010:
+			return 3;
+		case 0b00000100:
+			return 2;
+		case 0b00000111:
+			return 1;
+		}
+		return 0;
+	}
+
+	private void RefreshValueDisplay(object sender, System.EventArgs e) {
+		placeholderPanel.IsVisible = false;
+		valueDisplay.SetSelectedIndex(MapIntToIndex(configurationModel.Level()));
+	}
+
+	private void HidePlaceholder(object sender, System.EventArgs e) {
+		placeholderPanel.IsVisible = false;
+	}
+
+	private void OnShowEditor(object sender, System.EventArgs e) {
+		// Keeps the player position so save and cancel can both put it back.
+		savedValue2 = Xamarin.Forms.DependencyService.Get<IMediaPlayer>().Position();
+		Xamarin.Forms.DependencyService.Get<IMediaPlayer>().SetPosition(4);
+		editPanel.IsVisible = true;
+	}
+
+	private void OnSaveClicked(object sender, System.EventArgs e) {
+		editPanel.IsVisible = false;
+		Xamarin.Forms.DependencyService.Get<IMediaPlayer>().SetPosition(savedValue2);
+		valueEntry.Text = valueLabel.Text;
+	}
+
+	private void OnCancelClicked(object sender, System.EventArgs e) {
+		editPanel.IsVisible = false;
+		Xamarin.Forms.DependencyService.Get<IMediaPlayer>().SetPosition(savedValue2);
+	}
+
+	private void OnSliderToggled(object sender, Xamarin.Forms.ToggledEventArgs e) {
+		switch(enabledSwitch.IsToggled) {
+		case true:
+			sliderTemplate.IsEnabled = false;
+			// The sender string differs by state while the message name stays the same, so
+			// subscribers tell the states apart by the sender.
+			Xamarin.Forms.MessagingCenter.Send<string>("Timeout", "SliderTemplateDisabled");
+			break;
+		case false:
+			sliderTemplate.IsEnabled = true;
+			Xamarin.Forms.MessagingCenter.Send<string>("", "SliderTemplateDisabled");
+			break;
+		}
+		RefreshSettingsSummary("");
+	}
+
+	private void OnPageAppearing(object sender, SelectionChangedEventArgs e) {
+		RefreshSettingsSummary();
+	}
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using Java.Util.Jar;
+using Xamarin.Essentials;
+
+public class BluetoothScanPermission : Xamarin.Essentials.Permissions.BasePlatformPermission
+
+{
+    /// <summary>
+    /// Android 12 splits scanning and connecting into two separate runtime permissions, and both
+    /// are needed.
+    /// </summary>
+    public override (string androidPermission, bool isRuntime)[] RequiredPermissions
+    {
+        get
+        {
+            var storage = new List<(string androidPermission, bool isRuntime)>();
+            storage.Add((Android.Manifest.Permission.BluetoothScan, true));
+            storage.Add((Android.Manifest.Permission.BluetoothConnect, true));
+            return storage.ToArray();
+        }
+    }
+}

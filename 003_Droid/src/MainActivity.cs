@@ -1,0 +1,689 @@
+using System;
+using System.IO;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.OS;
+using Xamarin.Forms;
+using Android;
+using System.Collections.Generic;
+using System.Text;
+using Plugin.CurrentActivity;
+using Android.Nfc;
+using Android.Database;
+using Android.Webkit;
+using FFImageLoading.Forms.Platform;
+
+[Activity(Label = "Mobile Coder",
+		  Icon = "@mipmap/icon",
+		  Theme = "@style/MainTheme",
+		  ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize,
+		  MainLauncher = true,
+		  ScreenOrientation = ScreenOrientation.Portrait)]
+//Create or process a link.
+[IntentFilter(new string[] {"android.intent.action.VIEW"},
+		  Categories = new string[] { "android.intent.category.DEFAULT","android.intent.category.BROWSABLE" },
+		  DataScheme = "idescoder")]
+public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity
+{
+	static readonly int pickImageId = 1000;
+	static readonly int getTheFirmwareImagePathId = 3456;
+	static readonly int getTheConfigurationFilePathId = 2000;
+	Android.Graphics.Bitmap bitmapQr;
+	public bool IsAboutPage;
+	public bool IsQrCodesListPage;
+	public bool IsConfigurationsListPage;
+	GalleryScanRequest galleryScanRequest;
+	ScanResultReceiver myBroadcastReceiver;
+
+	//Gets the file path from Uri
+	string GetPathToImage(Android.Net.Uri uri)
+	{
+
+		bool isKitKat = (int)Build.VERSION.SdkInt >= 19;
+
+		if (isKitKat && Android.Provider.DocumentsContract.IsDocumentUri(this, uri))
+		{
+			//Check which content data uri we are inspecting
+			if (IsExternalStorageDocument(uri))
+			{
+				string docId = Android.Provider.DocumentsContract.GetDocumentId(uri);
+				string[] split = docId.Split(new char[] { ':' });
+				string docType = split[0];
+
+				// Only the primary volume maps to ExternalStorageDirectory. For any other volume,
+				// such as an SD card, no path is built and null is returned.
+				if (!"primary".Equals(docType, StringComparison.OrdinalIgnoreCase))
+				{
+					return null;
+				}
+
+				//Since the data is in external storage we make a storage directory object to store the file path
+				var externalStorageDirectory = Android.OS.Environment.ExternalStorageDirectory;
+				string storageDirectory = null;
+				if (externalStorageDirectory != null)
+				{
+					storageDirectory = externalStorageDirectory.ToString();
+				}
+				// For example, docId "primary:Download/a.bin" gives "<external
+				// storage>/Download/a.bin". If docId has no ':', split[1] throws.
+				string fullFilePath = storageDirectory + "/" + split[1];
+				return fullFilePath;
+			}
+			else if (IsDownloadsDocument(uri))
+			{
+				try
+				{
+					//This gets the directory of the downloads folder
+					//Here we have all of the files that were downloaded to this android device
+					string docId = Android.Provider.DocumentsContract.GetDocumentId(uri);
+					// long.Parse throws on document ids that are not numbers, such as "raw:..." or
+					// "msf:...". The catch then falls back to the raw uri path.
+					Android.Net.Uri contentUriDownload = ContentUris.WithAppendedId(Android.Net.Uri.Parse("content://downloads/public_downloads"), long.Parse(docId));
+					string docPath = GetDataColumn(this, contentUriDownload, null, null);
+
+					return docPath;
+				}
+				catch
+				{
+					return uri.Path;
+				}
+
+			}
+			else if (IsMediaDocument(uri))
+			{
+				//This will get us to the image media data
+				string docId = Android.Provider.DocumentsContract.GetDocumentId(uri);
+				string[] split = docId.Split(new char[] { ':' });
+				string docType = split[0];
+				Android.Net.Uri contentUriData = null;
+
+				// Any other docType leaves contentUriData null, so GetDataColumn queries a null
+				// uri, swallows the error and returns null.
+				switch(docType)
+				{
+					case "image":
+						contentUriData = Android.Provider.MediaStore.Images.Media.ExternalContentUri;
+						break;
+					case "video":
+						contentUriData = Android.Provider.MediaStore.Video.Media.ExternalContentUri;
+						break;
+					case "audio":
+						contentUriData = Android.Provider.MediaStore.Audio.Media.ExternalContentUri;
+						break;
+				}
+
+				return GetDataColumn(this, contentUriData, "_id=?", new string[] { split[1] });
+			}
+		}
+		else
+		{
+			if ("content".Equals(uri.Scheme, StringComparison.OrdinalIgnoreCase))
+			{
+				if(IsGooglePhotosUri(uri))
+				{
+					// For Google Photos uris the last path segment is returned as the "path". It
+					// is used only to get a file name.
+					return uri.LastPathSegment;
+				}
+
+				return GetDataColumn(this, uri, null, null);
+			}
+			if ("file".Equals(uri.Scheme, StringComparison.OrdinalIgnoreCase))
+			{
+				return uri.Path;
+			}
+		}
+		return null;
+	}
+
+	// Returns the "_data" column of the first row, or null when there is no cursor, no row, or the
+	// query throws. The cursor is always closed.
+	public static string GetDataColumn(Context context, Android.Net.Uri uri, string selection, string[] selectionArgs)
+	{
+		ICursor cursor = null;
+		string column = "_data";
+		string[] projection = { column };
+
+		try
+		{
+			cursor = context.ContentResolver.Query(uri, projection, selection, selectionArgs, null);
+
+			if (cursor != null && cursor.MoveToFirst())
+			{
+				var columnIndex = cursor.GetColumnIndexOrThrow(column);
+				return cursor.GetString(columnIndex);
+			}
+		}
+		catch
+		{
+
+		}
+		finally
+		{
+			if (cursor != null)
+				cursor.Close();
+		}
+		return null;
+	}
+
+	public static bool IsGooglePhotosUri(Android.Net.Uri uri)
+	{
+		return "com.google.android.apps.photos.content".Equals(uri.Authority);
+	}
+
+	public static bool IsMediaDocument(Android.Net.Uri uri)
+	{
+		return "com.android.providers.media.documents".Equals(uri.Authority);
+	}
+
+	public static bool IsDownloadsDocument(Android.Net.Uri uri)
+	{
+		return "com.android.providers.downloads.documents".Equals(uri.Authority);
+	}
+
+	public static bool IsExternalStorageDocument(Android.Net.Uri uri)
+	{
+		return "com.android.externalstorage.documents".Equals(uri.Authority);
+	}
+
+	// Get only file name from file path
+	public string GetFileName(string filePath)
+	{
+		// A null path, meaning it could not be resolved, gives the name "unknown", which fails
+		// both the ".bin" and ".cfg" checks.
+		if (filePath == null)
+			return "unknown";
+		// For example, "/storage/emulated/0/Download/x.cfg" gives "x.cfg". A string with no '/' is
+		// returned whole.
+		return (filePath.Substring(filePath.LastIndexOf("/") + 1));
+	}
+
+	protected override void OnCreate(Bundle savedInstanceState)
+	{
+		// FFImageLoading is set up before base.OnCreate and LoadApplication so cached image views
+		// can be rendered from the first page onward.
+		CachedImageRenderer.Init(true); //<====  need to pass true here
+
+		TabLayoutResource = Resource.Layout.Tabbar;
+		ToolbarResource = Resource.Layout.Toolbar;
+		base.OnCreate(savedInstanceState);
+
+		// CrossCurrentActivity has to be set up before line 207 reads the current Activity's
+		// Window from it.
+		CrossCurrentActivity.Current.Init(this, savedInstanceState);
+		global::Xamarin.Forms.Forms.SetFlags("CollectionView_Experimental");
+		Xamarin.Essentials.Platform.Init(this, savedInstanceState);
+		global::Xamarin.Forms.Forms.Init(this, savedInstanceState);
+		LoadApplication(new App2());
+		
+		Window window = CrossCurrentActivity.Current.Activity.Window;
+		window.DecorView.SystemUiVisibility = StatusBarVisibility.Visible;
+
+		if (Intent != null)
+		{
+			if (Intent.DataString != null)
+			{
+				try
+				{
+					// The start page is set before the message goes out, so that the page which
+					// handles "QRCodePickedFromGallery" exists when the link text arrives.
+					Xamarin.Forms.Application.Current.MainPage = new StartPage();
+					MessagingCenter.Send(Intent.DataString, "QRCodePickedFromGallery");
+				}
+				catch
+				{
+
+				}
+			}
+		}
+
+		myBroadcastReceiver = new ScanResultReceiver();
+		RegisterReceiver(myBroadcastReceiver, new IntentFilter("fi.symeria.SYMERIA_SCANNED"));
+
+		MessagingCenter.Subscribe<string>(this, "SelectFileFromFileExplorer", (sender) => {
+			SelectFirmwareBinFile(sender);
+		}, null);
+
+		MessagingCenter.Subscribe<string>(this, "SelectConfigurationCFGFile", (sender) => {
+			SelectConfigurationCFGFile(sender);
+		}, null);
+
+		MessagingCenter.Subscribe<GalleryScanRequest>(this, "ScanQrCodeFromGallery", (sender) => {
+			PickScanQrCodeFromGallery(sender);
+		}, null);
+
+		MessagingCenter.Subscribe<string>(this, "IsAboutPage", (sender) => {
+			SendAboutPageStatus(sender);
+		}, null);
+
+		MessagingCenter.Subscribe<string>(this, "IsQRCodesListPage", (sender) => {
+			SendQRCodesListPageStatus(sender);
+		}, null);
+
+		MessagingCenter.Subscribe<string>(this, "IsConfigurationsListPage", (sender) => {
+			SendConfigurationsListPageStatus(sender);
+		}, null);
+
+		//check Nfc adapter 
+		MessagingCenter.Send<string, bool>("", "NfcAdapterStatus", GetNfcAdapterStatus());
+
+		//Register receiver to detect when nfc changes OFF - ON in device settings and send it to pages
+		IntentFilter filter = new IntentFilter(NfcAdapter.ActionAdapterStateChanged);
+		// This receiver is never unregistered in OnDestroy, unlike myBroadcastReceiver.
+		NfcStateReceiver receiver = new NfcStateReceiver();
+		RegisterReceiver(receiver, filter);
+	}
+
+	
+
+	#region Nfc and tag data
+
+	protected override void OnDestroy()
+	{
+		try
+		{
+			UnregisterReceiver(myBroadcastReceiver);
+		}
+		catch (Exception e)
+		{
+
+		}
+		base.OnDestroy();
+	}
+
+	// Every touch anywhere in the app first asks the pages to hide their info buttons.
+	public override bool DispatchTouchEvent(MotionEvent ev)
+	{
+
+		MessagingCenter.Send("", "HideInfoButtons");
+
+		return base.DispatchTouchEvent(ev);
+	}
+
+	// Returns true only when an adapter exists and is enabled. Otherwise the user is told why,
+	// then false is returned.
+	bool GetNfcAdapterStatus()
+	{
+
+		NfcAdapter mNfcAdapter = NfcAdapter.GetDefaultAdapter(this);
+
+		if (mNfcAdapter != null)
+		{
+			if (mNfcAdapter.IsEnabled) //Turn On this for checking NFC - ON or OFF
+			{
+				return true;
+			}
+			else
+			{
+				MessagingCenter.Send("", "ShowNfcOffPopup");
+				Toast.MakeText(Android.App.Application.Context, "Turn on NFC.", ToastLength.Long).Show();
+				return false;
+			}
+		}
+		else
+		{
+			Xamarin.Forms.Application.Current.MainPage.DisplayAlert("Nfc configuration disabled", "This phone has no nfc.", "OK");
+			return false;
+		}
+	}
+
+	private string GetDataFromImage()
+	{
+		string resultContentText = "blank";
+		ZXing.BitmapLuminanceSource bitmapLuminance = new ZXing.BitmapLuminanceSource(bitmapQr);
+		ZXing.Common.HybridBinarizer hybridBinarizer = new ZXing.Common.HybridBinarizer(bitmapLuminance);
+		ZXing.BinaryBitmap binaryBitmap = new ZXing.BinaryBitmap(hybridBinarizer);
+
+		ZXing.MultiFormatReader multiFormatReader = new ZXing.MultiFormatReader();
+		try
+		{
+			ZXing.Result result = multiFormatReader.decode(binaryBitmap);
+			resultContentText = result.Text;
+		}
+		catch (Exception ex)
+		{
+			// When no code is found the exception text becomes the result, so whoever listens for
+			// "QRCodePickedFromGallery" receives that text in place of QR content.
+			resultContentText = ex.ToString();
+		}
+		return resultContentText;
+	}
+
+	#endregion
+
+	// The three list and about pages go back to StartPage instead of closing the activity. Their
+	// flags are set by the pages through MessagingCenter.
+	public override void OnBackPressed()
+	{
+		if (IsAboutPage)
+		{
+			Xamarin.Forms.Application.Current.MainPage = new StartPage();
+		}
+		else if (IsQrCodesListPage)
+		{
+			Xamarin.Forms.Application.Current.MainPage = new StartPage();
+		}
+		else if (IsConfigurationsListPage)
+		{
+			Xamarin.Forms.Application.Current.MainPage = new StartPage();
+		}
+		else
+		{
+			base.OnBackPressed();
+		}
+	}
+
+
+	#region Picking image & files from storage
+
+	protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+	{
+		if (requestCode == pickImageId)
+		{
+			if ((resultCode == Result.Ok) && (data != null))
+			{
+				//Gets the file image uri path
+				Android.Net.Uri dataUri = data.Data;
+
+				//Check which android version
+				if ((int)Android.OS.Build.VERSION.SdkInt > 27)
+				{
+					var source = Android.Graphics.ImageDecoder.CreateSource(ContentResolver, dataUri);
+					// The decoded bitmap is copied into a mutable RgbaF16 bitmap because ZXing's
+					// BitmapLuminanceSource needs to read the pixels, and the ImageDecoder output
+					// may be a hardware bitmap that cannot be read that way.
+					bitmapQr = Android.Graphics.ImageDecoder.DecodeBitmap(source).Copy(Android.Graphics.Bitmap.Config.RgbaF16, true);
+				}
+				else
+				{
+					bitmapQr = Android.Provider.MediaStore.Images.Media.GetBitmap(this.ContentResolver, dataUri);
+				}
+
+				string qrCodeText = GetDataFromImage();
+				Xamarin.Forms.Application.Current.MainPage = new StartPage();
+				MessagingCenter.Send<string>(qrCodeText, "QRCodePickedFromGallery");
+				return;
+			}
+		}
+
+		if (requestCode == getTheFirmwareImagePathId)
+		{
+			if ((resultCode == Result.Ok) && (data != null))
+			{
+				Android.Net.Uri dataUri = data.Data;
+
+				long fileLength;
+				// The size comes from the file descriptor because a content uri has no usable file
+				// path for FileInfo.
+				using (ParcelFileDescriptor pfDescriptor = ContentResolver.OpenFileDescriptor(dataUri, "r"))
+				{
+					fileLength = pfDescriptor.StatSize;
+				}
+
+				//Reading a copy of the file is required in android because the original one cannot be opened directly
+				string fileName = GetFileName(GetPathToImage(dataUri));
+				// Files picked through the document picker can come back with a name containing
+				// "msf:" instead of the real file name, so those names are accepted here even
+				// though the extension cannot be checked.
+				if (fileName.EndsWith(".bin") || fileName.Contains("msf:"))
+				{
+					MemoryStream file = new MemoryStream(ReadUriBytes(dataUri));
+					this.SaveStreamToFile(fileName, file, "/Firmware files");
+					MessagingCenter.Send("File selected. Size: " + fileLength + " bytes.", "ConfigurationFileSelected");
+
+					// The uri is stored after the local copy is written, so the storage service
+					// always has a copy on disk to go with it.
+					DependencyService.Get<IFileStorage>().SetFileUri(dataUri);
+					DependencyService.Get<IFileStorage>().SetImportedTypeId(3);
+					return;
+				}
+
+				ShowInfoPopup("bin");
+				return;
+			}
+		}
+
+		if (requestCode == getTheConfigurationFilePathId)
+		{
+			if ((resultCode == Result.Ok) && (data != null))
+			{
+				Android.Net.Uri dataUri = data.Data;
+
+				long fileLength;
+				using (ParcelFileDescriptor pfDescriptor = ContentResolver.OpenFileDescriptor(dataUri, "r"))
+				{
+					fileLength = pfDescriptor.StatSize;
+				}
+
+				//Reading a copy of the file is required in android because the original one cannot be opened directly
+				string fileName = GetFileName(GetPathToImage(dataUri));
+				// Same rule as for firmware: a ".cfg" name passes, and so does an "msf:" name
+				// whose extension cannot be seen.
+				if (fileName.EndsWith(".cfg") || fileName.Contains("msf:"))
+				{
+					MemoryStream file = new MemoryStream(ReadUriBytes(dataUri));
+					this.SaveStreamToFile(fileName, file, "/Configuration files");
+					MessagingCenter.Send("File selected. Size: " + fileLength + " bytes.", "ConfigurationFileSelected");
+
+					DependencyService.Get<IFileStorage>().SetFileUri(dataUri);
+					DependencyService.Get<IFileStorage>().SetImportedTypeId(3);
+					return;
+				}
+
+				ShowInfoPopup("cfg");
+			}
+		}
+	}
+
+
+	#region Copy file
+	/// <summary>
+	/// Stores a copy of the file in a folder of the app's external files directory
+	/// </summary>
+	/// <param name="StrImage">file name of the copy</param>
+	/// <param name="file">file content</param>
+	/// <param name="cacheDirectory">Destination folder</param> 
+	public void SaveStreamToFile(string StrImage, MemoryStream file, string cacheDirectory)
+	{
+		try
+		{
+			Android.Content.Context context = Android.App.Application.Context;
+			var dir = context.GetExternalFilesDir("").Path;
+
+			// Mkdir creates only the last folder and returns false if it already exists.
+			// GetExternalFilesDir has already created the parent.
+			var ForderCache = new Java.IO.File(dir + cacheDirectory);
+			ForderCache.Mkdir();
+			var urlFile = new Java.IO.File(ForderCache, StrImage);
+			// An older copy with the same name is removed first, so the new copy replaces it.
+			if (urlFile.Exists())
+			{
+				urlFile.Delete();
+			}
+
+			//Writes the copied byte array into the newly created file
+			var fileOutMemory = new Java.IO.FileOutputStream(urlFile);
+			fileOutMemory.Write(file.ToArray());
+			fileOutMemory.Flush();
+			fileOutMemory.Close();
+		}
+		catch (Exception ex)
+		{
+
+		}
+	}
+
+	public byte[] ReadUriBytes(Android.Net.Uri selectedImage)
+	{
+		// This stream is not disposed here. The whole content is held in memory, so its size is
+		// limited by available memory.
+		Stream stream = ContentResolver.OpenInputStream(selectedImage);
+		byte[] bytes;
+		using (var ms = new MemoryStream())
+		{
+			stream.CopyTo(ms);
+			bytes = ms.ToArray();
+		}
+		return bytes;
+	}
+
+	// Tries several deletion routes in turn and stops at the first one that works. Every failure
+	// is only logged, never thrown.
+	public void DeleteFileAtPath(string filePath)
+	{
+		try
+		{
+			Java.IO.File file = new Java.IO.File(filePath);
+			if (!file.Exists())
+			{
+				return;
+			}
+
+			if (file.Delete())
+			{
+				Console.WriteLine("TEST1: File deleted successfully");
+				return;
+			}
+
+			Console.WriteLine("TEST1: File NOT deleted - trying again with CanonicalFile");
+			if (file.Exists())
+			{
+				if (file.CanonicalFile.Delete())
+				{
+					Console.WriteLine("TEST1: File deleted successfully");
+					return;
+				}
+			}
+
+			Console.WriteLine("TEST1: File NOT deleted - trying again with AbsoluteFile");
+			if (file.Exists())
+			{
+				if (file.AbsoluteFile.Delete())
+				{
+					Console.WriteLine("TEST1: File deleted successfully");
+					return;
+				}
+			}
+
+			Console.WriteLine("TEST1: File NOT deleted - trying again with File.Delete()");
+			System.IO.File.Delete(filePath);
+			if (file.Exists())
+			{
+				Console.WriteLine("TEST1: File NOT deleted");
+			}
+			else
+			{
+				Console.WriteLine("TEST1: File deleted successfully");
+			}
+		}
+		catch (Exception ex)
+		{
+			Console.WriteLine("TEST1: DELETING FILE FAILED: " + ex.ToString());
+		}
+	}
+	#endregion
+
+
+	#endregion
+
+	public void ShowInfoPopup(string pickerType)
+	{
+		LayoutInflater inflater = LayoutInflater.From(Android.App.Application.Context);
+		Android.Views.View layout;
+		// Any value other than "cfg" shows the firmware (bin) notice.
+		if (pickerType == "cfg")
+		{
+			layout = inflater.Inflate(Resource.Layout.notification, null);
+		}
+		else
+		{
+			layout = inflater.Inflate(Resource.Layout.notification2, null);
+		}
+
+		var toast = new Toast(Android.App.Application.Context);
+		toast.View = layout;
+		toast.Duration = ToastLength.Long;
+		toast.SetGravity(GravityFlags.Bottom, 0, 0);
+
+		toast.Show();
+	}
+
+	public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
+	{
+		// Xamarin.Essentials must see permission results so its pending permission requests can
+		// complete.
+		Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+
+		base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+	}
+
+	private async void SelectFirmwareBinFile(string p_Arg)
+	{
+		// The activity's own Intent property is replaced here, so after any picker has been
+		// opened, Intent no longer holds the link that started the activity.
+		Intent = new Intent();
+		Intent.SetAction(Intent.ActionOpenDocument);
+		Intent.SetDataAndType(Android.Net.Uri.Parse("/document/primary/Download/"), "*/*");
+		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select Firmware File"), getTheFirmwareImagePathId);
+	}
+
+	private void SelectConfigurationCFGFile(string p_Arg)
+	{
+		Intent = new Intent();
+		Intent.SetAction(Intent.ActionOpenDocument);
+		Intent.SetDataAndType(Android.Net.Uri.Parse("/document/primary/Download/"), "*/*");
+		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select CFG File"), getTheConfigurationFilePathId);
+	}
+
+	private void PickScanQrCodeFromGallery(GalleryScanRequest p_ai)
+	{
+		// The request is kept until the picked image returns to OnActivityResult.
+		galleryScanRequest = p_ai;
+		//Pick a file from the gallery and open specific types of files
+		Intent = new Intent();
+		Intent.SetType("image/*"); //image types that are accepted
+		Intent.SetAction(Android.Content.Intent.ActionGetContent);
+		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select Picture"), pickImageId);
+	}
+
+	private void SendAboutPageStatus(string p_Arg)
+	{
+		// Only the exact string "true" sets the flag. Any other value, including null, clears it.
+		if (p_Arg == "true")
+		{
+			IsAboutPage = true;
+		}
+		else
+		{
+			IsAboutPage = false;
+		}
+	}
+
+	private void SendQRCodesListPageStatus(string p_Arg)
+	{
+		if (p_Arg == "true")
+		{
+			IsQrCodesListPage = true;
+		}
+		else
+		{
+			IsQrCodesListPage = false;
+		}
+	}
+
+	private void SendConfigurationsListPageStatus(string p_Arg)
+	{
+		if (p_Arg == "true")
+		{
+			IsConfigurationsListPage = true;
+		}
+		else
+		{
+			IsConfigurationsListPage = false;
+		}
+	}
+}
