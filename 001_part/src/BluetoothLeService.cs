@@ -6,6 +6,7 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Java.Interop;
+namespace SymeriaMobileCommunication;
 
 /// <summary>
 /// Managed binding over a Java service class; DoNotGenerateAcw means no Java wrapper is generated

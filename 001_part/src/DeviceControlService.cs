@@ -2,6 +2,7 @@ using Android.Runtime;
 using Java.Interop;
 using System;
 using System.Collections.Generic;
+namespace SymeriaMobileCommunication;
 
 [global::Android.Runtime.Register ("fi/symeria/mobilecommunication/DeviceControlActivity", DoNotGenerateAcw=true)]
 public class DeviceControlService : global::Android.App.Service {
@@ -11,7 +12,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 		static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("fi/symeria/mobilecommunication/DeviceControlActivity$LocalBinder", typeof (LocalBinder));
 
-		public global::DeviceControlService GetService ()
+		public global::SymeriaMobileCommunication.DeviceControlService GetService ()
 		{
 			const string __id = "a.Lfi/symeria/mobilecommunication/DeviceControlActivity;";
 			// The field is read through its JNI name and type descriptor. Renaming or retyping the
@@ -19,10 +20,10 @@ public class DeviceControlService : global::Android.App.Service {
 			var __v = _members.InstanceFields.GetObjectValue (__id, this);
 			// TransferLocalRef hands the local reference from GetObjectValue to the wrapper. The
 			// reference is not deleted here, and deleting it would double-free it.
-			return global::Java.Lang.Object.GetObject<global::DeviceControlService> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
-		public void SetService (global::DeviceControlService value)
+		public void SetService (global::SymeriaMobileCommunication.DeviceControlService value)
 		{
 			const string __id = "a.Lfi/symeria/mobilecommunication/DeviceControlActivity;";
 			// SetValue does not take ownership of the local reference, so the finally block must
@@ -57,7 +58,7 @@ public class DeviceControlService : global::Android.App.Service {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;)V", "")]
-		public unsafe LocalBinder (global::DeviceControlService service) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe LocalBinder (global::SymeriaMobileCommunication.DeviceControlService service) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Builds the constructor signature from the declaring type's JNI name. A derived type
 			// would change GetType() but not DeclaringType, so the signature still names the outer
@@ -142,8 +143,8 @@ public class DeviceControlService : global::Android.App.Service {
 	/// </summary>
 	static void n_Connect (IntPtr jnienv, IntPtr native__this, IntPtr native_comm, IntPtr native_address, IntPtr native_uuids, IntPtr native_pair, IntPtr native_falseHmac, IntPtr native_unpairData, bool native_useFalseHmac, bool native_secureConnection)
 	{
-		global::DeviceControlService __this = global::Java.Lang.Object.GetObject<global::DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-		global::MobileCommunication? comm = global::Java.Lang.Object.GetObject<global::MobileCommunication> (native_comm, JniHandleOwnership.DoNotTransfer);
+		global::SymeriaMobileCommunication.DeviceControlService __this = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+		global::SymeriaMobileCommunication.MobileCommunication? comm = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.MobileCommunication> (native_comm, JniHandleOwnership.DoNotTransfer);
 		string? address = Android.Runtime.JNIEnv.GetString (native_address, JniHandleOwnership.DoNotTransfer);
 		string[] uuids = (string[]) Android.Runtime.JNIEnv.GetArray (native_uuids, JniHandleOwnership.DoNotTransfer, typeof (string));
 		byte[] pair = (byte[]) Android.Runtime.JNIEnv.GetArray (native_pair, JniHandleOwnership.DoNotTransfer, typeof (byte));
@@ -168,7 +169,7 @@ public class DeviceControlService : global::Android.App.Service {
 #pragma warning restore 0169
 
 	[global::Android.Runtime.Register ("Connect", "(Lfi/symeria/mobilecommunication/MelriRix;Ljava/lang/String;[Ljava/lang/String;[B[B[IZZ)V", "GetConnect_Lfi_symeria_mobilecommunication_MelriRix_Ljava_lang_String_arrayLjava_lang_String_arrayBarrayBarrayIZZHandler")]
-	public virtual unsafe void Connect (global::MobileCommunication comm, string address, string[] uuids, byte[] pair, byte[] falseHmac, int[] unpairData, bool useFalseHmac, bool secureConnection)
+	public virtual unsafe void Connect (global::SymeriaMobileCommunication.MobileCommunication comm, string address, string[] uuids, byte[] pair, byte[] falseHmac, int[] unpairData, bool useFalseHmac, bool secureConnection)
 	{
 		const string __id = "Connect.(Lfi/symeria/mobilecommunication/MelriRix;Ljava/lang/String;[Ljava/lang/String;[B[B[IZZ)V";
 		// Every argument is copied into a new local JNI reference before the call. Each must be
@@ -239,7 +240,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	static void n_DefineDefaultParameters (IntPtr jnienv, IntPtr native__this, IntPtr native_address, IntPtr native_initParam)
 	{
-		global::DeviceControlService __this = global::Java.Lang.Object.GetObject<global::DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+		global::SymeriaMobileCommunication.DeviceControlService __this = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 		string? address = Android.Runtime.JNIEnv.GetString (native_address, JniHandleOwnership.DoNotTransfer);
 		byte[] initParam = (byte[]) Android.Runtime.JNIEnv.GetArray (native_initParam, JniHandleOwnership.DoNotTransfer, typeof (byte));
 		// As in n_Connect, initParam is copied back after the override, so an override that edits
@@ -284,7 +285,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	static void n_DeviceBuffer (IntPtr jnienv, IntPtr native__this, IntPtr native_address, bool native_add)
 	{
-		global::DeviceControlService __this = global::Java.Lang.Object.GetObject<global::DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+		global::SymeriaMobileCommunication.DeviceControlService __this = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 		string? address = Android.Runtime.JNIEnv.GetString (native_address, JniHandleOwnership.DoNotTransfer);
 		// native_add is a JNI boolean already marshalled to bool, so it needs no conversion or
 		// cleanup.
@@ -318,7 +319,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	static IntPtr n_GetCustomParameters (IntPtr jnienv, IntPtr native__this, IntPtr native_address)
 	{
-		global::DeviceControlService __this = global::Java.Lang.Object.GetObject<global::DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+		global::SymeriaMobileCommunication.DeviceControlService __this = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 		string? address = Android.Runtime.JNIEnv.GetString (native_address, JniHandleOwnership.DoNotTransfer);
 		// The returned array is copied into a new Java array whose local reference becomes the
 		// return value. Java owns it after return, so it is not deleted here. A null result gives
@@ -355,7 +356,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	static void n_SendPtr (IntPtr jnienv, IntPtr native__this, int native_ptr)
 	{
-		global::DeviceControlService __this = global::Java.Lang.Object.GetObject<global::DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+		global::SymeriaMobileCommunication.DeviceControlService __this = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 		// The int is passed unchanged. Values that need 64 bits must go through SendPtr64, because
 		// this overload can only carry 32 bits.
 		__this.SendPtr (native_ptr);
@@ -382,7 +383,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	static void n_SendPtr64 (IntPtr jnienv, IntPtr native__this, long native_ptr64)
 	{
-		global::DeviceControlService __this = global::Java.Lang.Object.GetObject<global::DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+		global::SymeriaMobileCommunication.DeviceControlService __this = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 		__this.SendPtr64 (native_ptr64);
 	}
 #pragma warning restore 0169
@@ -490,7 +491,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=1 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;)V", "")]
-	public static unsafe void Start (global::DeviceControlService param0)
+	public static unsafe void Start (global::SymeriaMobileCommunication.DeviceControlService param0)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;)V";
 		try {
@@ -506,7 +507,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=2 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='byte[]']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B)[I", "")]
-	public static unsafe int[] ConvertToIntArray (global::DeviceControlService param0, byte[] param1)
+	public static unsafe int[] ConvertToIntArray (global::SymeriaMobileCommunication.DeviceControlService param0, byte[] param1)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B)[I";
 		IntPtr native_param1 = global::Android.Runtime.JNIEnv.NewArray (param1);
@@ -530,7 +531,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=4 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='byte[]'] and parameter[3][@type='byte[]'] and parameter[4][@type='boolean']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BZ)[B", "")]
-	public static unsafe byte[] TransformServiceBytes (global::DeviceControlService param0, byte[] param1, byte[] param2, bool param3)
+	public static unsafe byte[] TransformServiceBytes (global::SymeriaMobileCommunication.DeviceControlService param0, byte[] param1, byte[] param2, bool param3)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BZ)[B";
 		IntPtr native_param1 = global::Android.Runtime.JNIEnv.NewArray (param1);
@@ -560,7 +561,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=4 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='byte[]'] and parameter[3][@type='byte[]'] and parameter[4][@type='int']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BI)[B", "")]
-	public static unsafe byte[] TransformServiceBytesWithIndex (global::DeviceControlService param0, byte[] param1, byte[] param2, int param3)
+	public static unsafe byte[] TransformServiceBytesWithIndex (global::SymeriaMobileCommunication.DeviceControlService param0, byte[] param1, byte[] param2, int param3)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BI)[B";
 		IntPtr native_param1 = global::Android.Runtime.JNIEnv.NewArray (param1);
@@ -592,7 +593,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=5 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='boolean'] and parameter[5][@type='byte[]']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;IIZ[B)V", "")]
-	public static unsafe void SendServiceData (global::DeviceControlService param0, int param1, int param2, bool param3, byte[] param4)
+	public static unsafe void SendServiceData (global::SymeriaMobileCommunication.DeviceControlService param0, int param1, int param2, bool param3, byte[] param4)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;IIZ[B)V";
 		IntPtr native_param4 = global::Android.Runtime.JNIEnv.NewArray (param4);
@@ -618,7 +619,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=2 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='java.lang.String']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;Ljava/lang/String;)V", "")]
-	public static unsafe void SetServiceLabel (global::DeviceControlService param0, string? param1)
+	public static unsafe void SetServiceLabel (global::SymeriaMobileCommunication.DeviceControlService param0, string? param1)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;Ljava/lang/String;)V";
 		// A null param1 becomes a null Java String. The parameter is declared nullable for that
@@ -675,7 +676,7 @@ public class DeviceControlService : global::Android.App.Service {
 
 	static IntPtr n_OnBind_Landroid_content_Intent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_intent)
 	{
-		global::DeviceControlService __this = global::Java.Lang.Object.GetObject<global::DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+		global::SymeriaMobileCommunication.DeviceControlService __this = global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.DeviceControlService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 		global::Android.Content.Intent? intent = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (native_intent, JniHandleOwnership.DoNotTransfer);
 		// ToLocalJniHandle returns a new local reference to the binder for Java to receive. A null
 		// binder becomes a null reference, and Android then treats the service as not bindable.
@@ -715,16 +716,16 @@ public class DeviceControlService : global::Android.App.Service {
 		_members.InstanceFields.SetValue ("isBusy.Z", this, value);
 	}
 
-	public global::MobileCommunication GetCommunication ()
+	public global::SymeriaMobileCommunication.MobileCommunication GetCommunication ()
 	{
 		const string __id = "c.Lfi/symeria/mobilecommunication/MelriRix;";
 		var __v = _members.InstanceFields.GetObjectValue (__id, this);
 		// A field that holds null gives a zero handle here. GetObject then returns null despite
 		// the non-nullable return type.
-		return global::Java.Lang.Object.GetObject<global::MobileCommunication> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+		return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.MobileCommunication> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 	}
 
-	public void SetCommunication (global::MobileCommunication value)
+	public void SetCommunication (global::SymeriaMobileCommunication.MobileCommunication value)
 	{
 		const string __id = "c.Lfi/symeria/mobilecommunication/MelriRix;";
 		IntPtr native_value = JNIEnv.ToLocalJniHandle (value);

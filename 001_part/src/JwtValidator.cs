@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 using System;
+namespace SymeriaMobileCommunication;
 
 // Metadata.xml XPath class reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='JwtValidator']"
 [global::Android.Runtime.Register ("fi/symeria/mobilecommunication/JwtValidator", DoNotGenerateAcw=true)]

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+namespace SymeriaMobileCommunication;
 
 /// <summary>
 /// Binds the managed type to the Java class by its JNI name. DoNotGenerateAcw means no Java

@@ -2,6 +2,7 @@
 
 using System;
 using Android.Runtime;
+namespace SymeriaMobileCommunication;
 
 // Metadata.xml XPath class reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='MobileIdClient']"
 [global::Android.Runtime.Register ("fi/symeria/mobilecommunication/MobileIdClient", DoNotGenerateAcw=true)]
@@ -124,7 +125,7 @@ public sealed class MobileIdClient : global::Java.Lang.Object {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='MobileIdClient']/method[@name='activateId' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
 	[Register ("activateId", "(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/ActivateStatus;", "")]
-	public unsafe global::ActivateStatus? activateId (string? idString, string? authPassword)
+	public unsafe global::SymeriaMobileCommunication.ActivateStatus? activateId (string? idString, string? authPassword)
 	{
 		const string __id = "activateId.(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/ActivateStatus;";
 
@@ -141,7 +142,7 @@ public sealed class MobileIdClient : global::Java.Lang.Object {
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 			// A null Java result gives a null ActivateStatus, so callers must check the result
 			// before reading its status fields.
-			return global::Java.Lang.Object.GetObject<global::ActivateStatus> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.ActivateStatus> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		} finally {
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_idString);
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_authPassword);
@@ -150,7 +151,7 @@ public sealed class MobileIdClient : global::Java.Lang.Object {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='MobileIdClient']/method[@name='registerId' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
 	[Register ("registerId", "(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/RegisterStatus;", "")]
-	public unsafe global::RegisterStatus? registerId (string? userId, string? displayText)
+	public unsafe global::SymeriaMobileCommunication.RegisterStatus? registerId (string? userId, string? displayText)
 	{
 		const string __id = "registerId.(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/RegisterStatus;";
 
@@ -165,7 +166,7 @@ public sealed class MobileIdClient : global::Java.Lang.Object {
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 			// Wraps the returned local reference in a RegisterStatus peer that takes ownership. A
 			// null return yields null.
-			return global::Java.Lang.Object.GetObject<global::RegisterStatus> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.RegisterStatus> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		} finally {
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_userId);
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_displayText);

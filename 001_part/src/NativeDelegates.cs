@@ -1,4 +1,5 @@
 using System;
+namespace SymeriaMobileCommunication;
 
 /// <summary>
 /// Every signature starts with the JNI environment pointer and the Java receiver; parameter order

@@ -2,6 +2,7 @@
 
 using System;
 using Android.Runtime;
+namespace SymeriaMobileCommunication;
 
 // Metadata.xml XPath class reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='RegisterStatus']"
 [global::Android.Runtime.Register ("fi/symeria/mobilecommunication/RegisterStatus", DoNotGenerateAcw=true)]
@@ -120,7 +121,7 @@ public sealed class RegisterStatus : global::Java.Lang.Object {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='RegisterStatus']/method[@name='copy' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='java.lang.String']]"
 	[Register ("copy", "(ZLjava/lang/String;)Lfi/symeria/mobilecommunication/RegisterStatus;", "")]
-	public unsafe global::RegisterStatus? copy (bool success, string? failInfo)
+	public unsafe global::SymeriaMobileCommunication.RegisterStatus? copy (bool success, string? failInfo)
 	{
 		// copy returns a new Java object built from the given values. This instance is left
 		// unchanged.
@@ -132,7 +133,7 @@ public sealed class RegisterStatus : global::Java.Lang.Object {
 			__args [0] = new global::Java.Interop.JniArgumentValue (success);
 			__args [1] = new global::Java.Interop.JniArgumentValue (native_failInfo);
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-			return global::Java.Lang.Object.GetObject<global::RegisterStatus> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.RegisterStatus> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		} finally {
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_failInfo);
 		}

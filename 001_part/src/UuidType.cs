@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
+namespace SymeriaMobileCommunication;
 
 // Metadata.xml XPath class reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='UuidType']"
 [global::Android.Runtime.Register ("fi/symeria/mobilecommunication/UuidType", DoNotGenerateAcw=true)]

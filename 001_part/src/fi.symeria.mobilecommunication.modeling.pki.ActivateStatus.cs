@@ -1,6 +1,7 @@
 using System;
 using Android.Runtime;
 using Java.Interop;
+namespace SymeriaMobileCommunication;
 
 /// <summary>
 /// DoNotGenerateAcw means no Java callable wrapper is generated; this type only binds an existing
@@ -134,15 +135,15 @@ public sealed class ActivateStatus : global::Java.Lang.Object
         }
     }
     
-    public global::ActivateErrorCode ErrorCode()
+    public global::SymeriaMobileCommunication.ActivateErrorCode ErrorCode()
     {
         JniObjectReference jo = members.InstanceFields.GetObjectValue("g.Lfi/symeria/mobilecommunication/ActivateErrorCode;", this);
         // GetObject takes ownership of the local reference and returns null when the field is
         // null.
-        return global::Java.Lang.Object.GetObject<global::ActivateErrorCode>(jo.Handle, JniHandleOwnership.TransferLocalRef);
+        return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.ActivateErrorCode>(jo.Handle, JniHandleOwnership.TransferLocalRef);
     }
     
-    public void SetErrorCode(global::ActivateErrorCode value)
+    public void SetErrorCode(global::SymeriaMobileCommunication.ActivateErrorCode value)
     {
         // ToLocalJniHandle yields a new local reference (zero for null), which this method owns
         // and releases below.
@@ -157,13 +158,13 @@ public sealed class ActivateStatus : global::Java.Lang.Object
         }
     }
     
-    public global::UuidType UuidType()
+    public global::SymeriaMobileCommunication.UuidType UuidType()
     {
         JniObjectReference jo = members.InstanceFields.GetObjectValue("h.Lfi/symeria/mobilecommunication/UuidType;", this);
-        return global::Java.Lang.Object.GetObject<global::UuidType>(jo.Handle, JniHandleOwnership.TransferLocalRef);
+        return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.UuidType>(jo.Handle, JniHandleOwnership.TransferLocalRef);
     }
     
-    public void SetUuidType(global::UuidType value)
+    public void SetUuidType(global::SymeriaMobileCommunication.UuidType value)
     {
         IntPtr nativeValue = global::Android.Runtime.JNIEnv.ToLocalJniHandle(value);
         try
@@ -237,7 +238,7 @@ public sealed class ActivateStatus : global::Java.Lang.Object
     }
     
     [global::Android.Runtime.RegisterAttribute(".ctor", "(ZLjava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lfi/symeria/mobilecommunication/ActivateErrorCode;Lfi/symeria/mobilecommunication/UuidType;Ljava/lang/Integer;)V", "")]
-    public unsafe ActivateStatus(bool success, string applicationId, string encryptionKey, string hostName, string token, string uuidFromHost, global::ActivateErrorCode errorCode, global::UuidType uuidType, global::Java.Lang.Integer uuidLengthInBits) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+    public unsafe ActivateStatus(bool success, string applicationId, string encryptionKey, string hostName, string token, string uuidFromHost, global::SymeriaMobileCommunication.ActivateErrorCode errorCode, global::SymeriaMobileCommunication.UuidType uuidType, global::Java.Lang.Integer uuidLengthInBits) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
     {
         // A non-zero Handle here means the Java side already built this peer and is activating the
         // managed wrapper, so a second Java instance must not be created.
@@ -312,10 +313,10 @@ public sealed class ActivateStatus : global::Java.Lang.Object
     }
 
     [global::Android.Runtime.RegisterAttribute("getErrorCode", "()Lfi/symeria/mobilecommunication/ActivateErrorCode;", "")]
-    public unsafe global::ActivateErrorCode GetErrorCode()
+    public unsafe global::SymeriaMobileCommunication.ActivateErrorCode GetErrorCode()
     {
         JniObjectReference jo = members.InstanceMethods.InvokeNonvirtualObjectMethod("getErrorCode.()Lfi/symeria/mobilecommunication/ActivateErrorCode;", this, null);
-        return global::Java.Lang.Object.GetObject<global::ActivateErrorCode>(jo.Handle, JniHandleOwnership.TransferLocalRef);
+        return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.ActivateErrorCode>(jo.Handle, JniHandleOwnership.TransferLocalRef);
     }
     
     [global::Android.Runtime.RegisterAttribute("getHostName", "()Ljava/lang/String;", "")]
@@ -353,10 +354,10 @@ public sealed class ActivateStatus : global::Java.Lang.Object
     }
     
     [global::Android.Runtime.RegisterAttribute("getUuidType", "()Lfi/symeria/mobilecommunication/UuidType;", "")]
-    public unsafe global::UuidType GetUuidType()
+    public unsafe global::SymeriaMobileCommunication.UuidType GetUuidType()
     {
         JniObjectReference jo = members.InstanceMethods.InvokeNonvirtualObjectMethod("getUuidType.()Lfi/symeria/mobilecommunication/UuidType;", this, null);
-        return global::Java.Lang.Object.GetObject<global::UuidType>(jo.Handle, JniHandleOwnership.TransferLocalRef);
+        return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.UuidType>(jo.Handle, JniHandleOwnership.TransferLocalRef);
     }
     
     /// <summary>
@@ -405,17 +406,17 @@ public sealed class ActivateStatus : global::Java.Lang.Object
     }
     
     [global::Android.Runtime.RegisterAttribute("component7", "()Lfi/symeria/mobilecommunication/ActivateErrorCode;", "")]
-    public unsafe global::ActivateErrorCode Component7()
+    public unsafe global::SymeriaMobileCommunication.ActivateErrorCode Component7()
     {
         JniObjectReference jo = members.InstanceMethods.InvokeNonvirtualObjectMethod("component7.()Lfi/symeria/mobilecommunication/ActivateErrorCode;", this, null);
-        return global::Java.Lang.Object.GetObject<global::ActivateErrorCode>(jo.Handle, JniHandleOwnership.TransferLocalRef);
+        return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.ActivateErrorCode>(jo.Handle, JniHandleOwnership.TransferLocalRef);
     }
     
     [global::Android.Runtime.RegisterAttribute("component8", "()Lfi/symeria/mobilecommunication/UuidType;", "")]
-    public unsafe global::UuidType Component8()
+    public unsafe global::SymeriaMobileCommunication.UuidType Component8()
     {
         JniObjectReference jo = members.InstanceMethods.InvokeNonvirtualObjectMethod("component8.()Lfi/symeria/mobilecommunication/UuidType;", this, null);
-        return global::Java.Lang.Object.GetObject<global::UuidType>(jo.Handle, JniHandleOwnership.TransferLocalRef);
+        return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.UuidType>(jo.Handle, JniHandleOwnership.TransferLocalRef);
     }
     
     [global::Android.Runtime.RegisterAttribute("component9", "()Ljava/lang/Integer;", "")]
@@ -426,7 +427,7 @@ public sealed class ActivateStatus : global::Java.Lang.Object
     }
     
     [global::Android.Runtime.RegisterAttribute("copy", "(ZLjava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lfi/symeria/mobilecommunication/ActivateErrorCode;Lfi/symeria/mobilecommunication/UuidType;Ljava/lang/Integer;)Lfi/symeria/mobilecommunication/ActivateStatus;", "")]
-    public unsafe global::ActivateStatus Copy(bool success, string applicationId, string encryptionKey, string hostName, string token, string uuidFromHost, global::ActivateErrorCode errorCode, global::UuidType uuidType, global::Java.Lang.Integer uuidLengthInBits)
+    public unsafe global::SymeriaMobileCommunication.ActivateStatus Copy(bool success, string applicationId, string encryptionKey, string hostName, string token, string uuidFromHost, global::SymeriaMobileCommunication.ActivateErrorCode errorCode, global::SymeriaMobileCommunication.UuidType uuidType, global::Java.Lang.Integer uuidLengthInBits)
     {
         IntPtr nativeApplicationId = global::Android.Runtime.JNIEnv.NewString(applicationId);
         IntPtr nativeEncryptionKey = global::Android.Runtime.JNIEnv.NewString(encryptionKey);
@@ -451,7 +452,7 @@ public sealed class ActivateStatus : global::Java.Lang.Object
             JniObjectReference jo = members.InstanceMethods.InvokeNonvirtualObjectMethod("copy.(ZLjava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lfi/symeria/mobilecommunication/ActivateErrorCode;Lfi/symeria/mobilecommunication/UuidType;Ljava/lang/Integer;)Lfi/symeria/mobilecommunication/ActivateStatus;", this, __b);
             // The returned local reference is handed to GetObject with TransferLocalRef, so the
             // wrapper takes ownership and the caller must not delete it.
-            return global::Java.Lang.Object.GetObject<global::ActivateStatus>(jo.Handle, JniHandleOwnership.TransferLocalRef);
+            return global::Java.Lang.Object.GetObject<global::SymeriaMobileCommunication.ActivateStatus>(jo.Handle, JniHandleOwnership.TransferLocalRef);
         }
         finally
         {

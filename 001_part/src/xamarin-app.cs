@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
 using Android.Runtime;
+namespace SymeriaMobileCommunication;
 
 
 /// <summary>

@@ -29,7 +29,7 @@ public class AccountStore : IRepository<ProtocolPacket>
     {
         // Removes only the first configuration with this name. If none matches, Remove gets null
         // and the list is left as is.
-        var oldConfiguration = configurations.Where(x => x.Name() == Key).FirstOrDefault();
+        var oldConfiguration = configurations.Where(x => x.Name == Key).FirstOrDefault();
         configurations.Remove(oldConfiguration);
         Save();
 
@@ -40,7 +40,7 @@ public class AccountStore : IRepository<ProtocolPacket>
     {
 
         // Replaces by name: any first match is dropped and the new element is appended at the end.
-        var oldConfiguration = configurations.Where(x => x.Name() == element.Name()).FirstOrDefault();
+        var oldConfiguration = configurations.Where(x => x.Name == element.Name).FirstOrDefault();
         
         configurations.Remove(oldConfiguration);
         configurations.Add(element);
@@ -52,7 +52,7 @@ public class AccountStore : IRepository<ProtocolPacket>
 
     public async Task<ProtocolPacket> CreateAsync(string Key, string value)
     {
-        return await Task.FromResult(configurations.Where(x => x.Name() == Key).FirstOrDefault());
+        return await Task.FromResult(configurations.Where(x => x.Name == Key).FirstOrDefault());
     }
 
 
@@ -118,13 +118,13 @@ public class AccountStore : IRepository<ProtocolPacket>
         // UTF-8 name, tag 0x03 with length 1 and Length(), tag 0x04 with length 1 and Timeout().
         // For a name "ab" this gives 3 + 2 + 2 + 3 + 3 = 13 bytes. Each (byte) cast keeps only the
         // low 8 bits, so values above 255 wrap.
-        byte[] cOpcion = new byte[] { 0x01, 0x01, (byte) aConfiguration.Version()};
-        byte[] cNombre = Encoding.UTF8.GetBytes(aConfiguration.Name());
+        byte[] cOpcion = new byte[] { 0x01, 0x01, (byte) aConfiguration.Version};
+        byte[] cNombre = Encoding.UTF8.GetBytes(aConfiguration.Name);
         // The name length is a byte count, not a character count, so non-ASCII names take more
         // than one byte per character.
         byte[] cLargo = new byte[] { 0x02, (byte) cNombre.Length };
-        byte[] cValue = new byte[] { 0x03, 0x01, (byte) aConfiguration.Length()};
-        byte[] cedgeLinux = new byte[] { 0x04, 0x01, (byte) aConfiguration.Timeout()};
+        byte[] cValue = new byte[] { 0x03, 0x01, (byte) aConfiguration.Length};
+        byte[] cedgeLinux = new byte[] { 0x04, 0x01, (byte) aConfiguration.Timeout};
 
         // Each copy offset is the sum of the lengths of the pieces before it, so the pieces must
         // stay in this order.

@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+namespace CaltaDor;
 
 public partial class App2 : Application
 {

@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class AppShell : Shell

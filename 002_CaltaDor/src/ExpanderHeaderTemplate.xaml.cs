@@ -1,3 +1,4 @@
+namespace CaltaDor.Templates;
 [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
 public partial class ExpanderHeaderView : global::Xamarin.Forms.ContentView
 {

@@ -3,6 +3,7 @@ using ZXing.Net.Mobile.Forms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Views;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class HomePage : ContentPage

@@ -4,11 +4,11 @@ using Switch.Events;
 using Switch.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Templates;
 
 
 // learn more about making custom code visible in the Xamarin.Forms previewer
 // by visiting https://aka.ms/xamarinforms-previewer
-[XamlFilePath("Templates\\IOSSwitch.xaml")]
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class IosSwitch : CustomSwitch
 {

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using CaltaDor.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Views;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ConfigurationsListPage: ContentPage

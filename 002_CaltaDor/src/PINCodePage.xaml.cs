@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Views;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PinCodePage : ContentPage

@@ -7,6 +7,7 @@ using ZXing.Net.Mobile.Forms;
 using ZXing;
 using Xamarin.Essentials;
 using Xamarin.CommunityToolkit.Extensions;
+namespace CaltaDor.Views;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class QrCodesListPage : ContentPage

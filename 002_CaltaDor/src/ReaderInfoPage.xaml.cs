@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Views;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ReaderInfoPage : ContentPage
@@ -36,11 +37,11 @@ public partial class ReaderInfoPage : ContentPage
         SerialNumberLabel.Text = param.name;
         FirmwareVersionLabel.Text = param.macAddress;
 
-        ProtocolLabel.Text = currentConfiguration.Label();
+        ProtocolLabel.Text = currentConfiguration.Label;
         var bluetoothMacaddress = "";
-        if (currentConfiguration.Payload() != null)
+        if (currentConfiguration.Payload != null)
         {
-            bluetoothMacaddress = FormatMacAddress(currentConfiguration.Payload());
+            bluetoothMacaddress = FormatMacAddress(currentConfiguration.Payload);
         }
 
         // An empty or all-zero address hides both Bluetooth rows. The empty case also covers a
@@ -54,8 +55,8 @@ public partial class ReaderInfoPage : ContentPage
         }
         else
         {
-            MACLabel.Text = FormatMacAddress(currentConfiguration.Payload());
-            readerinfo_ble_firmware.Text = DecodeText(currentConfiguration.Signature());
+            MACLabel.Text = FormatMacAddress(currentConfiguration.Payload);
+            readerinfo_ble_firmware.Text = DecodeText(currentConfiguration.Signature);
             if (Xamarin.Forms.DependencyService.Get<IDialog>().IsVisible())
             {
                 Xamarin.Forms.DependencyService.Get<IDialog>().Close();
@@ -95,9 +96,9 @@ public partial class ReaderInfoPage : ContentPage
     {
         Xamarin.Forms.DependencyService.Get<IPreferences>().SetName("");
         var bluetoothMacaddress = "";
-        if (currentConfiguration.Payload() != null)
+        if (currentConfiguration.Payload != null)
         {
-            bluetoothMacaddress = FormatMacAddress(currentConfiguration.Payload());
+            bluetoothMacaddress = FormatMacAddress(currentConfiguration.Payload);
         }
 
         // rp stays null until OnAppearing finds a state, so the editor can receive null here.
@@ -121,16 +122,16 @@ public partial class ReaderInfoPage : ContentPage
         if (macAdd != null)
         {
             rp = macAdd;
-            rp.Payload(currentConfiguration.Payload());
-            rp.Signature(currentConfiguration.Signature());
-            rp.Label(currentConfiguration.Label());
-            rp.IsDirty(currentConfiguration.IsDirty());
-            rp.IsRemote(currentConfiguration.IsRemote());
-            rp.IsAsync(currentConfiguration.IsAsync());
-            rp.IsSealed(currentConfiguration.IsSealed());
-            rp.IsCompressed(currentConfiguration.IsCompressed());
-            rp.IsValid(currentConfiguration.IsValid());
-            rp.Status(currentConfiguration.Status());
+            rp.Payload = currentConfiguration.Payload;
+            rp.Signature = currentConfiguration.Signature;
+            rp.Label = currentConfiguration.Label;
+            rp.IsDirty = currentConfiguration.IsDirty;
+            rp.IsRemote = currentConfiguration.IsRemote;
+            rp.IsAsync = currentConfiguration.IsAsync;
+            rp.IsSealed = currentConfiguration.IsSealed;
+            rp.IsCompressed = currentConfiguration.IsCompressed;
+            rp.IsValid = currentConfiguration.IsValid;
+            rp.Status = currentConfiguration.Status;
         }
 
         if (Device.RuntimePlatform == Device.Android)
@@ -141,7 +142,7 @@ public partial class ReaderInfoPage : ContentPage
 
         // SetActive(true) here is matched by SetActive(false) in OnDisappearing, and both are
         // guarded by the same payload check.
-        if (currentConfiguration.Payload() != null)
+        if (currentConfiguration.Payload != null)
         {
             Xamarin.Forms.DependencyService.Get<IDialog>().SetActive(true);
         }
@@ -155,7 +156,7 @@ public partial class ReaderInfoPage : ContentPage
         Xamarin.Forms.DependencyService.Get<IPreferences>().SetHidden(false);
         Shell.Current.FlyoutBehavior = FlyoutBehavior.Flyout;
 
-        if (currentConfiguration.Payload() != null)
+        if (currentConfiguration.Payload != null)
         {
             Xamarin.Forms.DependencyService.Get<IDialog>().SetActive(false);
         }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Templates;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class SliderTemplateView : ContentView

@@ -5,6 +5,7 @@ using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Templates;
 
 [ContentProperty("Child")]
 [XamlCompilation(XamlCompilationOptions.Compile)]

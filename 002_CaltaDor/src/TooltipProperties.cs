@@ -1,5 +1,6 @@
 using System.Linq;
 using Xamarin.Forms;
+namespace CaltaDor.Templates;
 
 public static class TooltipProperties
 {

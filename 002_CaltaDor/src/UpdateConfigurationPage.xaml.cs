@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using CaltaDor.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Views;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class UpdateConfigurationPage : ContentPage

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Templates;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class InfoButtonTemplate : ContentView, INotifyPropertyChanged

@@ -3,8 +3,15 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 
-public class AesSivCipher : CipherBase
+[assembly: Xamarin.Forms.Dependency(typeof(AesSivCipher))]
+
+public class AesSivCipher : ICipher
 {
+	public byte[] Transform(byte[] data, byte[] key, byte[] iv, byte[] extra)
+	{
+		return DecryptAndVerify(data, key, iv, extra);
+	}
+
 	private readonly ByteArrayOps byteOps = new ByteArrayOps();
 
 	private byte[] macState = new byte[16];

@@ -11,16 +11,16 @@ using Xamarin.Essentials;
 
 [assembly: Xamarin.Forms.Dependency(typeof(BluetoothController))]
 
-class BluetoothController : IBluetoothService
+class BluetoothController : IDialog
 {
     private Context context;
     private BluetoothManager bluetoothManager;
-    Broadcaster Bluetooth;
+    MobileCommunication Bluetooth;
     private BluetoothStateReceiver stateReceiver;
     public BluetoothController()
     {
         this.context = Android.App.Application.Context;
-        Bluetooth = new Broadcaster();
+        Bluetooth = new MobileCommunication();
         this.bluetoothManager = (BluetoothManager)Android.App.Application.Context.GetSystemService("bluetooth");
         this.stateReceiver = new BluetoothStateReceiver();
     }
@@ -69,16 +69,21 @@ class BluetoothController : IBluetoothService
     public void SendScannedIntent()
     {
         // The action must match ScanResultReceiver's intent filter, or no averages are reported.
-        Bluetooth.stopScanning(this.context, 5, false, "fi.symeria.SYMERIA_CODER_SCANNED");
+        Bluetooth.InitializeWithMessage(this.context, 5, false, "fi.symeria.SYMERIA_CODER_SCANNED");
     }
 
-    void IBluetoothService.SetScanning(bool enabled)
+    void IDialog.SetActive(bool enabled)
     {
-        Bluetooth.setScanning(enabled);
+        Bluetooth.StartScan(enabled);
     }
 
-    void IBluetoothService.SetScanning(bool enabled, string action)
+    void IDialog.ShowMessage(bool enabled, string action)
     {
-        Bluetooth.stopScanning(enabled, action);
+        Bluetooth.StartScanWithMessage(enabled, action);
     }
+
+    void IDialog.Open() => RequestPermissions();
+    void IDialog.SetVisible(bool register) => SetStateListening(register);
+    bool IDialog.IsVisible() => IsBluetoothEnabled();
+    void IDialog.Close() => SendScannedIntent();
 }

@@ -20,12 +20,12 @@ public class BluetoothStateReceiver : BroadcastReceiver
             // Only the settled Off and On states are handled; the TurningOn and TurningOff
             // transitions are ignored.
             case (int)Android.Bluetooth.State.Off:
-                DependencyService.Get<IBluetoothService>().c(false);
+                DependencyService.Get<IDialog>().SetActive(false);
 
                 MessagingCenter.Send("", "TurnOFFBluetooth");
                 break;
             case (int)Android.Bluetooth.State.On:
-                DependencyService.Get<IBluetoothService>().a();
+                DependencyService.Get<IDialog>().Close();
                 MessagingCenter.Send("", "TurnONScanning");
                 break;
         }

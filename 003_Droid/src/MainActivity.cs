@@ -13,9 +13,12 @@ using System.Collections.Generic;
 using System.Text;
 using Plugin.CurrentActivity;
 using Android.Nfc;
+using Android.Nfc.Tech;
 using Android.Database;
 using Android.Webkit;
 using FFImageLoading.Forms.Platform;
+using Resource = CaltaDor.Droid.Resource;
+using CaltaDor;
 
 [Activity(Label = "Mobile Coder",
 		  Icon = "@mipmap/icon",
@@ -36,7 +39,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	public bool IsAboutPage;
 	public bool IsQrCodesListPage;
 	public bool IsConfigurationsListPage;
-	GalleryScanRequest galleryScanRequest;
+	QrCodeListViewModel galleryScanRequest;
 	ScanResultReceiver myBroadcastReceiver;
 
 	//Gets the file path from Uri
@@ -231,7 +234,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 				{
 					// The start page is set before the message goes out, so that the page which
 					// handles "QRCodePickedFromGallery" exists when the link text arrives.
-					Xamarin.Forms.Application.Current.MainPage = new StartPage();
+					Xamarin.Forms.Application.Current.MainPage = new AppShell();
 					MessagingCenter.Send(Intent.DataString, "QRCodePickedFromGallery");
 				}
 				catch
@@ -242,7 +245,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		}
 
 		myBroadcastReceiver = new ScanResultReceiver();
-		RegisterReceiver(myBroadcastReceiver, new IntentFilter("fi.symeria.SYMERIA_SCANNED"));
+		RegisterReceiver(myBroadcastReceiver, new IntentFilter("fi.symeria.SYMERIA_CODER_SCANNED"));
 
 		MessagingCenter.Subscribe<string>(this, "SelectFileFromFileExplorer", (sender) => {
 			SelectFirmwareBinFile(sender);
@@ -252,7 +255,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 			SelectConfigurationCFGFile(sender);
 		}, null);
 
-		MessagingCenter.Subscribe<GalleryScanRequest>(this, "ScanQrCodeFromGallery", (sender) => {
+		MessagingCenter.Subscribe<QrCodeListViewModel>(this, "ScanQrCodeFromGallery", (sender) => {
 			PickScanQrCodeFromGallery(sender);
 		}, null);
 
@@ -361,15 +364,15 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	{
 		if (IsAboutPage)
 		{
-			Xamarin.Forms.Application.Current.MainPage = new StartPage();
+			Xamarin.Forms.Application.Current.MainPage = new AppShell();
 		}
 		else if (IsQrCodesListPage)
 		{
-			Xamarin.Forms.Application.Current.MainPage = new StartPage();
+			Xamarin.Forms.Application.Current.MainPage = new AppShell();
 		}
 		else if (IsConfigurationsListPage)
 		{
-			Xamarin.Forms.Application.Current.MainPage = new StartPage();
+			Xamarin.Forms.Application.Current.MainPage = new AppShell();
 		}
 		else
 		{
@@ -404,7 +407,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 				}
 
 				string qrCodeText = GetDataFromImage();
-				Xamarin.Forms.Application.Current.MainPage = new StartPage();
+				Xamarin.Forms.Application.Current.MainPage = new AppShell();
 				MessagingCenter.Send<string>(qrCodeText, "QRCodePickedFromGallery");
 				return;
 			}
@@ -437,8 +440,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 					// The uri is stored after the local copy is written, so the storage service
 					// always has a copy on disk to go with it.
-					DependencyService.Get<IFileStorage>().SetFileUri(dataUri);
-					DependencyService.Get<IFileStorage>().SetImportedTypeId(3);
+					DependencyService.Get<IMediaPlayer>().SetSource(dataUri);
+					DependencyService.Get<IMediaPlayer>().SetPosition(3);
 					return;
 				}
 
@@ -469,8 +472,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 					this.SaveStreamToFile(fileName, file, "/Configuration files");
 					MessagingCenter.Send("File selected. Size: " + fileLength + " bytes.", "ConfigurationFileSelected");
 
-					DependencyService.Get<IFileStorage>().SetFileUri(dataUri);
-					DependencyService.Get<IFileStorage>().SetImportedTypeId(3);
+					DependencyService.Get<IMediaPlayer>().SetSource(dataUri);
+					DependencyService.Get<IMediaPlayer>().SetPosition(3);
 					return;
 				}
 
@@ -639,7 +642,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select CFG File"), getTheConfigurationFilePathId);
 	}
 
-	private void PickScanQrCodeFromGallery(GalleryScanRequest p_ai)
+	private void PickScanQrCodeFromGallery(QrCodeListViewModel p_ai)
 	{
 		// The request is kept until the picked image returns to OnActivityResult.
 		galleryScanRequest = p_ai;

@@ -11,7 +11,9 @@ using System;
 using Xamarin.Forms;
 using Plugin.CurrentActivity;
 
-class PlatformHelper : PlatformServiceBase
+[assembly: Dependency(typeof(PlatformHelper))]
+
+class PlatformHelper : ILogWriter
 {
     public void ApplyNavigationBarColor(string color)
     {
@@ -160,4 +162,16 @@ class PlatformHelper : PlatformServiceBase
         {
         }
     }
+
+    void ILogWriter.Insert(string text) => ApplyNavigationBarColor(text);
+    void ILogWriter.Append(string text) => ApplyStatusBarColor(text);
+    void ILogWriter.SetFlag(bool flag) => SetLightStatusBar(flag);
+    void ILogWriter.Remove(string text) => ShowToast(text);
+    bool ILogWriter.IsRunning() => IsGpsEnabled();
+    void ILogWriter.Flush() => EnableLocationAsync();
+    void ILogWriter.Reset() => OpenNfcSettings();
+    void ILogWriter.Start() => ShowBottomToastFirst();
+    void ILogWriter.Stop() => ShowBottomToastSecond();
+    void ILogWriter.Pause() => ShowBottomToastThird();
+    void ILogWriter.Resume() => ShowBottomToastFourth();
 }

@@ -3,7 +3,7 @@
 namespace CaltaDor.Droid {
     public partial class Resource {
 
-        public class Layout {
+        public partial class Layout {
             public const int Layout01 = 2130771968;
             public const int Layout02 = 2130771969;
             public const int Layout03 = 2130771970;
@@ -53,7 +53,7 @@ namespace CaltaDor.Droid {
             }
         }
 
-        public class Mipmap {
+        public partial class Mipmap {
             public const int Mipmap01 = 2130837504;
             public const int Mipmap02 = 2130837505;
             public const int Mipmap03 = 2130837506;

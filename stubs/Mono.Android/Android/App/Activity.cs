@@ -1,0 +1,100 @@
+// Stand-in for android.app.Activity (Mono.Android). The device starts it through Phone.Start; pickers
+// started for a result are answered through Phone.Pick / Phone.CancelPick.
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Stand;
+using Android.Views;
+
+namespace Android.App
+{
+    public partial class Activity : Context
+    {
+        Window window;
+
+        public Intent Intent { get; set; }
+
+        public Window Window => window ?? (window = new Window(this));
+
+        public bool IsFinishing { get; private set; }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnDestroy()
+        {
+        }
+
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+        }
+
+        /// <summary>The phone grants every permission asked for.</summary>
+        public void RequestPermissions(string[] permissions, int requestCode)
+        {
+            var results = new Permission[permissions.Length];
+            Phone.Post(() => OnRequestPermissionsResult(requestCode, permissions, results));
+        }
+
+        public virtual bool DispatchTouchEvent(MotionEvent ev)
+        {
+            return true;
+        }
+
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
+        public virtual void Finish()
+        {
+            IsFinishing = true;
+            Phone.OnFinished(this);
+        }
+
+        /// <summary>A chooser or picker (get content, open document) waits for the phone's answer.</summary>
+        public void StartActivityForResult(Intent intent, int requestCode)
+        {
+            var target = intent.ChooserTarget ?? intent;
+            Phone.OpenPicker(this, target.Action, requestCode);
+            Phone.Show("activity started: " + target.Action + (target != intent ? " (" + intent.Extras.Values[Intent.ExtraTitle] + ")" : ""));
+        }
+
+        internal void Create(Bundle savedInstanceState)
+        {
+            OnCreate(savedInstanceState);
+        }
+
+        internal void Destroy()
+        {
+            OnDestroy();
+        }
+
+        internal void ActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            OnActivityResult(requestCode, resultCode, data);
+        }
+
+        /// <summary>An intent for the activity on screen, such as a discovered NFC tag.</summary>
+        protected virtual void OnNewIntent(Intent intent)
+        {
+        }
+
+        internal void NewIntent(Intent intent)
+        {
+            OnNewIntent(intent);
+        }
+    }
+
+    public enum Result
+    {
+        Canceled = 0,
+        Ok = -1,
+        FirstUser = 1,
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for android.nfc.NfcAdapter (Mono.Android): the phone's NFC (Phone.HasNfc, Phone.NfcOn).
+using Android.Content;
+using Android.Stand;
+
+namespace Android.Nfc
+{
+    public sealed partial class NfcAdapter : Java.Lang.Object
+    {
+        public const string ActionAdapterStateChanged = "android.nfc.action.ADAPTER_STATE_CHANGED";
+        public const string ExtraAdapterState = "android.nfc.extra.ADAPTER_STATE";
+        public const int StateOff = 1;
+        public const int StateTurningOn = 2;
+        public const int StateOn = 3;
+        public const int StateTurningOff = 4;
+
+        NfcAdapter()
+        {
+        }
+
+        public bool IsEnabled => Phone.NfcOn;
+
+        /// <summary>Null when the phone has no NFC.</summary>
+        public static NfcAdapter GetDefaultAdapter(Context context)
+        {
+            return Phone.HasNfc ? new NfcAdapter() : null;
+        }
+    }
+}

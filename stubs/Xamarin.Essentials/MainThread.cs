@@ -1,0 +1,11 @@
+// Stand-in for Xamarin.Essentials.MainThread: runs the action on the Forms main thread.
+using System;
+
+namespace Xamarin.Essentials
+{
+    public static class MainThread
+    {
+        public static void BeginInvokeOnMainThread(Action action) =>
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(action);
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for ZXing.Mobile.MobileBarcodeScanningOptions: the scanner's options; the app passes none.
+namespace ZXing.Mobile
+{
+    public class MobileBarcodeScanningOptions
+    {
+    }
+}
