@@ -36,8 +36,12 @@ public sealed class Device : IDisposable
         return output;
     }
 
-    /// <summary>The screen printed after the last command.</summary>
-    public static string Last(string output) => output.Substring(output.LastIndexOf("\n> ", StringComparison.Ordinal) + 1);
+    /// <summary>The screen printed after the last command before quit.</summary>
+    public static string Last(string output)
+    {
+        string[] screens = output.Split("\n> ");
+        return screens[screens.Length - 2];
+    }
 
     public void Dispose()
     {

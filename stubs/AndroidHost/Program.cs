@@ -189,9 +189,10 @@ namespace AndroidHost
         static Element Find(string nameOrText, Func<Element, bool> kind = null)
         {
             var shown = Screen.Shown().Where(e => kind == null || kind(e)).ToList();
-            var found = shown.FirstOrDefault(e => Screen.Name(e) == nameOrText)
-                ?? shown.FirstOrDefault(e => Screen.Text(e) == nameOrText)
-                ?? shown.FirstOrDefault(e => string.Equals(Screen.Text(e), nameOrText, StringComparison.OrdinalIgnoreCase));
+            // The last match is the one on top, as an open popup covers the page under it.
+            var found = shown.LastOrDefault(e => Screen.Name(e) == nameOrText)
+                ?? shown.LastOrDefault(e => Screen.Text(e) == nameOrText)
+                ?? shown.LastOrDefault(e => string.Equals(Screen.Text(e), nameOrText, StringComparison.OrdinalIgnoreCase));
             if (found == null)
                 Say("nothing on screen is called " + nameOrText);
             return found;
@@ -245,7 +246,7 @@ namespace AndroidHost
                 }
                 if (e.Parent is Cell cell && cell.Parent is ListView list)
                 {
-                    var rows = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+                    var rows = Screen.Rows(list);
                     list.NotifyRowTapped(rows.IndexOf(cell), cell);
                     return;
                 }

@@ -19,6 +19,22 @@ namespace AndroidHost
         static readonly FieldInfo namesField = typeof(NameScope).GetField("_values", BindingFlags.Instance | BindingFlags.NonPublic);
         // Views made for CollectionView items, kept as the native list keeps them.
         static readonly ConditionalWeakTable<object, View> itemViews = new ConditionalWeakTable<object, View>();
+        // Cells of a recycling ListView's rows, kept per item as the native list keeps its row views.
+        static readonly ConditionalWeakTable<object, Cell> rowCells = new ConditionalWeakTable<object, Cell>();
+
+        public static List<Cell> Rows(ListView list)
+        {
+            var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            if (list.CachingStrategy == ListViewCachingStrategy.RetainElement || list.ItemTemplate == null || list.ItemsSource == null)
+                return templated.Cast<Cell>().ToList();
+            return list.ItemsSource.Cast<object>().Select(item => rowCells.GetValue(item, _ =>
+            {
+                var cell = (Cell)list.ItemTemplate.CreateContent();
+                cell.BindingContext = item;
+                cell.Parent = list;
+                return cell;
+            })).ToList();
+        }
 
         public static void Print(MainLoop loop)
         {
@@ -103,7 +119,7 @@ namespace AndroidHost
             {
                 yield return (e, indent, Line("list", e, null));
                 int n = 0;
-                foreach (Cell cell in ((ITemplatedItemsView<Cell>)list).TemplatedItems)
+                foreach (Cell cell in Rows(list))
                 {
                     n++;
                     if (cell is TextCell textCell)
