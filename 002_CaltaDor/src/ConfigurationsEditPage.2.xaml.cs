@@ -2,6 +2,7 @@ using System.Collections;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Views;
 
 public partial class ConfigurationsEditPage : ContentPage
 {

@@ -8,6 +8,7 @@ using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+namespace CaltaDor.Views;
 
 public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
 {
@@ -43,8 +44,8 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
     {
         int validationTriggerCounter = 0;
         int localValue = 0;
-        (byte, byte, bool) savedFlags = DecodeFlags(configurationModel.GetFlags());
-        (byte, byte) savedSelections = OnSaveClicked(configurationModel.GetSelectorFlags());
+        (byte, byte, bool) savedFlags = DecodeFlags(configurationModel.Tag);
+        (byte, byte) savedSelections = OnSaveClicked(configurationModel.Code);
 
         //Sensor selection validation
         switch (sensorSelector.GetSelectedIndex() == savedFlags.Item2)
@@ -149,7 +150,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
             case true:
                 {
                     // Reached only after TryParse succeeded, so this parse cannot throw.
-                    if (int.Parse(inputEntry.Text) == configurationModel.GetStoredValue())
+                    if (int.Parse(inputEntry.Text) == configurationModel.Priority)
                     {
                         inputEntryOverlay.IsVisible = false;
                     }
@@ -157,7 +158,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                     {
                         validationTriggerCounter += 1;
                         inputEntryOverlay.IsVisible = true;
-                        inputEntryOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_value + configurationModel.GetStoredValue().ToString();
+                        inputEntryOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_value + configurationModel.Priority.ToString();
                     }
                     break;
                 }
@@ -171,7 +172,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
         }
 
         //Parity selection validation
-        switch (Convert.ToBoolean(paritySelector.GetSelectedIndex()) == configurationModel.GetParity())
+        switch (Convert.ToBoolean(paritySelector.GetSelectedIndex()) == configurationModel.IsEnabled)
         {
             case true:
                 {
@@ -185,7 +186,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                     paritySelectorOverlay.IsVisible = true;
                     // Turns the stored bool back into an index, false to 0 and true to 1, to show
                     // the previous option.
-                    paritySelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + paritySelector.GetOptions()[configurationModel.GetParity() ? 1 : 0];
+                    paritySelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + paritySelector.GetOptions()[configurationModel.IsEnabled ? 1 : 0];
                     break;
                 }
         }
@@ -312,7 +313,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                     valueEntry.IsEnabled = true;
                     TamperDetectionSwitchLabel.Text = CaltaDor.Resources.Strings.settings_value_on;
                     TamperDetectionSwitchLabel.TextColor = Color.FromHex("#4CBF5C");
-                    if (configurationModel.GetTamperDetection())
+                    if (configurationModel.IsHidden)
                     {
                         TamperDetectionAdjustLayout.IsVisible = true;
                     }
@@ -348,12 +349,12 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
         tamperToggled = TamperDetectionSwitch.IsToggled;
 
         //Tamper Detection Switch validation
-        switch (tamperToggled == configurationModel.GetTamperDetection())
+        switch (tamperToggled == configurationModel.IsHidden)
         {
             case false:
                 {
                     TamperDetectionPreviousOptionOverlay.IsVisible = true;
-                    if (configurationModel.GetTamperDetection())
+                    if (configurationModel.IsHidden)
                     {
                         TamperDetectionPreviousOptionOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + CaltaDor.Resources.Strings.settings_value_on;
                     }
@@ -389,7 +390,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
         {
             case true:
                 {
-                    if (thresholdValue == configurationModel.GetTamperThreshold())
+                    if (thresholdValue == configurationModel.Mask)
                     {
                         TamperThresholdPreviousOptionOverlay.IsVisible = false;
                     }
@@ -397,7 +398,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                     {
                         validationTriggerCounter += 1;
                         TamperThresholdPreviousOptionOverlay.IsVisible = true;
-                        TamperThresholdPreviousOptionOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_value + configurationModel.GetTamperThreshold().ToString();
+                        TamperThresholdPreviousOptionOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_value + configurationModel.Mask.ToString();
                     }
                     break;
                 }

@@ -3,6 +3,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using CaltaDor.Resources;
+namespace CaltaDor.Views;
 
 public partial class ConfigurationsEditPage : ContentPage
 {
@@ -76,6 +77,8 @@ public partial class ConfigurationsEditPage : ContentPage
         liveValueSlider.Value = tamperNumber;
         liveValueButton.Text = Strings.tamper_save_live_value + " (" + tamperLabel + ")";
     }
+// XamlG makes InitializeComponent and these fields from ConfigurationsEditPage.xaml, which names every element below.
+#if HANDWRITTEN_INITIALIZECOMPONENT
     void InitializeComponent()
     {
         this.LoadFromXaml(typeof(ConfigurationsEditPage));
@@ -204,6 +207,7 @@ public partial class ConfigurationsEditPage : ContentPage
         placeholderPanel = Xamarin.Forms.NameScopeExtensions.FindByName<Xamarin.Forms.ContentView>((Xamarin.Forms.Element)this, "c9");
         placeholderLabel = Xamarin.Forms.NameScopeExtensions.FindByName<Label>((Xamarin.Forms.Element)this, "da");
     }
+#endif
 
     private sealed partial class PageHandlerContext
     {

@@ -1,5 +1,6 @@
 using System;
 using Xamarin.Forms;
+namespace CaltaDor.Views;
 
 public partial class ConfigurationsEditPage : ContentPage {
 
@@ -45,7 +46,7 @@ public partial class ConfigurationsEditPage : ContentPage {
 
 	private void RefreshValueDisplay(object sender, System.EventArgs e) {
 		placeholderPanel.IsVisible = false;
-		valueDisplay.SetSelectedIndex(MapIntToIndex(configurationModel.Level()));
+		valueDisplay.SetSelectedIndex(MapIntToIndex((int)configurationModel.Level));
 	}
 
 	private void HidePlaceholder(object sender, System.EventArgs e) {

@@ -8,6 +8,7 @@ using ZXing.Net.Mobile.Forms;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 using CaltaDor.Resources;
+namespace CaltaDor.Views;
 
 public partial class ConfigurationsEditPage : ContentPage
 {
@@ -28,7 +29,7 @@ public partial class ConfigurationsEditPage : ContentPage
         // "" and does enter this block.
         if (fileNam != "")
         {
-            savedValue = conf.Label();
+            savedValue = conf.Label;
             if (savedValue == "OSDPv2")
             {
                 // Section visibility comes from the edit settings, while the security level
@@ -60,11 +61,11 @@ public partial class ConfigurationsEditPage : ContentPage
             OSTPIcon.Text = Strings.bluetooth_off_android_12_;
         }
 
-        if (configurationModel.IsValid())
+        if (configurationModel.IsValid)
         {
             TamperSection.IsVisible = editSettings.Value<bool>("tamper_configuration");
         }
-        if (configurationModel.IsRemote())
+        if (configurationModel.IsRemote)
         {
             BuzzerVolumeSection.IsVisible = editSettings.Value<bool>("buzzer_configuration");
         }
@@ -72,30 +73,30 @@ public partial class ConfigurationsEditPage : ContentPage
         // Only the first matching branch applies. A dirty packet shows both LED and keypad
         // sections and skips the model checks below. The backlight percent section is hidden only
         // when none of the earlier conditions hold and the model is not compressed.
-        if (conf.IsDirty())
+        if (conf.IsDirty)
         {
             LEDConfigSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
             KeypadSection.IsVisible = editSettings.Value<bool>("keypad_configuration");
         }
-        else if (configurationModel.IsAsync())
+        else if (configurationModel.IsAsync)
         {
             KeypadSection.IsVisible = editSettings.Value<bool>("keypad_configuration");
         }
-        else if (configurationModel.IsSealed())
+        else if (configurationModel.IsSealed)
         {
             LEDConfigSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
         }
-        else if (!configurationModel.IsCompressed())
+        else if (!configurationModel.IsCompressed)
         {
             BacklightPercentValueSection.IsVisible = false;
         }
 
-        if (conf.Payload() != null)
+        if (conf.Payload != null)
         {
             // A payload of exactly six zero bytes hides _02_FileEditor, but the options grid and
             // read buffer are still shown. A payload of any other length or content keeps the
             // editor visible.
-            if (conf.Payload().SequenceEqual(new byte [6]))
+            if (conf.Payload.SequenceEqual(new byte [6]))
             {
                 _02_FileEditor.IsVisible = false;
             }
@@ -167,16 +168,16 @@ public partial class ConfigurationsEditPage : ContentPage
         screenLogger.loadScreenLog();
         Shell.Current.FlyoutBehavior = FlyoutBehavior.Disabled;
         MessagingCenter.Subscribe<string[]>(this, "SliderTemplateValueChanged", OnSliderValueChanged);
-        Kb_InputView.Text = configuration.Length().ToString();
-        NameEntry.Text = configuration.Name();
-        securityLevel = configuration.Version();
-        PlottedLEDArea.IsVisible = configuration.IsHidden();
+        Kb_InputView.Text = configuration.Length.ToString();
+        NameEntry.Text = configuration.Name;
+        securityLevel = configuration.Version;
+        PlottedLEDArea.IsVisible = configuration.IsHidden;
         
-        RangeSlider1.SetSliderValue(configuration.Timeout());
+        RangeSlider1.SetSliderValue(configuration.Timeout);
 
         // When the configuration is ready, the slider is disabled locally and the state is also
         // broadcast. An empty string is sent to signal the enabled state.
-        if (configuration.IsReady())
+        if (configuration.IsReady)
         {
             sliderTemplate.IsEnabled = false;
             MessagingCenter.Send<string>("Disabled", "SliderTemplateDisabled");
@@ -300,41 +301,41 @@ public partial class ConfigurationsEditPage : ContentPage
             return;
         }
 
-        inputEntry.Text = packet.Priority().ToString();
+        inputEntry.Text = packet.Priority.ToString();
         // An enabled packet selects "Secure mode" (index 1), and a disabled one selects
         // "Installation mode" (index 0).
-        paritySelector.SetCurrentValue(packet.IsEnabled() ? 1 : 0);
-        valueEntry.Text = packet.Mask().ToString();
-        SwitchDevSettings.IsToggled = packet.IsHidden();
+        paritySelector.SetCurrentValue(packet.IsEnabled ? 1 : 0);
+        valueEntry.Text = packet.Mask.ToString();
+        SwitchDevSettings.IsToggled = packet.IsHidden;
 
         // The indexes follow the order of the list given to ManualRangeShot in the constructor. A
         // kind outside these four leaves the picker unchanged.
-        switch (packet.Kind())
+        switch (packet.Kind)
         {
             case ProtocolPacket.PacketKind.Standard:
                 ManualRangeShot.SetCurrentValue(0);
                 break;
-            case ProtocolPacket.PacketKind.Alternate:
+            case ProtocolPacket.PacketKind.Beta:
                 ManualRangeShot.SetCurrentValue(1);
                 break;
-            case ProtocolPacket.PacketKind.Manual:
+            case ProtocolPacket.PacketKind.Gamma:
                 ManualRangeShot.SetCurrentValue(2);
                 break;
-            case ProtocolPacket.PacketKind.Automatic:
+            case ProtocolPacket.PacketKind.Delta:
                 ManualRangeShot.SetCurrentValue(3);
                 break;
         }
 
-        enabledSwitch.IsToggled = packet.IsReady();
-        sliderTemplate.SetSliderValue(packet.Retries());
+        enabledSwitch.IsToggled = packet.IsReady;
+        sliderTemplate.SetSliderValue(packet.Retries);
 
-        NFCQueueExecutionComponent.IsToggled = packet.IsLocked();
-        feedbackConfig.IsToggled = packet.IsVisible();
-        WiegandFormatPicker.SetCurrentValue(MapByteToIndex(packet.Checksum()));
-        valueDisplay.SetCurrentValue(MapIntToIndex(packet.Level()));
-        OffsetSlider.SetSliderValue(packet.Offset());
+        NFCQueueExecutionComponent.IsToggled = packet.IsLocked;
+        feedbackConfig.IsToggled = packet.IsVisible;
+        WiegandFormatPicker.SetCurrentValue(MapIntToIndex(packet.Checksum));
+        valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
+        OffsetSlider.SetSliderValue(packet.Offset);
 
-        (byte, byte) tamper = OnSaveClicked(packet.Code());
+        (byte, byte) tamper = OnSaveClicked(packet.Code);
         // Only the codes 0, 1, 2, 4 and 7 move the picker. Any other 3-bit value leaves
         // flagSelectorA on its previous choice. The case values are not the picker indexes, so
         // both orders must stay in step.
@@ -376,19 +377,19 @@ public partial class ConfigurationsEditPage : ContentPage
                 break;
         }
 
-        StrideSlider.SetSliderValue(packet.Stride());
-        feedbackConfig.IsToggled = packet.IsVisible();
-        valueDisplay.SetCurrentValue(MapIntToIndex(packet.Level()));
-        (int, int) outputPower = OnAddSaveClicked(packet.Channel());
+        StrideSlider.SetSliderValue(packet.Stride);
+        feedbackConfig.IsToggled = packet.IsVisible;
+        valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
+        (int, int) outputPower = OnAddSaveClicked(packet.Channel);
         dataSelectorLow.SetCurrentValue(outputPower.Item1);
         dataSelectorHigh.SetCurrentValue(outputPower.Item2);
-        NameEntry.Text = packet.Name();
-        RangeSlider1.SetSliderValue(packet.Timeout());
-        securityLevel = packet.Version();
+        NameEntry.Text = packet.Name;
+        RangeSlider1.SetSliderValue(packet.Timeout);
+        securityLevel = packet.Version;
         // The picker is zero-based while Version counts from 1, so level 1 selects index 0. A
         // version of 0 gives -1.
-        baudSelector.SetCurrentValue(packet.Version() - 1);
-        (byte, byte, bool) flags = DecodeFlags(packet.Tag());
+        baudSelector.SetCurrentValue(packet.Version - 1);
+        (byte, byte, bool) flags = DecodeFlags(packet.Tag);
         flagSelectorB.SetCurrentValue(flags.Item1);
         sensorSelector.SetCurrentValue(flags.Item2);
         enableSwitch.IsToggled = flags.Item3;

@@ -50,6 +50,14 @@ public partial class ExpanderHeaderView : global::Xamarin.Forms.ContentView
 		}
 	}
 	
+	public void SetTitle(string title) => HeaderTitle = title;
+
+	public void SetArrow(string source) => ArrowSource = source;
+
+	public void SetCounter(string count) => ChangeIndicatorText = count;
+
+	public void SetCount(string count) => ChangeIndicatorText = count;
+
 	/// <summary>
 	/// InitializeComponent must run first, since every property reads or writes the named XAML
 	/// elements.

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
+namespace CaltaDor;
 
 /// <summary>
 /// Exposes items and selected index as bindable properties through Get/Set methods, and a selection
@@ -37,6 +38,32 @@ public class ItemPicker : View
     public void SetSelectedIndex(int value)
     {
         SetValue(SelectedIndexProperty, value);
+    }
+
+    // The names the page and the Android renderer use for the same items and index.
+    public List<string> mitems => GetItemsSource();
+
+    public List<string> GetOptions() => GetItemsSource();
+
+    public List<string> GetItems() => GetItemsSource();
+
+    public void UpdateAvailableChoices(List<string> value) => SetItemsSource(value);
+
+    public void SetCurrentValue(int value) => SetSelectedIndex(value);
+
+    public object SelectedItem { get; set; }
+
+    /// <summary>
+    /// Set by the renderer when the user picks an item, so it also raises the selection event.
+    /// </summary>
+    public int SelectedIndex
+    {
+        get { return GetSelectedIndex(); }
+        set
+        {
+            SetSelectedIndex(value);
+            RaiseSelectionChanged(value);
+        }
     }
 
     public void AddSelectionChanged(System.EventHandler<SelectionChangedEventArgs> handler)

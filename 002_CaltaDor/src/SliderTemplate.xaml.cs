@@ -27,6 +27,18 @@ public partial class SliderTemplateView : ContentView
         get { return SliderNameLabel.Text; }
         set { SliderNameLabel.Text = value; }
     }
+    public void SetSliderValue(int value) {
+        // A value the slider already shows is announced too, so the page's texts follow every value set.
+        if (Value == value)
+            OnSliderValueChanged(customSlider, new ValueChangedEventArgs(value, value));
+        Value = value;
+    }
+    public double GetSliderValue() {
+        return Value;
+    }
+    public double GetValue() {
+        return Value;
+    }
     public SliderTemplateView() {
         InitializeComponent();
         MessagingCenter.Subscribe<string>(this, "SliderTemplateDisabled", OnSliderTemplateDisabled);

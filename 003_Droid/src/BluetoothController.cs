@@ -23,6 +23,7 @@ class BluetoothController : IDialog
         Bluetooth = new MobileCommunication();
         this.bluetoothManager = (BluetoothManager)Android.App.Application.Context.GetSystemService("bluetooth");
         this.stateReceiver = new BluetoothStateReceiver();
+        SetStateListening(true);
     }
 
     public void RequestPermissions()

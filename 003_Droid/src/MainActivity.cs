@@ -285,6 +285,147 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	#region Nfc and tag data
 
+	const int TransferBlockSize = 128;
+
+	// A reader's tag reaches the activity in front. The NFC mode set by the pages says what is done
+	// with it: 1 read the reader, 2 write the configuration, 3 transfer the chosen file, 4 read the
+	// live tamper value. Position() answers at most once every 3 s, so a tag held on is read once.
+	protected override void OnNewIntent(Intent intent)
+	{
+		base.OnNewIntent(intent);
+		Tag tag = intent.GetParcelableExtra(NfcAdapter.ExtraTag) as Tag;
+		if (tag == null)
+			return;
+
+		IMediaPlayer media = DependencyService.Get<IMediaPlayer>();
+		switch (media.Position())
+		{
+			case 1:
+				ReadReader(tag);
+				break;
+			case 2:
+				WriteConfiguration(tag, media.State());
+				break;
+			case 3:
+				TransferFile(tag, media.Source());
+				break;
+			case 4:
+				ReadTamperLiveValue(tag);
+				break;
+		}
+	}
+
+	// The reader's text records: serial number, firmware version, state (ProtocolPacket JSON), live
+	// tamper value; what the app writes follows them.
+	static List<string> ReadRecords(Tag tag)
+	{
+		Ndef ndef = Ndef.Get(tag);
+		ndef.Connect();
+		try
+		{
+			var records = new List<string>();
+			foreach (NdefRecord record in ndef.NdefMessage.GetRecords())
+			{
+				byte[] payload = record.GetPayload();
+				int languageLength = payload[0] & 0x3F;
+				records.Add(Encoding.UTF8.GetString(payload, 1 + languageLength, payload.Length - 1 - languageLength));
+			}
+			return records;
+		}
+		finally
+		{
+			ndef.Close();
+		}
+	}
+
+	static void WriteRecords(Tag tag, List<string> records)
+	{
+		Ndef ndef = Ndef.Get(tag);
+		ndef.Connect();
+		try
+		{
+			ndef.WriteNdefMessage(new NdefMessage(records.ConvertAll(text => NdefRecord.CreateTextRecord("en", text)).ToArray()));
+		}
+		finally
+		{
+			ndef.Close();
+		}
+	}
+
+	async void ReadReader(Tag tag)
+	{
+		try
+		{
+			List<string> records = await System.Threading.Tasks.Task.Run(() => ReadRecords(tag));
+			ProtocolPacket state = Newtonsoft.Json.JsonConvert.DeserializeObject<ProtocolPacket>(records[2]);
+			DependencyService.Get<IMediaPlayer>().SetState(state);
+			await Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(new CaltaDor.Views.ReaderInfoPage((records[0], records[1], state)));
+		}
+		catch
+		{
+			MessagingCenter.Send("", "ShowConnectionerror");
+		}
+	}
+
+	// The configuration goes to the reader in the bytes AccountStore.Serialize makes, as hex text
+	// after the reader's own records.
+	async void WriteConfiguration(Tag tag, ProtocolPacket configuration)
+	{
+		try
+		{
+			byte[] bytes = DependencyService.Get<IRepository<ProtocolPacket>>().Serialize(configuration);
+			await System.Threading.Tasks.Task.Run(() =>
+			{
+				List<string> records = ReadRecords(tag).GetRange(0, 4);
+				records.Add(BitConverter.ToString(bytes).Replace("-", ""));
+				WriteRecords(tag, records);
+			});
+			MessagingCenter.Send("", "NFCGetConfiguration");
+			MessagingCenter.Send("", "ShowReaderConfigured");
+		}
+		catch
+		{
+			MessagingCenter.Send("", "ShowConnectionerror");
+		}
+	}
+
+	// The chosen file goes to the reader block by block. Each block reports the fraction done; a
+	// lost tag ends the transfer without a word, and the page's watchdog reports it.
+	async void TransferFile(Tag tag, Android.Net.Uri file)
+	{
+		try
+		{
+			byte[] bytes = ReadUriBytes(file);
+			List<string> records = await System.Threading.Tasks.Task.Run(() => ReadRecords(tag).GetRange(0, 4));
+			MessagingCenter.Send(((int)ResultCodes.ResultCode.Writing).ToString(), "AddToLog");
+			for (int offset = 0; offset < bytes.Length; offset += TransferBlockSize)
+			{
+				int count = Math.Min(TransferBlockSize, bytes.Length - offset);
+				records.Add(BitConverter.ToString(bytes, offset, count).Replace("-", ""));
+				await System.Threading.Tasks.Task.Run(() => WriteRecords(tag, records));
+				MessagingCenter.Send(((float)(offset + count) / bytes.Length).ToString(), "FileTransferProgressBar");
+			}
+			MessagingCenter.Send(((int)ResultCodes.ResultCode.Done).ToString(), "AddToLog");
+			MessagingCenter.Send("File transferred.", "ShowDisplayAlert");
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	async void ReadTamperLiveValue(Tag tag)
+	{
+		try
+		{
+			List<string> records = await System.Threading.Tasks.Task.Run(() => ReadRecords(tag));
+			MessagingCenter.Send(records[3], "TamperLiveValue");
+		}
+		catch
+		{
+			MessagingCenter.Send("", "ShowConnectionerror");
+		}
+	}
+
 	protected override void OnDestroy()
 	{
 		try

@@ -1,20 +1,21 @@
 using Android.Content;
 using Android.Widget;
 using System.ComponentModel;
+using CaltaDor;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: ExportRenderer(typeof(PickerElement), typeof(SpinnerRenderer))]
+[assembly: ExportRenderer(typeof(ItemPicker), typeof(SpinnerRenderer))]
 
-public class SpinnerRenderer : ViewRenderer<PickerElement, Spinner>
+public class SpinnerRenderer : ViewRenderer<ItemPicker, Spinner>
 {
     Spinner nativeSpinner;
     public SpinnerRenderer(Context context) : base(context) { }
 
-    protected override void OnElementChanged(ElementChangedEventArgs<PickerElement> e)
+    protected override void OnElementChanged(ElementChangedEventArgs<ItemPicker> e)
     {
-        PickerElement formsSpinner;
+        ItemPicker formsSpinner;
 
         base.OnElementChanged(e);
 
@@ -49,17 +50,17 @@ public class SpinnerRenderer : ViewRenderer<PickerElement, Spinner>
     }
     protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-        PickerElement formsSpinner = Element;
+        ItemPicker formsSpinner = Element;
 
         // Both checks are done independently so a single property change can only trigger one of
         // them.
-        if (e.PropertyName == PickerElement.SelectedIndexProperty.PropertyName)
+        if (e.PropertyName == ItemPicker.ItemsSourceProperty.PropertyName)
         {
             var adapter = new ArrayAdapter(Context, Android.Resource.Layout.SimpleListItem1, formsSpinner.mitems);
             Control.Adapter = adapter;
         }
 
-        if (e.PropertyName == PickerElement.ItemsSourceProperty.PropertyName)
+        if (e.PropertyName == ItemPicker.SelectedIndexProperty.PropertyName)
         {
             Control.SetSelection(formsSpinner.SelectedIndex);
         }
@@ -72,7 +73,7 @@ public class SpinnerRenderer : ViewRenderer<PickerElement, Spinner>
     /// </summary>
     void OnItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
     {
-        PickerElement formsSpinner = Element;
+        ItemPicker formsSpinner = Element;
         if (formsSpinner != null)
         {
             formsSpinner.SelectedItem = e.Position;

@@ -90,20 +90,20 @@ namespace CaltaDor.Views
 				// The constant flag is compared first. When it differs, the timer value is not
 				// compared, so the row counts once. For example, saved not-constant at 10s and now
 				// constant counts 1 and shows "10s".
-				if (backlight_constant != configurationModel.IsReady())
+				if (backlight_constant != configurationModel.IsReady)
 				{
 					counter++;
 					backlightTimerChangedRow.IsVisible = true;
-					if (configurationModel.IsReady())
+					if (configurationModel.IsReady)
 						backlightTimerPreviousLabel.Text = Strings.settings_previous_value + Strings.settings_backlight_constant;
 					else
-						backlightTimerPreviousLabel.Text = Strings.settings_previous_value + configurationModel.Retries().ToString() + "s";
+						backlightTimerPreviousLabel.Text = Strings.settings_previous_value + configurationModel.Retries.ToString() + "s";
 				}
-				else if (backlight != configurationModel.Retries() && !backlight_constant)
+				else if (backlight != configurationModel.Retries && !backlight_constant)
 				{
 					counter++;
 					backlightTimerChangedRow.IsVisible = true;
-					backlightTimerPreviousLabel.Text = Strings.settings_previous_value + configurationModel.Retries().ToString() + "s";
+					backlightTimerPreviousLabel.Text = Strings.settings_previous_value + configurationModel.Retries.ToString() + "s";
 				}
 				else
 				{
@@ -112,24 +112,24 @@ namespace CaltaDor.Views
 
 				// The selector index is compared with the numeric value of the saved kind, so the
 				// order of the selector items must follow the enum values.
-				if (backlightColorSelector.GetSelectedIndex() != (int)configurationModel.Kind())
+				if (backlightColorSelector.GetSelectedIndex() != (int)configurationModel.Kind)
 				{
 					counter++;
 					backlightColorChangedRow.IsVisible = true;
 					// A kind outside these four cases leaves the previous label text unchanged
 					// while the row is still shown.
-					switch (configurationModel.Kind())
+					switch (configurationModel.Kind)
 					{
 						case ProtocolPacket.PacketKind.Standard:
 							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
 							break;
-						case ProtocolPacket.PacketKind.Alternate:
+						case ProtocolPacket.PacketKind.Beta:
 							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.colorstring_green;
 							break;
-						case ProtocolPacket.PacketKind.Manual:
+						case ProtocolPacket.PacketKind.Gamma:
 							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.colorstring_red;
 							break;
-						case ProtocolPacket.PacketKind.Automatic:
+						case ProtocolPacket.PacketKind.Delta:
 							backlightColorPreviousLabel.Text = Strings.settings_previous_selection + Strings.colorstring_blue;
 							break;
 					}
@@ -139,11 +139,11 @@ namespace CaltaDor.Views
 					backlightColorChangedRow.IsVisible = false;
 				}
 
-				if (backlightSwitch.IsToggled != configurationModel.IsLocked())
+				if (backlightSwitch.IsToggled != configurationModel.IsLocked)
 				{
 					backlightChangedRow.IsVisible = true;
 					counter++;
-					if (configurationModel.IsLocked())
+					if (configurationModel.IsLocked)
 						backlightPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_on;
 					else
 						backlightPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
@@ -182,11 +182,11 @@ namespace CaltaDor.Views
 			int counter = 0;
 			try
 			{
-				if ((int)PirTimerBox.GetValue() != configurationModel.Offset())
+				if ((int)PirTimerBox.GetValue() != configurationModel.Offset)
 				{
 					counter++;
 					TimerPIR.IsVisible = true;
-					PirValue.Text = Strings.settings_previous_value + configurationModel.Offset().ToString();
+					PirValue.Text = Strings.settings_previous_value + configurationModel.Offset.ToString();
 				}
 				else
 				{
@@ -214,9 +214,9 @@ namespace CaltaDor.Views
 
 			// The value row is compared only when the saved model is compressed. Otherwise the row
 			// keeps its last visibility and does not count.
-			if (configurationModel.IsCompressed())
+			if (configurationModel.IsCompressed)
 			{
-				if (value == configurationModel.Stride())
+				if (value == configurationModel.Stride)
 				{
 					detailValueChangedRow.IsVisible = false;
 				}
@@ -224,15 +224,15 @@ namespace CaltaDor.Views
 				{
 					counter++;
 					detailValueChangedRow.IsVisible = true;
-					detailValuePreviousLabel.Text = Strings.settings_previous_value + configurationModel.Stride().ToString();
+					detailValuePreviousLabel.Text = Strings.settings_previous_value + configurationModel.Stride.ToString();
 				}
 			}
 
-			if (toggled != configurationModel.IsVisible())
+			if (toggled != configurationModel.IsVisible)
 			{
 				counter++;
 				detailSwitchChangedRow.IsVisible = true;
-				if (configurationModel.IsVisible())
+				if (configurationModel.IsVisible)
 					detailSwitchPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_on;
 				else
 					detailSwitchPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
@@ -246,7 +246,7 @@ namespace CaltaDor.Views
 			// the counter.
 			if (detailOptionRow.IsVisible)
 			{
-				if (DecodeFlags(detailOptionSelector.GetSelectedIndex()) == configurationModel.Checksum())
+				if (detailOptionSelector.GetSelectedIndex() == MapIntToIndex(configurationModel.Checksum))
 				{
 					detailOptionChangedRow.IsVisible = false;
 				}
@@ -255,8 +255,8 @@ namespace CaltaDor.Views
 					counter++;
 					detailOptionChangedRow.IsVisible = true;
 					// The previous label uses the saved checksum mapped back to a selector index.
-					// It relies on MapByteToIndex returning an index inside the item list.
-					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + detailOptionSelector.GetItems()[MapByteToIndex(configurationModel.Checksum())];
+					// It relies on MapIntToIndex returning an index inside the item list.
+					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + detailOptionSelector.GetItems()[MapIntToIndex(configurationModel.Checksum)];
 				}
 			}
 

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using Xamarin.Forms;
+using FFImageLoading.Svg.Forms;
+using CaltaDor.Templates;
+namespace CaltaDor.Views;
+
+/// <summary>
+/// The state the other pieces read, the second names some elements go by, the hook-up of the
+/// pickers and switches that have no XAML event, and saving the controls as a ProtocolPacket.
+/// </summary>
+public partial class ConfigurationsEditPage : ContentPage
+{
+    ConfigurationReader configurationReader;
+    JObject editSettings;
+    // The packet the page was opened with, and the reader's state it compares the controls with.
+    ProtocolPacket configuration;
+    ProtocolPacket configurationModel;
+    // The reader's Bluetooth MAC ("" without Bluetooth).
+    string pendingSelection;
+    // The protocol label ("OSDPv2", "ATS" or "Wiegand") and the NFC mode kept while the live value editor is open.
+    string savedValue;
+    int savedValue2;
+    int securityLevel;
+    string pageMode;
+    List<string> radioStringList;
+    bool IsGoSignalViewOn;
+    readonly ScreenLogger screenLogger = new ScreenLogger(nameof(ConfigurationsEditPage));
+
+    // Elements the code calls by more than one name.
+    ExpanderHeaderView ProtocolSelector => sectionOneHeader;
+    ExpanderHeaderView MainSavedConfigurations => sectionOneHeader;
+    ExpanderHeaderView TamperSavedConfigurations => sectionSixHeader;
+    ExpanderHeaderView BleSavedConfigurations => sectionSevenHeader;
+    Entry NameEntry => thresholdEntry;
+    Entry Kb_InputView => addressEntry;
+    Entry DelayAfterScanningValueSelector => addressEntry;
+    Entry ReaderAddressBox => addressEntry;
+    SliderTemplateView RangeSlider1 => signalSliderTemplate;
+    Label LightThresholdPercent => signalValueLabel;
+    Label OSTPIcon => signalStatusLabel;
+    SliderTemplateView OffsetSlider => delaySliderTemplate;
+    SliderTemplateView PirTimerBox => delaySliderTemplate;
+    IosSwitch TamperDetectionSwitch => optionSwitch;
+    IosSwitch SwitchDevSettings => optionSwitch;
+    Label TamperDetectionSwitchLabel => optionStateLabel;
+    Label SettingsLabelIcon => optionStateLabel;
+    SvgCachedImage TamperDetectionSwitchArrowLeft => editIcon;
+    SvgCachedImage TamperDetectionSwitchArrowRight => valueIcon;
+    Label TamperThresholdTitleLabel => editLabel;
+    Label TamperThresholdUnitLabel => valueHintLabel;
+    View PlottedLEDArea => TamperDetectionAdjustLayout;
+    ItemPicker backlightColorSelector => sensorModeSelector;
+    ItemPicker ManualRangeShot => sensorModeSelector;
+    IosSwitch backlightSwitch => secondarySwitch;
+    IosSwitch NFCQueueExecutionComponent => secondarySwitch;
+    Label NFCQueueLabelIcon => secondaryStateLabel;
+    View BacklightPercentValueSection => tamperGrid;
+    SliderTemplateView detailValueSelector => tamperSliderTemplate;
+    SliderTemplateView StrideSlider => tamperSliderTemplate;
+    IosSwitch detailSwitch => tamperSwitch;
+    IosSwitch feedbackConfig => tamperSwitch;
+    Label FeedbackStatus => tamperSwitchStateLabel;
+    View detailOptionRow => levelGrid;
+    View WiegandFormatSection => levelGrid;
+    ItemPicker detailOptionSelector => levelSelector;
+    ItemPicker WiegandFormatPicker => levelSelector;
+    Label SwitchStatus => enableStateLabel;
+
+    void InitializeView()
+    {
+        InitializeComponent();
+        // ItemPicker and the switches below have no event the XAML can name.
+        paritySelector.AddSelectionChanged(OnPageAppearing);
+        sensorSelector.AddSelectionChanged(OnPageAppearing);
+        flagSelectorA.AddSelectionChanged(OnPageAppearing);
+        flagSelectorB.AddSelectionChanged(OnPageAppearing);
+        flagSelectorC.AddSelectionChanged(OnPageAppearing);
+        // Compared once the text change is done, so a packet being applied is compared whole.
+        inputEntry.TextChanged += (sender, e) => Device.BeginInvokeOnMainThread(() => RefreshSettingsSummary());
+        enableSwitch.Toggled += (sender, e) => RefreshSettingsSummary();
+        backlightColorSelector.AddSelectionChanged((sender, e) => RefreshSettingsSummary(""));
+        backlightSwitch.Toggled += (sender, e) => RefreshSettingsSummary("");
+        detailOptionSelector.AddSelectionChanged((sender, e) => RefreshDetailValues());
+    }
+
+    /// <summary>
+    /// Shows the threshold row's previous value when the slider differs from the reader's, and
+    /// the count on the Bluetooth header.
+    /// </summary>
+    void RefreshThresholdSummary()
+    {
+        int counter = 0;
+        if ((int)RangeSlider1.GetSliderValue() != configurationModel.Timeout)
+        {
+            counter++;
+            thresholdChangedRow.IsVisible = true;
+            thresholdPreviousLabel.Text = CaltaDor.Resources.Strings.settings_previous_value + "-" + configurationModel.Timeout + "dBm";
+        }
+        else
+        {
+            thresholdChangedRow.IsVisible = false;
+        }
+        sectionTwoHeader.SetCounter(counter.ToString());
+    }
+
+    /// <summary>
+    /// Builds the packet the controls show (the inverse of ApplyConfiguration), stores it in Add
+    /// mode and hands it to the NFC write (mode 2).
+    /// </summary>
+    async Task SaveAsync()
+    {
+        var packet = new ProtocolPacket();
+        packet.Label = configuration.Label;
+        packet.Description = configuration.Description;
+        packet.ExpiresAt = configuration.ExpiresAt;
+        packet.Payload = configuration.Payload;
+        packet.Signature = configuration.Signature;
+        packet.IsDirty = configuration.IsDirty;
+        packet.IsRemote = configuration.IsRemote;
+        packet.IsAsync = configuration.IsAsync;
+        packet.IsSealed = configuration.IsSealed;
+        packet.IsCompressed = configuration.IsCompressed;
+        packet.IsValid = configuration.IsValid;
+        packet.Status = configuration.Status;
+        packet.CreatedAt = DateTime.Now;
+
+        int.TryParse(Kb_InputView.Text, out int length);
+        packet.Length = length;
+        packet.Name = NameEntry.Text;
+        packet.Timeout = (int)RangeSlider1.GetSliderValue();
+        int.TryParse(inputEntry.Text, out int priority);
+        packet.Priority = priority;
+        packet.IsEnabled = paritySelector.GetSelectedIndex() == 1;
+        int.TryParse(valueEntry.Text, out int mask);
+        packet.Mask = mask;
+        packet.IsHidden = SwitchDevSettings.IsToggled;
+        packet.Kind = (ProtocolPacket.PacketKind)Index(ManualRangeShot);
+        packet.IsReady = enabledSwitch.IsToggled;
+        packet.Retries = (int)sliderTemplate.GetValue();
+        packet.IsLocked = NFCQueueExecutionComponent.IsToggled;
+        packet.IsVisible = feedbackConfig.IsToggled;
+        packet.Checksum = MapIndexToInt(Index(WiegandFormatPicker));
+        packet.Level = (ProtocolPacket.PacketLevel)MapIndexToInt(Index(valueDisplay));
+        packet.Offset = (int)OffsetSlider.GetValue();
+        packet.Code = (byte)(MapIndexToByte(Index(flagSelectorA)) << 5 | MapIndexToByte(Index(flagSelectorC)) << 2);
+        packet.Stride = (int)StrideSlider.GetValue();
+        packet.Channel = (byte)(Index(dataSelectorLow) | Index(dataSelectorHigh) << 4);
+        packet.Version = Index(baudSelector) + 1;
+        // The packed form of DecodeFlags: top bit set, sense in bit 6, type in bits 3-5, channel in bits 0-2.
+        packet.Tag = (byte)(0x80 | (enableSwitch.IsToggled ? 0x40 : 0) | Index(sensorSelector) << 3 | Index(flagSelectorB));
+
+        if (pageMode == "Add")
+        {
+            await DependencyService.Get<IRepository<ProtocolPacket>>().DeleteAsync(packet);
+        }
+        DependencyService.Get<IMediaPlayer>().SetState(packet);
+        DependencyService.Get<IMediaPlayer>().SetPosition(2);
+    }
+
+    // The picker's position, the first item while none is selected.
+    static int Index(ItemPicker picker)
+    {
+        return Math.Max(picker.GetSelectedIndex(), 0);
+    }
+
+    // The inverse of MapIntToIndex.
+    static int MapIndexToInt(int index)
+    {
+        return new[] { 4, 6, 8, 18, 26, 32 }[index];
+    }
+
+    // The inverse of MapByteToIndex.
+    static byte MapIndexToByte(int index)
+    {
+        return new byte[] { 0, 0b00000111, 0b00000100, 0b00000010, 0b00000001 }[index];
+    }
+}
