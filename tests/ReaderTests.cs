@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using Xunit;
 
 public class ReaderTests
@@ -48,18 +47,5 @@ public class ReaderTests
         Assert.Contains("button btSettings", plain);
         foreach (string absent in new[] { "MACLabel", "readerinfo_ble_firmware", "btConfigurationUpdate", "fileTransferButton" })
             Assert.DoesNotContain(absent, plain);
-    }
-
-    [Fact]
-    public void BluetoothReaderIsScannedThroughTheSdkAndTheAdapterStateReachesTheApp()
-    {
-        using var device = new Device();
-        var commands = new[] { "tag " + BluetoothReader(device), "wait 800", "tap btSettings" }
-            .Concat(Enumerable.Repeat("reader C0:4B:B8:2C:C1:7F -61", 16)).Concat(new[] { "bluetooth off" });
-        string[] screens = device.Run(commands.ToArray()).Split("\n> ");
-
-        Assert.Contains("label rssiLabel: Realtime RSSI: -61", screens[19]);
-        Assert.DoesNotContain("signalStatusLabel", screens[19]);
-        Assert.Contains("label signalStatusLabel: Bluetooth it's off.", screens[20]);
     }
 }

@@ -218,6 +218,14 @@ namespace AndroidHost
                     return;
                 }
             }
+            // "row N" touches the Nth row of the list on top outside the controls it holds.
+            var shownList = Screen.Shown().OfType<ListView>().LastOrDefault();
+            if (shownList != null && target.StartsWith("row ") && int.TryParse(target.Substring(4), out int n) && n >= 1 && n <= Screen.Rows(shownList).Count)
+            {
+                Touch();
+                shownList.NotifyRowTapped(n - 1, Screen.Rows(shownList)[n - 1]);
+                return;
+            }
             var element = Find(target);
             if (element == null)
                 return;
@@ -313,14 +321,30 @@ namespace AndroidHost
 
         static void Slide(string name, string value)
         {
-            var slider = Find(name, e => e is Slider) as Slider;
+            // A named view holding a slider (a slider template) moves the slider it holds.
+            var element = Find(name);
+            var slider = element as Slider ?? Screen.Shown().OfType<Slider>().FirstOrDefault(s => Holds(element, s));
             if (slider == null)
+            {
+                if (element != null)
+                    Say(name + " is not a slider");
                 return;
+            }
             Touch();
             double v = Math.Clamp(double.Parse(value, CultureInfo.InvariantCulture), slider.Minimum, slider.Maximum);
             ((ISliderController)slider).SendDragStarted();
             ((IElementController)slider).SetValueFromRenderer(Slider.ValueProperty, v);
             ((ISliderController)slider).SendDragCompleted();
+        }
+
+        static bool Holds(Element view, Element e)
+        {
+            for (; e != null; e = e.Parent)
+            {
+                if (e == view)
+                    return true;
+            }
+            return false;
         }
 
         static void Toggle(string name)

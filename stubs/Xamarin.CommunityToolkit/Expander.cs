@@ -4,6 +4,7 @@ using Xamarin.Forms;
 
 namespace Xamarin.CommunityToolkit.UI.Views
 {
+    [ContentProperty(nameof(Content))]
     public class Expander : StackLayout
     {
         public static readonly BindableProperty HeaderProperty =
