@@ -15,14 +15,7 @@ public class ConfigurationEditorTests
         + "\"Checksum\": 26, \"Tag\": 201, \"Code\": 136, \"IsValid\": true, \"IsAsync\": true, \"Mask\": 10}";
     const string Mac = "C0:4B:B8:2C:C1:7F";
 
-    /// <summary>A reader's tag file: serial number, firmware, state, live tamper value.</summary>
-    static string Tag(Device device, string state)
-    {
-        Directory.CreateDirectory(device.Storage);
-        string path = Path.Combine(device.Storage, "tag.txt");
-        File.WriteAllLines(path, new[] { "SN-1001", "FW 2.4.1", state, "128" });
-        return path;
-    }
+    static string Tag(Device device, string state) => ReaderTests.Tag(device, "tag.txt", "SN-1001", "FW 2.4.1", state, "128");
 
     /// <summary>Holds the tag, opens the editor from the reader page, then the commands: screen k is after command k.</summary>
     static string[] Editor(string tag, params string[] commands) =>

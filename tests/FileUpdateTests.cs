@@ -10,13 +10,10 @@ using Xunit;
 /// </summary>
 public class FileUpdateTests
 {
-    const string Reader = "SN-1001\nFW 2.4.1\n{\"Name\": \"Door 1\", \"Label\": \"OSDPv2\", \"Payload\": \"wEu4LMF/\", \"Signature\": \"QkxFIDEuMg==\", \"Status\": 7, \"Version\": 2, \"Length\": 5, \"Timeout\": 120}\n128\n";
-
     /// <summary>Writes the reader's tag and the files (name, size) into the phone's folder.</summary>
     static string[] Prepare(Device device, params (string name, int size)[] files)
     {
-        Directory.CreateDirectory(device.Storage);
-        File.WriteAllText(Path.Combine(device.Storage, "tag.txt"), Reader);
+        string tag = ReaderTests.BluetoothReader(device);
         var random = new Random(7);
         foreach (var (name, size) in files)
         {
@@ -24,7 +21,7 @@ public class FileUpdateTests
             random.NextBytes(bytes);
             File.WriteAllBytes(Path.Combine(device.Storage, name), bytes);
         }
-        return new[] { "tag " + Path.Combine(device.Storage, "tag.txt"), "wait 800", "untag" };
+        return new[] { "tag " + tag, "wait 800", "untag" };
     }
 
     static string Pick(Device device, string name) => "pick " + Path.Combine(device.Storage, name);
@@ -98,21 +95,21 @@ public class FileUpdateTests
     {
         using var device = new Device();
         string[] open = Prepare(device, ("a.bin", 300), ("c.cfg", 150));
-        string tag = "tag " + Path.Combine(device.Storage, "tag.txt");
+        string tag = "tag " + Path.Combine(device.Storage, "ble.txt");
         string[] firmware = device.Run(open.Concat(new[] { "tap fileTransferButton", "tap btSearchFile", Pick(device, "a.bin"),
             "wait 3000", tag, "wait 2500" }).ToArray()).Split("\n> ");
-        string[] blocks = File.ReadAllLines(Path.Combine(device.Storage, "tag.txt")).Skip(4).ToArray();
+        string[] blocks = File.ReadAllLines(Path.Combine(device.Storage, "ble.txt")).Skip(4).ToArray();
         Assert.Contains("toast: toaste_epc\n", firmware[9]);
         Assert.Contains("page HomePage", firmware[9]);
         Assert.Equal(Convert.ToHexString(File.ReadAllBytes(Path.Combine(device.Storage, "a.bin"))), string.Concat(blocks));
         Assert.Equal(new[] { 256, 256, 88 }, blocks.Select(block => block.Length));
 
-        File.WriteAllText(Path.Combine(device.Storage, "tag.txt"), Reader);
+        ReaderTests.BluetoothReader(device);
         string configuration = device.Run(open.Concat(new[] { "tap btConfigurationUpdate", "tap btSearchFile", Pick(device, "c.cfg"),
             "wait 3000", tag, "wait 2000" }).ToArray());
         Assert.Contains("toast: File transferred.", Device.Last(configuration));
         Assert.Equal(Convert.ToHexString(File.ReadAllBytes(Path.Combine(device.Storage, "c.cfg"))),
-            string.Concat(File.ReadAllLines(Path.Combine(device.Storage, "tag.txt")).Skip(4)));
+            string.Concat(File.ReadAllLines(Path.Combine(device.Storage, "ble.txt")).Skip(4)));
     }
 
     [Fact]
@@ -121,7 +118,7 @@ public class FileUpdateTests
         using var device = new Device();
         string[] open = Prepare(device, ("big.bin", 4000));
         string[] screens = device.Run(open.Concat(new[] { "tap fileTransferButton", "tap btSearchFile", Pick(device, "big.bin"),
-            "wait 3000", "tag " + Path.Combine(device.Storage, "tag.txt"), "wait 1500", "untag", "wait 4500", "tap Cancel" }).ToArray()).Split("\n> ");
+            "wait 3000", "tag " + Path.Combine(device.Storage, "ble.txt"), "wait 1500", "untag", "wait 4500", "tap Cancel" }).ToArray()).Split("\n> ");
 
         Assert.Matches(@"label label_percentage: [1-9]\d?%", screens[9]);
         Assert.Contains("label label_update_fw_header: Updating your reader", screens[9]);
