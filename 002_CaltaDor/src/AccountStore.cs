@@ -115,7 +115,7 @@ public class AccountStore : IRepository<ProtocolPacket>
     public byte[] Serialize(ProtocolPacket aConfiguration)
     {
         // Layout is tag 0x01 with length 1 and version, tag 0x02 with name byte count then the
-        // UTF-8 name, tag 0x03 with length 1 and Length(), tag 0x04 with length 1 and Timeout().
+        // UTF-8 name, tag 0x03 with length 1 and Length, tag 0x04 with length 1 and Timeout.
         // For a name "ab" this gives 3 + 2 + 2 + 3 + 3 = 13 bytes. Each (byte) cast keeps only the
         // low 8 bits, so values above 255 wrap.
         byte[] cOpcion = new byte[] { 0x01, 0x01, (byte) aConfiguration.Version};

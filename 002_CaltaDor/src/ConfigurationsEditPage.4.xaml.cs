@@ -27,8 +27,8 @@ public partial class ConfigurationsEditPage : ContentPage
     }
     void ShowRssiReading(string rssi)
     {
-        // Swaps the labels only on the first reading, so later readings just update the text and
-        // slider.
+        // Swaps the labels only on the first reading after the status label was shown, so later
+        // readings just update the text and slider.
         if (!IsGoSignalViewOn)
         {
             rssiSlider.IsVisible = true;

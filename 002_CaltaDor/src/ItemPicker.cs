@@ -4,7 +4,7 @@ namespace CaltaDor;
 
 /// <summary>
 /// Exposes items and selected index as bindable properties through Get/Set methods, and a selection
-/// event raised only by explicit calls.
+/// event raised by explicit calls and by setting SelectedIndex (the renderer's spinner).
 /// </summary>
 public class ItemPicker : View
 {

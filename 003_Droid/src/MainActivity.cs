@@ -499,7 +499,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	#endregion
 
-	// The three list and about pages go back to StartPage instead of closing the activity. Their
+	// The three list and about pages go back to AppShell instead of closing the activity. Their
 	// flags are set by the pages through MessagingCenter.
 	public override void OnBackPressed()
 	{

@@ -39,14 +39,10 @@ namespace Xamarin.Essentials
 
         public class Camera : BasePlatformPermission
         {
-            public override (string androidPermission, bool isRuntime)[] RequiredPermissions =>
-                new[] { ("android.permission.CAMERA", true) };
         }
 
         public class LocationWhenInUse : BasePlatformPermission
         {
-            public override (string androidPermission, bool isRuntime)[] RequiredPermissions =>
-                new[] { ("android.permission.ACCESS_COARSE_LOCATION", true), ("android.permission.ACCESS_FINE_LOCATION", true) };
         }
     }
 }

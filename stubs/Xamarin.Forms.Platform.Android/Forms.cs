@@ -93,7 +93,7 @@ namespace Xamarin.Forms
 
             public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
 
-            public void OpenUriAction(Uri uri) => Android.Stand.Phone.Show("activity: android.intent.action.VIEW " + uri);
+            public void OpenUriAction(Uri uri) => Android.Stand.Phone.Show("activity started: android.intent.action.VIEW " + uri);
 
             // Runs on the main loop after each interval while the callback returns true.
             public void StartTimer(TimeSpan interval, Func<bool> callback)

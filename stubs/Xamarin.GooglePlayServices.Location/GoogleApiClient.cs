@@ -66,7 +66,7 @@ namespace Android.Gms.Common.Apis
         /// <summary>Shows the dialog that resolves the status (for location settings: turning on location).</summary>
         public void StartResolutionForResult(Activity activity, int requestCode)
         {
-            Phone.Show("dialog: For a better experience, turn on device location, which uses Google's location service. [No thanks] [OK]");
+            Phone.Show("dialog: For a better experience, turn on device location, which uses Google's location service.");
         }
     }
 }

@@ -12,11 +12,6 @@ namespace Android.Content
             actions.Add(action);
         }
 
-        public void AddAction(string action)
-        {
-            actions.Add(action);
-        }
-
         public bool HasAction(string action)
         {
             return actions.Contains(action);

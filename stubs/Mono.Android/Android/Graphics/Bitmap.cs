@@ -34,7 +34,6 @@ namespace Android.Graphics
 
         public sealed partial class Config : Java.Lang.Object
         {
-            public static Config Argb8888 { get; } = new Config();
             public static Config RgbaF16 { get; } = new Config();
         }
     }

@@ -9,9 +9,7 @@ namespace Android.Nfc
         public const string ActionAdapterStateChanged = "android.nfc.action.ADAPTER_STATE_CHANGED";
         public const string ExtraAdapterState = "android.nfc.extra.ADAPTER_STATE";
         public const int StateOff = 1;
-        public const int StateTurningOn = 2;
         public const int StateOn = 3;
-        public const int StateTurningOff = 4;
 
         NfcAdapter()
         {

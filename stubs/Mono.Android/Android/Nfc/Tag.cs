@@ -92,17 +92,13 @@ namespace Android.Nfc.Tech
             return tag == null ? null : new Ndef(tag);
         }
 
-        public bool IsConnected { get; private set; }
-
         public void Connect()
         {
             Radio();
-            IsConnected = true;
         }
 
         public void Close()
         {
-            IsConnected = false;
         }
 
         public NdefMessage NdefMessage
