@@ -117,13 +117,16 @@ public class FileUpdateTests
     {
         using var device = new Device();
         string[] open = Prepare(device, ("big.bin", 4000));
+        string tag = "tag " + Path.Combine(device.Storage, "ble.txt");
         string[] screens = device.Run(open.Concat(new[] { "tap fileTransferButton", "tap btSearchFile", Pick(device, "big.bin"),
-            "wait 3000", "tag " + Path.Combine(device.Storage, "ble.txt"), "wait 1500", "untag", "wait 4500", "tap Cancel" }).ToArray()).Split("\n> ");
+            "wait 3000", tag, "wait 1500", "untag", "wait 4500", "tap Cancel", tag, "untag", "wait 4500" }).ToArray()).Split("\n> ");
 
         Assert.Matches(@"label label_percentage: [1-9]\d?%", screens[9]);
         Assert.Contains("label label_update_fw_header: Updating your reader", screens[9]);
         Assert.Contains("label label_update_fw_header: Connection with reader lost", screens[11]);
         Assert.DoesNotContain("label_update_fw_header", screens[12]);
         Assert.Contains("page UpdateConfigurationPage", screens[12]);
+        // Taken away before the first block is written.
+        Assert.Contains("label label_update_fw_header: Connection with reader lost", screens[15]);
     }
 }

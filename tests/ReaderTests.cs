@@ -31,6 +31,13 @@ public class ReaderTests
         Assert.DoesNotContain("view connectionErrorPopup", screens[7]);
         Assert.Contains("view connectionErrorPopup", screens[11]);
         Assert.DoesNotContain("page ReaderInfoPage", screens[11]);
+
+        // Only while NFC is on does a held tag reach the app.
+        string[] off = device.RunWith("--nfc off", "tap No", "tag " + BluetoothReader(device), "wait 800", "untag", "nfc on",
+            "tag " + BluetoothReader(device), "wait 800").Split("\n> ");
+        Assert.DoesNotContain("page ReaderInfoPage", off[3]);
+        Assert.Contains("page ReaderInfoPage", off[7]);
+        Assert.DoesNotContain("page ReaderInfoPage", device.RunWith("--nfc absent", "tap OK", "nfc on", "tag " + BluetoothReader(device), "wait 800"));
     }
 
     [Fact]

@@ -287,6 +287,20 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	const int TransferBlockSize = 128;
 
+	// Tags reach this activity only while it is in front: foreground dispatch on resume, off on pause.
+	protected override void OnResume()
+	{
+		base.OnResume();
+		PendingIntent pending = PendingIntent.GetActivity(this, 0, new Intent(this, GetType()).AddFlags(ActivityFlags.SingleTop), PendingIntentFlags.Mutable);
+		NfcAdapter.GetDefaultAdapter(this)?.EnableForegroundDispatch(this, pending, null, null);
+	}
+
+	protected override void OnPause()
+	{
+		base.OnPause();
+		NfcAdapter.GetDefaultAdapter(this)?.DisableForegroundDispatch(this);
+	}
+
 	// A reader's tag reaches the activity in front. The NFC mode set by the pages says what is done
 	// with it: 1 read the reader, 2 write the configuration, 3 transfer the chosen file, 4 read the
 	// live tamper value. Position() answers at most once every 3 s, so a tag held on is read once.
@@ -389,13 +403,15 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		}
 	}
 
-	// The chosen file goes to the reader block by block. Each block reports the fraction done; a
-	// lost tag ends the transfer without a word, and the page's watchdog reports it.
+	// The chosen file goes to the reader block by block. Each block reports the fraction done, the
+	// first (0) before the tag is touched; a lost tag ends the transfer without a word, and the
+	// page's watchdog, started by the first report, reports it.
 	async void TransferFile(Tag tag, Android.Net.Uri file)
 	{
 		try
 		{
 			byte[] bytes = ReadUriBytes(file);
+			MessagingCenter.Send("0", "FileTransferProgressBar");
 			List<string> records = await System.Threading.Tasks.Task.Run(() => ReadRecords(tag).GetRange(0, 4));
 			MessagingCenter.Send(((int)ResultCodes.ResultCode.Writing).ToString(), "AddToLog");
 			for (int offset = 0; offset < bytes.Length; offset += TransferBlockSize)

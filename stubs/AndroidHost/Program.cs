@@ -31,8 +31,7 @@ namespace AndroidHost
             Phone.Finished += activity =>
             {
                 activities.Remove(activity);
-                Phone.Activity = activities.LastOrDefault();
-                Phone.Destroy(activity);
+                Phone.Destroy(activity, activities.LastOrDefault());
             };
 
             app = Assembly.Load("CaltaDor.Droid");

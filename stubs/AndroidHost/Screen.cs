@@ -17,17 +17,17 @@ namespace AndroidHost
     static class Screen
     {
         static readonly FieldInfo namesField = typeof(NameScope).GetField("_values", BindingFlags.Instance | BindingFlags.NonPublic);
-        // Views made for CollectionView items, kept as the native list keeps them.
-        static readonly ConditionalWeakTable<object, View> itemViews = new ConditionalWeakTable<object, View>();
-        // Cells of a recycling ListView's rows, kept per item as the native list keeps its row views.
-        static readonly ConditionalWeakTable<object, Cell> rowCells = new ConditionalWeakTable<object, Cell>();
+        // Views made for CollectionView items, kept per list and item as the native list keeps them.
+        static readonly ConditionalWeakTable<ItemsView, ConditionalWeakTable<object, View>> itemViews = new ConditionalWeakTable<ItemsView, ConditionalWeakTable<object, View>>();
+        // Cells of a recycling ListView's rows, kept per list and item as the native list keeps its row views.
+        static readonly ConditionalWeakTable<ListView, ConditionalWeakTable<object, Cell>> rowCells = new ConditionalWeakTable<ListView, ConditionalWeakTable<object, Cell>>();
 
         public static List<Cell> Rows(ListView list)
         {
             var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
             if (list.CachingStrategy == ListViewCachingStrategy.RetainElement || list.ItemTemplate == null || list.ItemsSource == null)
                 return templated.Cast<Cell>().ToList();
-            return list.ItemsSource.Cast<object>().Select(item => rowCells.GetValue(item, _ =>
+            return list.ItemsSource.Cast<object>().Select(item => rowCells.GetOrCreateValue(list).GetValue(item, _ =>
             {
                 var cell = (Cell)list.ItemTemplate.CreateContent();
                 cell.BindingContext = item;
@@ -220,7 +220,7 @@ namespace AndroidHost
 
         static View ItemView(ItemsView items, object item)
         {
-            if (itemViews.TryGetValue(item, out var view))
+            if (itemViews.GetOrCreateValue(items).TryGetValue(item, out var view))
                 return view;
             var template = items.ItemTemplate;
             if (template is DataTemplateSelector selector)
@@ -228,7 +228,7 @@ namespace AndroidHost
             view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
             view.BindingContext = item;
             items.AddLogicalChild(view);
-            itemViews.Add(item, view);
+            itemViews.GetOrCreateValue(items).Add(item, view);
             return view;
         }
 

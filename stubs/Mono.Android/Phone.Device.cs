@@ -3,15 +3,19 @@
 //
 // API for the device host:
 //   Phone.Start(activity, intent)   put an activity on screen: sets its Intent (a MAIN intent when
-//                                   null), makes it Phone.Activity, calls OnCreate(null). A link is
+//                                   null), pauses the one in front, makes it Phone.Activity, calls
+//                                   OnCreate(null) and OnResume. A link is
 //                                   Start(new MainActivity(), new Intent(Intent.ActionView) { Data = Android.Net.Uri.Parse(link) }).
 //   activity.OnBackPressed()        the back button; activity.DispatchTouchEvent(MotionEvent.Obtain(0, 0,
 //                                   MotionEventActions.Down, x, y, 0)) a touch (both public, as on Android).
-//   Phone.Destroy(activity)         calls the activity's OnDestroy.
+//   Phone.Destroy(activity, next)   pauses the activity, brings next (null: the home screen) to the front
+//                                   as Phone.Activity and resumes it, then calls the finished one's OnDestroy.
 //   Phone.Activity                  the activity on screen (null before Start).
 //   Phone.Finished                  raised when an activity finishes (Activity.Finish, the base OnBackPressed).
 //   Phone.HasNfc / Phone.NfcOn      the NFC adapter: HasNfc=false makes NfcAdapter.GetDefaultAdapter return null.
-//   Phone.SetNfc(bool)              switches NFC and broadcasts NfcAdapter.ActionAdapterStateChanged with
+//   Phone.HoldTag(file) / RemoveTag()  a reader's tag near the phone (Tag.cs): only the activity whose NFC
+//                                   foreground dispatch is on gets it, and only while NFC is on.
+//   Phone.SetNfc(bool)              (a phone with NFC) switches NFC and broadcasts NfcAdapter.ActionAdapterStateChanged with
 //                                   ExtraAdapterState (StateOn/StateOff) to the registered receivers.
 //   Phone.BluetoothOn, SetBluetooth(bool)  the same for BluetoothAdapter.ActionStateChanged / ExtraState.
 //   Phone.GpsOn                     the GPS provider (LocationManager, Google Play location settings).
@@ -65,12 +69,17 @@ namespace Android.Stand
         public static void Start(Activity activity, Intent intent = null)
         {
             activity.Intent = intent ?? new Intent(Intent.ActionMain);
+            Activity?.Pause();
             Activity = activity;
             activity.Create(null);
+            activity.Resume();
         }
 
-        public static void Destroy(Activity activity)
+        public static void Destroy(Activity activity, Activity next)
         {
+            activity.Pause();
+            Activity = next;
+            next?.Resume();
             activity.Destroy();
         }
 
@@ -81,6 +90,8 @@ namespace Android.Stand
 
         public static void SetNfc(bool on)
         {
+            if (!HasNfc)
+                return;
             NfcOn = on;
             var intent = new Intent(Android.Nfc.NfcAdapter.ActionAdapterStateChanged);
             intent.PutExtra(Android.Nfc.NfcAdapter.ExtraAdapterState, on ? Android.Nfc.NfcAdapter.StateOn : Android.Nfc.NfcAdapter.StateOff);
@@ -138,7 +149,11 @@ namespace Android.Stand
             {
                 data.Data = Android.Provider.MediaStore.Images.Media.Insert(full);
             }
-            Post(() => activity.ActivityResult(code, Result.Ok, data));
+            Post(() =>
+            {
+                activity.ActivityResult(code, Result.Ok, data);
+                activity.Resume();
+            });
         }
 
         public static void CancelPick()
@@ -147,7 +162,11 @@ namespace Android.Stand
             int code = pickRequestCode;
             pickActivity = null;
             pickAction = null;
-            Post(() => activity.ActivityResult(code, Result.Canceled, null));
+            Post(() =>
+            {
+                activity.ActivityResult(code, Result.Canceled, null);
+                activity.Resume();
+            });
         }
 
         public static bool Select(Android.Widget.Spinner spinner, string text)

@@ -1,5 +1,6 @@
 // Stand-in for android.app.Activity (Mono.Android). The device starts it through Phone.Start; pickers
-// started for a result are answered through Phone.Pick / Phone.CancelPick.
+// started for a result are answered through Phone.Pick / Phone.CancelPick. It is resumed while in front
+// and paused while a picker or another activity covers it.
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -23,6 +24,14 @@ namespace Android.App
         }
 
         protected virtual void OnDestroy()
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        protected virtual void OnPause()
         {
         }
 
@@ -62,6 +71,7 @@ namespace Android.App
         {
             var target = intent.ChooserTarget ?? intent;
             Phone.OpenPicker(this, target.Action, requestCode);
+            Phone.Post(Pause);
             Phone.Show("activity started: " + target.Action + (target != intent ? " (" + intent.Extras.Values[Intent.ExtraTitle] + ")" : ""));
         }
 
@@ -73,6 +83,22 @@ namespace Android.App
         internal void Destroy()
         {
             OnDestroy();
+        }
+
+        bool resumed;
+
+        internal void Resume()
+        {
+            if (!resumed)
+                OnResume();
+            resumed = true;
+        }
+
+        internal void Pause()
+        {
+            if (resumed)
+                OnPause();
+            resumed = false;
         }
 
         internal void ActivityResult(int requestCode, Result resultCode, Intent data)

@@ -63,7 +63,8 @@ namespace Android.Content
 
         public Stream OpenInputStream(Android.Net.Uri uri)
         {
-            return File.OpenRead(FilePath(uri));
+            // Read whole, so that the stream holds no lock on the file, as Android's holds none.
+            return new MemoryStream(File.ReadAllBytes(FilePath(uri)));
         }
 
         /// <summary>The file on this machine that the URI names.</summary>

@@ -22,6 +22,17 @@ namespace Android.Content
             Action = action;
         }
 
+        /// <summary>An explicit intent for an activity class of the app.</summary>
+        public Intent(Context context, System.Type type)
+        {
+        }
+
+        /// <summary>The phone brings the activity on screen to the front either way.</summary>
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            return this;
+        }
+
         public string Action { get; set; }
 
         public Android.Net.Uri Data { get; set; }
@@ -76,5 +87,11 @@ namespace Android.Content
         }
 
         internal Intent ChooserTarget => extras != null && extras.Values.TryGetValue(ExtraIntent, out var value) ? value as Intent : null;
+    }
+
+    [System.Flags]
+    public enum ActivityFlags
+    {
+        SingleTop = 0x20000000,
     }
 }

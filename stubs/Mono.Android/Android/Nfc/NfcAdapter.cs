@@ -17,6 +17,18 @@ namespace Android.Nfc
 
         public bool IsEnabled => Phone.NfcOn;
 
+        /// <summary>Tags go to this activity (the pending intent's) until DisableForegroundDispatch.</summary>
+        public void EnableForegroundDispatch(Android.App.Activity activity, Android.App.PendingIntent intent, Android.Content.IntentFilter[] filters, string[][] techLists)
+        {
+            Phone.NfcDispatch = activity;
+        }
+
+        public void DisableForegroundDispatch(Android.App.Activity activity)
+        {
+            if (Phone.NfcDispatch == activity)
+                Phone.NfcDispatch = null;
+        }
+
         /// <summary>Null when the phone has no NFC.</summary>
         public static NfcAdapter GetDefaultAdapter(Context context)
         {

@@ -131,14 +131,20 @@ namespace Android.Stand
     {
         static Android.Nfc.Tag heldTag;
 
-        /// <summary>Holds a reader's tag (a file) to the phone: the activity on screen gets it in OnNewIntent.</summary>
+        /// <summary>The activity whose NFC foreground dispatch is on (NfcAdapter.EnableForegroundDispatch).</summary>
+        internal static Android.App.Activity NfcDispatch;
+
+        /// <summary>Holds a reader's tag (a file) to the phone: while NFC is on, the activity whose foreground
+        /// dispatch is on gets it in OnNewIntent.</summary>
         public static void HoldTag(string file)
         {
             RemoveTag();
             heldTag = new Android.Nfc.Tag(Path.GetFullPath(file));
             var intent = new Android.Content.Intent(Android.Nfc.NfcAdapter.ActionTagDiscovered);
             intent.PutExtra(Android.Nfc.NfcAdapter.ExtraTag, heldTag);
-            Post(() => Activity.NewIntent(intent));
+            var activity = NfcDispatch;
+            if (HasNfc && NfcOn && activity != null)
+                Post(() => activity.NewIntent(intent));
         }
 
         /// <summary>Takes the tag away: its I/O from now on fails.</summary>
