@@ -257,11 +257,6 @@ namespace AndroidHost
                     list.NotifyRowTapped(rows.IndexOf(cell), cell);
                     return;
                 }
-                if (e.Parent is ItemsView items && e.Parent is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
-                {
-                    selectable.SelectedItem = e.BindingContext;
-                    return;
-                }
             }
         }
 
@@ -289,10 +284,6 @@ namespace AndroidHost
                 input.Unfocus();
             if (input is Entry entry)
                 ((IEntryController)entry).SendCompleted();
-            else if (input is Editor editor)
-                ((IEditorController)editor).SendCompleted();
-            else if (input is SearchBar search)
-                ((ISearchBarController)search).OnSearchButtonPressed();
         }
 
         static void Select(string name, string option)
@@ -305,14 +296,6 @@ namespace AndroidHost
             {
                 if (!Phone.Select(spinner, option))
                     Say(name + " has no option " + option);
-            }
-            else if (element is Picker picker)
-            {
-                int index = Screen.PickerOptions(picker).IndexOf(option);
-                if (index < 0)
-                    Say(name + " has no option " + option);
-                else
-                    ((IElementController)picker).SetValueFromRenderer(Picker.SelectedIndexProperty, index);
             }
             else
                 Say(name + " is not a picker");
@@ -357,10 +340,6 @@ namespace AndroidHost
                 foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
                     tap.SendTapped(view);
             }
-            else if (element is Xamarin.Forms.Switch sw)
-                ((IElementController)sw).SetValueFromRenderer(Xamarin.Forms.Switch.IsToggledProperty, !sw.IsToggled);
-            else if (element is CheckBox box)
-                ((IElementController)box).SetValueFromRenderer(CheckBox.IsCheckedProperty, !box.IsChecked);
             else
             {
                 var property = element.GetType().GetProperty("IsToggled");

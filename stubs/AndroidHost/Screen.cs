@@ -17,8 +17,6 @@ namespace AndroidHost
     static class Screen
     {
         static readonly FieldInfo namesField = typeof(NameScope).GetField("_values", BindingFlags.Instance | BindingFlags.NonPublic);
-        // Views made for CollectionView items, kept per list and item as the native list keeps them.
-        static readonly ConditionalWeakTable<ItemsView, ConditionalWeakTable<object, View>> itemViews = new ConditionalWeakTable<ItemsView, ConditionalWeakTable<object, View>>();
         // Cells of a recycling ListView's rows, kept per list and item as the native list keeps its row views.
         static readonly ConditionalWeakTable<ListView, ConditionalWeakTable<object, Cell>> rowCells = new ConditionalWeakTable<ListView, ConditionalWeakTable<object, Cell>>();
 
@@ -88,7 +86,7 @@ namespace AndroidHost
             string name = Name(e);
             string line = null;
             if (IsSwitch(e))
-                line = Line("switch", e, On((bool)e.GetType().GetProperty(e is CheckBox ? "IsChecked" : "IsToggled").GetValue(e)));
+                line = Line("switch", e, On((bool)e.GetType().GetProperty("IsToggled").GetValue(e)));
             else if (e is Label label)
                 line = Line("label", e, Text(e));
             else if (e is Button button)
@@ -96,17 +94,11 @@ namespace AndroidHost
             else if (e is ImageButton)
                 line = Line("imagebutton", e, null);
             else if (e is InputView input)
-                line = Line(e is Editor ? "editor" : e is SearchBar ? "searchbar" : "entry", e, Text(e));
-            else if (e is Picker picker)
-                line = Line("picker", e, picker.SelectedItem + " (" + string.Join(", ", PickerOptions(picker)) + ")");
+                line = Line("entry", e, Text(e));
             else if (e is VisualElement v && Platform.GetRenderer(v)?.View is Android.Widget.Spinner spinner)
                 line = Line("picker", e, SpinnerText(spinner));
             else if (e is Slider slider)
                 line = Line("slider", e, slider.Value.ToString("0.##", CultureInfo.InvariantCulture));
-            else if (e is Stepper stepper)
-                line = Line("stepper", e, stepper.Value.ToString("0.##", CultureInfo.InvariantCulture));
-            else if (e is ActivityIndicator busy)
-                line = busy.IsRunning ? Line("busy", e, null) : null;
             else if (e is ProgressBar progress)
                 line = Line("progress", e, progress.Progress.ToString("0.##", CultureInfo.InvariantCulture));
             if (line != null)
@@ -122,30 +114,12 @@ namespace AndroidHost
                 foreach (Cell cell in Rows(list))
                 {
                     n++;
-                    if (cell is TextCell textCell)
-                    {
-                        yield return (cell, indent + 1, "row " + n + ": " + textCell.Text + (string.IsNullOrEmpty(textCell.Detail) ? "" : " | " + textCell.Detail));
-                        continue;
-                    }
                     yield return (cell, indent + 1, "row " + n);
                     if (cell is ViewCell viewCell && viewCell.View != null)
                     {
                         foreach (var l in Walk(viewCell.View, indent + 2))
                             yield return l;
                     }
-                }
-                yield break;
-            }
-            if (e is ItemsView items)
-            {
-                yield return (e, indent, Line("list", e, null));
-                int n = 0;
-                foreach (var item in items.ItemsSource ?? new object[0])
-                {
-                    n++;
-                    yield return (null, indent + 1, "row " + n);
-                    foreach (var l in Walk(ItemView(items, item), indent + 2))
-                        yield return l;
                 }
                 yield break;
             }
@@ -204,36 +178,7 @@ namespace AndroidHost
             return selected + " (" + string.Join(", ", options) + ")";
         }
 
-        public static List<string> PickerOptions(Picker picker)
-        {
-            if (picker.ItemsSource == null)
-                return picker.Items.ToList();
-            return picker.ItemsSource.Cast<object>().Select(item => picker.ItemDisplayBinding == null ? item?.ToString() : DisplayOf(picker, item)).ToList();
-        }
-
-        static string DisplayOf(Picker picker, object item)
-        {
-            var label = new Label { BindingContext = item };
-            label.SetBinding(Label.TextProperty, picker.ItemDisplayBinding);
-            return label.Text;
-        }
-
-        static View ItemView(ItemsView items, object item)
-        {
-            if (itemViews.GetOrCreateValue(items).TryGetValue(item, out var view))
-                return view;
-            var template = items.ItemTemplate;
-            if (template is DataTemplateSelector selector)
-                template = selector.SelectTemplate(item, items);
-            view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
-            view.BindingContext = item;
-            items.AddLogicalChild(view);
-            itemViews.GetOrCreateValue(items).Add(item, view);
-            return view;
-        }
-
-        public static bool IsSwitch(Element e) =>
-            e is Xamarin.Forms.Switch || e is CheckBox || e.GetType().GetProperty("IsToggled")?.PropertyType == typeof(bool);
+        public static bool IsSwitch(Element e) => e.GetType().GetProperty("IsToggled")?.PropertyType == typeof(bool);
 
         /// <summary>The element's x:Name, from the XAML name scopes it is in.</summary>
         public static string Name(Element e)

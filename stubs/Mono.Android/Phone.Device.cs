@@ -42,7 +42,7 @@ namespace Android.Stand
 {
     public static partial class Phone
     {
-        public static Activity Activity { get; set; }
+        public static Activity Activity { get; private set; }
 
         public static event Action<Activity> Finished;
 

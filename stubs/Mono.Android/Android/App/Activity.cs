@@ -17,8 +17,6 @@ namespace Android.App
 
         public Window Window => window ?? (window = new Window(this));
 
-        public bool IsFinishing { get; private set; }
-
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
         }
@@ -43,13 +41,6 @@ namespace Android.App
         {
         }
 
-        /// <summary>The phone grants every permission asked for.</summary>
-        public void RequestPermissions(string[] permissions, int requestCode)
-        {
-            var results = new Permission[permissions.Length];
-            Phone.Post(() => OnRequestPermissionsResult(requestCode, permissions, results));
-        }
-
         public virtual bool DispatchTouchEvent(MotionEvent ev)
         {
             return true;
@@ -62,7 +53,6 @@ namespace Android.App
 
         public virtual void Finish()
         {
-            IsFinishing = true;
             Phone.OnFinished(this);
         }
 

@@ -14,11 +14,6 @@ namespace Android.Content
             return Put(name, value);
         }
 
-        public string GetStringExtra(string name)
-        {
-            return extras != null && extras.Values.TryGetValue(name, out var value) ? value as string : null;
-        }
-
         public byte[] GetByteArrayExtra(string name)
         {
             return extras != null && extras.Values.TryGetValue(name, out var value) ? value as byte[] : null;

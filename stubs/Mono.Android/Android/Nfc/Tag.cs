@@ -143,7 +143,7 @@ namespace Android.Stand
             var intent = new Android.Content.Intent(Android.Nfc.NfcAdapter.ActionTagDiscovered);
             intent.PutExtra(Android.Nfc.NfcAdapter.ExtraTag, heldTag);
             var activity = NfcDispatch;
-            if (HasNfc && NfcOn && activity != null)
+            if (NfcOn && activity != null)
                 Post(() => activity.NewIntent(intent));
         }
 
