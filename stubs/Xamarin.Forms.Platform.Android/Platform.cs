@@ -21,7 +21,7 @@ namespace Xamarin.Forms.Platform.Android
         void SetElement(VisualElement element);
     }
 
-    /// <summary>A dialog on the phone's screen (an alert or action sheet); Choose answers it with a button's text, null cancels.</summary>
+    /// <summary>A dialog on the phone's screen (an alert); Choose answers it with a button's text, null cancels.</summary>
     public class Dialog
     {
         public string Title;
@@ -59,20 +59,6 @@ namespace Xamarin.Forms.Platform.Android
                 if (args.Cancel != null)
                     dialog.Buttons.Add(args.Cancel);
                 dialog.Choose = button => args.SetResult(button != null && button == args.Accept);
-                Open(dialog);
-            });
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (sender, args) =>
-            {
-                if (!Owns(sender))
-                    return;
-                var dialog = new Dialog { Title = args.Title };
-                if (args.Buttons != null)
-                    dialog.Buttons.AddRange(args.Buttons.Where(b => b != null));
-                if (args.Destruction != null)
-                    dialog.Buttons.Add(args.Destruction);
-                if (args.Cancel != null)
-                    dialog.Buttons.Add(args.Cancel);
-                dialog.Choose = button => args.SetResult(button ?? args.Cancel);
                 Open(dialog);
             });
         }
@@ -132,14 +118,7 @@ namespace Xamarin.Forms.Platform.Android
             while (page != null)
             {
                 pages.Add(page);
-                if (page is Shell shell)
-                    page = shell.CurrentPage;
-                else if (page is IPageContainer<Page> container)
-                    page = container.CurrentPage;
-                else if (page is FlyoutPage flyout)
-                    page = flyout.Detail;
-                else
-                    page = null;
+                page = (page as Shell)?.CurrentPage;
             }
             return pages;
         }
@@ -171,14 +150,6 @@ namespace Xamarin.Forms.Platform.Android
                 return;
             if (page is Shell shell)
                 shell.Navigated += (s, e) => Update();
-            if (page is NavigationPage nav)
-            {
-                nav.Pushed += (s, e) => Update();
-                nav.Popped += (s, e) => Update();
-                nav.PoppedToRoot += (s, e) => Update();
-            }
-            if (page is TabbedPage || page is FlyoutPage)
-                page.PropertyChanged += (s, e) => Update();
         }
 
         void CreateRenderers(Element element)
@@ -208,7 +179,7 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        // The modal stack, kept by the platform as on Android; the rest of INavigation belongs to NavigationPage.
+        // The modal stack, kept by the platform as on Android; the rest of INavigation belongs to the Shell's navigation.
         public IReadOnlyList<Page> ModalStack => modals;
 
         public IReadOnlyList<Page> NavigationStack => new List<Page>();
