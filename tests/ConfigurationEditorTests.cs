@@ -46,6 +46,11 @@ public class ConfigurationEditorTests
         Assert.DoesNotContain("_02_FileEditor", wiegand);
         Assert.DoesNotContain("BuzzerVolumeSection", wiegand);
         Assert.DoesNotContain("ConfigChangesIndicator", wiegand);
+
+        // Flag code 5 is code 4 with the sense off: LED off, red sensor.
+        string code5 = Device.Last(device.Run(Editor(Tag(device, Wiegand.Replace("\"Tag\": 201", "\"Tag\": 5")))));
+        foreach (string shown in new[] { "picker flagSelectorB: Off", "picker sensorSelector: Red", "switch enableSwitch: off" })
+            Assert.Contains(shown, code5);
     }
 
     [Fact]

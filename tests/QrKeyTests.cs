@@ -10,10 +10,12 @@ public class QrKeyTests
     {
         using var device = new Device();
         string picture = QrPicture.Draw(device.Storage, "front.bmp", Keys.FrontDoor);
-        string output = device.Run("tap btCamera", "camera " + picture);
+        string[] screens = device.Run("tap btCamera", "camera " + picture, "back").Split("\n> ");
 
-        Assert.Contains("page ZXingScannerPage", output);
-        Assert.Contains("page PinCodePage", Device.Last(output));
+        Assert.Contains("page ZXingScannerPage", screens[1]);
+        Assert.Contains("page PinCodePage", screens[2]);
+        // The code stays in view for more than one frame: one PIN page opens, and back leaves it for Home.
+        Assert.Contains("page HomePage", screens[3]);
     }
 
     [Fact]

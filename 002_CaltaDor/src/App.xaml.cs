@@ -56,7 +56,8 @@ public partial class App2 : Application
     {
         var status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
         // Only a Denied status triggers a request; Unknown, Restricted or Granted leave the
-        // permission untouched, so a first-run user is not prompted here.
+        // permission untouched. Android reports a permission not yet granted as Denied, so a first
+        // run asks.
         if (status == PermissionStatus.Denied)
         {
             status = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();

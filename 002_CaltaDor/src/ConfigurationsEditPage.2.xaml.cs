@@ -48,7 +48,7 @@ public partial class ConfigurationsEditPage : ContentPage
                 break;
             case 5:
                 senseType[0] = 2;
-                channel[0] = 3;
+                channel[0] = 0;
                 sense = false;
                 break;
             case 6:

@@ -78,7 +78,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 {
                     validationTriggerCounter += 1;
                     flagSelectorBOverlay.IsVisible = true;
-                    flagSelectorBOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + sensorSelector.GetOptions()[(int)savedFlags.Item1];
+                    flagSelectorBOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorB.GetOptions()[(int)savedFlags.Item1];
                     break;
                 }
         }

@@ -91,6 +91,9 @@ public partial class HomePage : ContentPage
 
         scanningPage.OnScanResult += (result) =>
         {
+            // The camera goes on reading the code until the PIN page is shown: one code is enough, and
+            // only an empty one keeps the scanner reading.
+            scanningPage.IsAnalyzing = result.Text == "";
             // OnScanResult is raised off the UI thread, and navigation has to run on the main
             // thread.
             Device.BeginInvokeOnMainThread(async () =>

@@ -67,6 +67,8 @@ public partial class QrCodesListPage : ContentPage
 
         scanner.OnScanResult += (result) =>
         {
+            // The camera goes on reading the code until the scanner is closed: one result is enough.
+            scanner.IsAnalyzing = false;
             // Scan results arrive off the UI thread, so navigation is marshalled onto the main
             // thread.
             Device.BeginInvokeOnMainThread(async () =>

@@ -1,5 +1,6 @@
 // Stand-in for ZXing.Net.Mobile.Forms.ZXingScannerPage: a page that shows the camera and raises OnScanResult for
-// each frame in which ZXing.Net finds a code. The device hands it the frames its camera sees (CameraSees).
+// each frame in which ZXing.Net finds a code while it is analysing. The device hands it the pictures its camera
+// sees (CameraSees); a picture held up stays in view for two frames, read before the app's main thread runs.
 using System.IO;
 using StbImageSharp;
 using Xamarin.Forms;
@@ -21,6 +22,8 @@ namespace ZXing.Net.Mobile.Forms
 
         public event ScanResultDelegate OnScanResult;
 
+        public bool IsAnalyzing { get; set; } = true;
+
         protected override void OnAppearing()
         {
             base.OnAppearing();
@@ -35,7 +38,8 @@ namespace ZXing.Net.Mobile.Forms
         }
 
         /// <summary>The camera sees the picture in the file imagePath. If a scanner page is open and ZXing.Net
-        /// finds a code in the picture, the page raises OnScanResult. Returns the code's text, else null.</summary>
+        /// finds a code in the picture, the page raises OnScanResult for each of two frames while it is analysing.
+        /// Returns the code's text, else null.</summary>
         public static string CameraSees(string imagePath)
         {
             var page = open;
@@ -48,7 +52,8 @@ namespace ZXing.Net.Mobile.Forms
             if (result == null)
                 return null;
 
-            page.OnScanResult?.Invoke(result);
+            for (int shown = 0; shown < 2 && page.IsAnalyzing; shown++)
+                page.OnScanResult?.Invoke(result);
             return result.Text;
         }
     }
