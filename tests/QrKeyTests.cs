@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Xunit;
 
@@ -28,6 +29,12 @@ public class QrKeyTests
         Assert.Contains("activity started: android.intent.action.GET_CONTENT", output);
         Assert.Contains("toast: toastfaild_symeria", Device.Last(output));
         Assert.Contains("page HomePage", Device.Last(output));
+
+        // A picture with no code in it (the same one, all white) opens no PIN page.
+        byte[] white = File.ReadAllBytes(picture);
+        Array.Fill(white, (byte)255, 54, white.Length - 54);
+        File.WriteAllBytes(picture, white);
+        Assert.DoesNotContain("PinCodePage", device.Run("tap btGallery", "pick " + picture));
     }
 
     [Fact]

@@ -201,7 +201,7 @@ public class AesSivCipher : ICipher
 				{
 					return null;
 				}
-				return plain;
+				return plain.Take(plain.Length - 16).ToArray();
 			}
 		}
 	}

@@ -32,15 +32,15 @@ public class FocusTintEntryRenderer : EntryRenderer
     {
         base.OnElementChanged(e);
 
-        if (Control != null)
+        if (Control != null && e.OldElement == null)
         {
 
             // Sets the unfocused grey at creation so the field starts in the same state as after
             // losing focus.
             ChangeEditTextBackground(Android.Graphics.Color.ParseColor("#CACACC"));
 
-            // Attached once per element change; each handler lambda stays subscribed on the same
-            // native view.
+            // Attached once, for the first element; a later element keeps the same native view and
+            // its handler.
             EditText.FocusChange += (object sender, AView.FocusChangeEventArgs al) =>
             {
                 if (al.HasFocus)

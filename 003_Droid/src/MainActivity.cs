@@ -41,6 +41,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	public bool IsConfigurationsListPage;
 	QrCodeListViewModel galleryScanRequest;
 	ScanResultReceiver myBroadcastReceiver;
+	NfcStateReceiver nfcStateReceiver;
 
 	//Gets the file path from Uri
 	string GetPathToImage(Android.Net.Uri uri)
@@ -276,9 +277,9 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 		//Register receiver to detect when nfc changes OFF - ON in device settings and send it to pages
 		IntentFilter filter = new IntentFilter(NfcAdapter.ActionAdapterStateChanged);
-		// This receiver is never unregistered in OnDestroy, unlike myBroadcastReceiver.
-		NfcStateReceiver receiver = new NfcStateReceiver();
-		RegisterReceiver(receiver, filter);
+		// Unregistered in OnDestroy, like myBroadcastReceiver.
+		nfcStateReceiver = new NfcStateReceiver();
+		RegisterReceiver(nfcStateReceiver, filter);
 	}
 
 	
@@ -447,6 +448,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		try
 		{
 			UnregisterReceiver(myBroadcastReceiver);
+			UnregisterReceiver(nfcStateReceiver);
 		}
 		catch (Exception e)
 		{
@@ -506,9 +508,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		}
 		catch (Exception ex)
 		{
-			// When no code is found the exception text becomes the result, so whoever listens for
-			// "QRCodePickedFromGallery" receives that text in place of QR content.
-			resultContentText = ex.ToString();
+			// When no code is found the result is null, and nothing is sent on as QR content.
+			resultContentText = null;
 		}
 		return resultContentText;
 	}
@@ -565,7 +566,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 				string qrCodeText = GetDataFromImage();
 				Xamarin.Forms.Application.Current.MainPage = new AppShell();
-				MessagingCenter.Send<string>(qrCodeText, "QRCodePickedFromGallery");
+				if (qrCodeText != null)
+					MessagingCenter.Send<string>(qrCodeText, "QRCodePickedFromGallery");
 				return;
 			}
 		}
@@ -679,9 +681,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	public byte[] ReadUriBytes(Android.Net.Uri selectedImage)
 	{
-		// This stream is not disposed here. The whole content is held in memory, so its size is
-		// limited by available memory.
-		Stream stream = ContentResolver.OpenInputStream(selectedImage);
+		// The whole content is held in memory, so its size is limited by available memory.
+		using Stream stream = ContentResolver.OpenInputStream(selectedImage);
 		byte[] bytes;
 		using (var ms = new MemoryStream())
 		{
