@@ -506,7 +506,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 			ZXing.Result result = multiFormatReader.decode(binaryBitmap);
 			resultContentText = result.Text;
 		}
-		catch (Exception ex)
+		catch (Exception)
 		{
 			// When no code is found the result is null, and nothing is sent on as QR content.
 			resultContentText = null;
