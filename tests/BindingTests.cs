@@ -99,8 +99,8 @@ namespace CaltaDor.Tests
             Assert.Equal("NoError", status.GetErrorCode().Name());
             Assert.Equal(status.GetToken(), comm.Token);
             Assert.Equal(128, status.GetUuidLengthInBits().IntValue());
-            Assert.True(comm.RegisterId("02:00:00:00:00:09", "binding-test").getSuccess);
-            Assert.False(comm.RegisterId("02:00:00:00:00:09", "binding-test").getSuccess);
+            Assert.True(comm.RegisterId("02:00:00:00:00:09", "binding-test").Success);
+            Assert.False(comm.RegisterId("02:00:00:00:00:09", "binding-test").Success);
 
             var refused = comm.ActivateId("123456", "02:00:00:00:00:09", "nobody");
             Assert.False(refused.GetSuccess());

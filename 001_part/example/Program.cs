@@ -53,7 +53,7 @@ static class Program
         string code = fi.symeria.mobilecommunication.IdService.Enroll(login);
         Print(comm.ActivateId(code, phone, login));
         var registered = comm.RegisterId(phone, login);
-        Console.WriteLine("register " + login + ": success " + registered.getSuccess + (registered.getSuccess ? "" : ", " + registered.getFailInfo));
+        Console.WriteLine("register " + login + ": success " + registered.Success + (registered.Success ? "" : ", " + registered.FailInfo));
 
         Console.WriteLine("activate mallory (not enrolled):");
         Print(comm.ActivateId("123456", phone, "mallory"));

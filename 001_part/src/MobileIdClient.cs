@@ -125,7 +125,7 @@ public sealed class MobileIdClient : global::Java.Lang.Object {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='MobileIdClient']/method[@name='activateId' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
 	[Register ("activateId", "(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/ActivateStatus;", "")]
-	public unsafe global::SymeriaMobileCommunication.ActivateStatus? activateId (string? idString, string? authPassword)
+	public unsafe global::SymeriaMobileCommunication.ActivateStatus? ActivateId (string? idString, string? authPassword)
 	{
 		const string __id = "activateId.(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/ActivateStatus;";
 
@@ -151,7 +151,7 @@ public sealed class MobileIdClient : global::Java.Lang.Object {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='MobileIdClient']/method[@name='registerId' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
 	[Register ("registerId", "(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/RegisterStatus;", "")]
-	public unsafe global::SymeriaMobileCommunication.RegisterStatus? registerId (string? userId, string? displayText)
+	public unsafe global::SymeriaMobileCommunication.RegisterStatus? RegisterId (string? userId, string? displayText)
 	{
 		const string __id = "registerId.(Ljava/lang/String;Ljava/lang/String;)Lfi/symeria/mobilecommunication/RegisterStatus;";
 

@@ -8,8 +8,8 @@ namespace SymeriaMobileCommunication;
 [global::Android.Runtime.Register ("fi/symeria/mobilecommunication/RegisterStatus", DoNotGenerateAcw=true)]
 public sealed class RegisterStatus : global::Java.Lang.Object {
 	/// <summary>
-	/// IsSuccess and FailureReason read the Java fields "a" and "b" directly. getSuccess,
-	/// getFailInfo and component1 and component2 reach the same data through Java methods, so both
+	/// IsSuccess and FailureReason read the Java fields "a" and "b" directly. Success,
+	/// FailInfo and Component1 and Component2 reach the same data through Java methods, so both
 	/// routes can be used.
 	/// </summary>
 	static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("fi/symeria/mobilecommunication/RegisterStatus", typeof (RegisterStatus));
@@ -20,8 +20,7 @@ public sealed class RegisterStatus : global::Java.Lang.Object {
 			const string __id = "a.Z";
 
 			// A boolean field is read as a primitive value, so no reference needs to be released.
-			var __v = _members.InstanceFields.GetBooleanValue (__id, this);
-			return __v;
+			return _members.InstanceFields.GetBooleanValue (__id, this);
 		}
 		set {
 			const string __id = "a.Z";
@@ -99,19 +98,18 @@ public sealed class RegisterStatus : global::Java.Lang.Object {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='RegisterStatus']/method[@name='component1' and count(parameter)=0]"
 	[Register ("component1", "()Z", "")]
-	public unsafe bool component1 ()
+	public unsafe bool Component1 ()
 	{
 		const string __id = "component1.()Z";
 
-		// component1 returns the first constructor value, the success flag. component2 returns the
+		// Component1 returns the first constructor value, the success flag. Component2 returns the
 		// failure text.
-		var __rm = _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
-		return __rm;
+		return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='RegisterStatus']/method[@name='component2' and count(parameter)=0]"
 	[Register ("component2", "()Ljava/lang/String;", "")]
-	public unsafe global::System.String? component2 ()
+	public unsafe global::System.String? Component2 ()
 	{
 		const string __id = "component2.()Ljava/lang/String;";
 
@@ -121,9 +119,9 @@ public sealed class RegisterStatus : global::Java.Lang.Object {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='RegisterStatus']/method[@name='copy' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='java.lang.String']]"
 	[Register ("copy", "(ZLjava/lang/String;)Lfi/symeria/mobilecommunication/RegisterStatus;", "")]
-	public unsafe global::SymeriaMobileCommunication.RegisterStatus? copy (bool success, string? failInfo)
+	public unsafe global::SymeriaMobileCommunication.RegisterStatus? Copy (bool success, string? failInfo)
 	{
-		// copy returns a new Java object built from the given values. This instance is left
+		// Copy returns a new Java object built from the given values. This instance is left
 		// unchanged.
 		const string __id = "copy.(ZLjava/lang/String;)Lfi/symeria/mobilecommunication/RegisterStatus;";
 
@@ -140,7 +138,7 @@ public sealed class RegisterStatus : global::Java.Lang.Object {
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='RegisterStatus']/method[@name='getFailInfo' and count(parameter)=0]"
-	public unsafe global::System.String? getFailInfo {
+	public unsafe global::System.String? FailInfo {
 		[Register ("getFailInfo", "()Ljava/lang/String;", "")]
 		get {
 			const string __id = "getFailInfo.()Ljava/lang/String;";
@@ -153,13 +151,12 @@ public sealed class RegisterStatus : global::Java.Lang.Object {
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='RegisterStatus']/method[@name='getSuccess' and count(parameter)=0]"
-	public unsafe bool getSuccess {
+	public unsafe bool Success {
 		[Register ("getSuccess", "()Z", "")]
 		get {
 			const string __id = "getSuccess.()Z";
 
-			var __rm = _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
-			return __rm;
+			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
 	}
 }
