@@ -243,7 +243,7 @@ public class MobileCommunication : global::Java.Lang.Object {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [3];
 			// A null context is sent as a zero handle, which Java sees as null. Otherwise the
 			// existing peer handle is passed without a new reference.
-			__args [0] = new global::Java.Interop.JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 			__args [1] = new global::Java.Interop.JniArgumentValue (mode);
 			__args [2] = new global::Java.Interop.JniArgumentValue (verbose);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
@@ -264,7 +264,7 @@ public class MobileCommunication : global::Java.Lang.Object {
 		var native_path = global::Android.Runtime.JNIEnv.NewString (path);
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [4];
-			__args [0] = new global::Java.Interop.JniArgumentValue (context is null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 			__args [1] = new global::Java.Interop.JniArgumentValue (mode);
 			__args [2] = new global::Java.Interop.JniArgumentValue (verbose);
 			__args [3] = new global::Java.Interop.JniArgumentValue (native_path);
@@ -987,7 +987,7 @@ public class MobileCommunication : global::Java.Lang.Object {
 	static Delegate GetInitialize_Landroid_content_Context_IZHandler ()
 	{
 		if (cb_initialize_Landroid_content_Context_IZ == null)
-			cb_initialize_Landroid_content_Context_IZ = JNINativeWrapper.CreateDelegate ((NativeHandleFlagAction) n_Initialize_Landroid_content_Context_IZ);
+			cb_initialize_Landroid_content_Context_IZ = JNINativeWrapper.CreateDelegate ((NativeHandleIntFlagAction) n_Initialize_Landroid_content_Context_IZ);
 		return cb_initialize_Landroid_content_Context_IZ;
 	}
 
@@ -1002,7 +1002,7 @@ public class MobileCommunication : global::Java.Lang.Object {
 	static Delegate GetInitialize_Landroid_content_Context_IZLjava_lang_String_Handler ()
 	{
 		if (cb_initialize_Landroid_content_Context_IZLjava_lang_String_ == null)
-			cb_initialize_Landroid_content_Context_IZLjava_lang_String_ = JNINativeWrapper.CreateDelegate ((NativeHandleFlagHandleAction) n_Initialize_Landroid_content_Context_IZLjava_lang_String_);
+			cb_initialize_Landroid_content_Context_IZLjava_lang_String_ = JNINativeWrapper.CreateDelegate ((NativeHandleIntFlagHandleAction) n_Initialize_Landroid_content_Context_IZLjava_lang_String_);
 		return cb_initialize_Landroid_content_Context_IZLjava_lang_String_;
 	}
 
@@ -1017,7 +1017,7 @@ public class MobileCommunication : global::Java.Lang.Object {
 	static Delegate GetInitializeKey_IIIILjava_lang_String_arrayBHandler ()
 	{
 		if (cb_initializeKey_IIIILjava_lang_String_arrayB == null)
-			cb_initializeKey_IIIILjava_lang_String_arrayB = JNINativeWrapper.CreateDelegate ((NativeSixIntAction) n_InitializeKey_IIIILjava_lang_String_arrayB);
+			cb_initializeKey_IIIILjava_lang_String_arrayB = JNINativeWrapper.CreateDelegate ((NativeFourIntTwoHandleAction) n_InitializeKey_IIIILjava_lang_String_arrayB);
 		return cb_initializeKey_IIIILjava_lang_String_arrayB;
 	}
 
@@ -1035,7 +1035,7 @@ public class MobileCommunication : global::Java.Lang.Object {
 	static Delegate GetInitializeKey64_JIIILjava_lang_String_arrayBHandler ()
 	{
 		if (cb_initializeKey64_JIIILjava_lang_String_arrayB == null)
-			cb_initializeKey64_JIIILjava_lang_String_arrayB = JNINativeWrapper.CreateDelegate ((NativeLongSixIntAction) n_InitializeKey64_JIIILjava_lang_String_arrayB);
+			cb_initializeKey64_JIIILjava_lang_String_arrayB = JNINativeWrapper.CreateDelegate ((NativeLongThreeIntTwoHandleAction) n_InitializeKey64_JIIILjava_lang_String_arrayB);
 		return cb_initializeKey64_JIIILjava_lang_String_arrayB;
 	}
 

@@ -14,15 +14,12 @@ internal delegate void NativeHandleAction (IntPtr jnienv, IntPtr native__this);
 internal delegate bool NativeHandlePredicate (IntPtr jnienv, IntPtr native__this);
 internal delegate IntPtr NativeIntCallback (IntPtr jnienv, IntPtr native__this, int p0);
 internal delegate void NativeIntAction (IntPtr jnienv, IntPtr native__this, int p0);
-/// <summary>
-/// The last two IntPtr parameters are object handles, not ints, despite the delegate name.
-/// </summary>
-internal delegate void NativeSixIntAction (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr p4, IntPtr p5);
+internal delegate void NativeFourIntTwoHandleAction (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr p4, IntPtr p5);
 /// <summary>
 /// A Java long is 64 bits, so p0 must stay long and not IntPtr, which is 32 bits on some ABIs.
 /// </summary>
 internal delegate void NativeLongAction (IntPtr jnienv, IntPtr native__this, long p0);
-internal delegate void NativeLongSixIntAction (IntPtr jnienv, IntPtr native__this, long p0, int p1, int p2, int p3, IntPtr p4, IntPtr p5);
+internal delegate void NativeLongThreeIntTwoHandleAction (IntPtr jnienv, IntPtr native__this, long p0, int p1, int p2, int p3, IntPtr p4, IntPtr p5);
 internal delegate int NativeHandleCompare (IntPtr jnienv, IntPtr native__this, IntPtr p0);
 internal delegate IntPtr NativeHandleFactory3 (IntPtr jnienv, IntPtr native__this, IntPtr p0);
 internal delegate void NativeHandleAction3 (IntPtr jnienv, IntPtr native__this, IntPtr p0);
@@ -31,8 +28,8 @@ internal delegate bool NativeHandlePredicate3 (IntPtr jnienv, IntPtr native__thi
 /// Handle arguments are JNI references valid only during the callback; keep them longer only by
 /// taking a global reference.
 /// </summary>
-internal delegate void NativeHandleFlagAction (IntPtr jnienv, IntPtr native__this, IntPtr p0, int p1, bool p2);
-internal delegate void NativeHandleFlagHandleAction (IntPtr jnienv, IntPtr native__this, IntPtr p0, int p1, bool p2, IntPtr p3);
+internal delegate void NativeHandleIntFlagAction (IntPtr jnienv, IntPtr native__this, IntPtr p0, int p1, bool p2);
+internal delegate void NativeHandleIntFlagHandleAction (IntPtr jnienv, IntPtr native__this, IntPtr p0, int p1, bool p2, IntPtr p3);
 internal delegate IntPtr NativeHandleFactory4 (IntPtr jnienv, IntPtr native__this, IntPtr p0, IntPtr p1);
 internal delegate void NativeHandleAction4 (IntPtr jnienv, IntPtr native__this, IntPtr p0, IntPtr p1);
 internal delegate IntPtr NativeHandleFactory5 (IntPtr jnienv, IntPtr native__this, IntPtr p0, IntPtr p1, IntPtr p2);

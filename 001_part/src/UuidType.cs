@@ -76,18 +76,18 @@ public sealed class UuidType : global::Java.Lang.Enum {
 
 	// Metadata.xml XPath constructor reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='UuidType']/method[@name='&lt;init&gt;' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int']]"
 	[Register (".ctor", "(Ljava/lang/String;I)V", "")]
-	public unsafe UuidType (string p0, int p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+	public unsafe UuidType (string name, int ordinal) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 	{
 		// A derived type or an existing Java peer may already have set the handle; creating a
 		// second Java object would orphan it.
 		if (Handle != IntPtr.Zero)
 			return;
 
-		IntPtr native_p0 = JNIEnv.NewString (p0);
+		IntPtr native_name = JNIEnv.NewString (name);
 		try {
 			var __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue (native_p0);
-			__args [1] = new JniArgumentValue (p1);
+			__args [0] = new JniArgumentValue (native_name);
+			__args [1] = new JniArgumentValue (ordinal);
 			// Start and Finish split creation so the handle is set before any Java-side callback
 			// can reach this managed instance.
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;I)V", GetType (), __args);
@@ -96,25 +96,25 @@ public sealed class UuidType : global::Java.Lang.Enum {
 		} finally {
 			// The Java string is a local reference; deleting it in finally keeps the local
 			// reference table from filling when creation throws.
-			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_name);
 		}
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='UuidType']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 	[Register ("valueOf", "(Ljava/lang/String;)Lfi/symeria/mobilecommunication/UuidType;", "")]
-	public static unsafe UuidType ValueOf (string p0)
+	public static unsafe UuidType ValueOf (string name)
 	{
 		const string __id = "valueOf.(Ljava/lang/String;)Lfi/symeria/mobilecommunication/UuidType;";
-		IntPtr native_p0 = JNIEnv.NewString (p0);
+		IntPtr native_name = JNIEnv.NewString (name);
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (native_p0);
+			__args [0] = new JniArgumentValue (native_name);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			// A name that matches no constant makes Java throw, which surfaces here as a managed
 			// exception rather than a null result.
 			return global::Java.Lang.Object.GetObject<UuidType> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
-			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_name);
 		}
 	}
 
