@@ -204,8 +204,7 @@ public sealed class ActivateStatus : global::Java.Lang.Object
     /// </summary>
     internal static IntPtr GetPeerHandle()
     {
-        JniObjectReference jo = members.JniPeerType.PeerReference;
-        return jo.Handle;
+        return members.JniPeerType.PeerReference.Handle;
     }
     
     /// <summary>
@@ -216,8 +215,7 @@ public sealed class ActivateStatus : global::Java.Lang.Object
     {
         get
         {
-            JniObjectReference jo = members.JniPeerType.PeerReference;
-            return jo.Handle;
+            return members.JniPeerType.PeerReference.Handle;
         }
     }
     
@@ -266,9 +264,9 @@ public sealed class ActivateStatus : global::Java.Lang.Object
             __b[5] = new JniArgumentValue(nativeUuidFromHost);
             // A null managed argument becomes a null Java reference (IntPtr.Zero), so the Java
             // constructor receives null rather than an invalid handle.
-            __b[6] = new JniArgumentValue(errorCode == null ? IntPtr.Zero : ((global::Java.Lang.Object) errorCode).Handle);
-            __b[7] = new JniArgumentValue(uuidType == null ? IntPtr.Zero : ((global::Java.Lang.Object) uuidType).Handle);
-            __b[8] = new JniArgumentValue(uuidLengthInBits == null ? IntPtr.Zero : ((global::Java.Lang.Object) uuidLengthInBits).Handle);
+            __b[6] = new JniArgumentValue(errorCode == null ? IntPtr.Zero : errorCode.Handle);
+            __b[7] = new JniArgumentValue(uuidType == null ? IntPtr.Zero : uuidType.Handle);
+            __b[8] = new JniArgumentValue(uuidLengthInBits == null ? IntPtr.Zero : uuidLengthInBits.Handle);
             // StartCreateInstance, SetHandle and FinishCreateInstance must run in this order: the
             // Java object is allocated first, this wrapper adopts its local reference, and only
             // then is the Java constructor run with the same argument block. Swapping them leaves
@@ -443,9 +441,9 @@ public sealed class ActivateStatus : global::Java.Lang.Object
             __b[3] = new JniArgumentValue(nativeHostName);
             __b[4] = new JniArgumentValue(nativeToken);
             __b[5] = new JniArgumentValue(nativeUuidFromHost);
-            __b[6] = new JniArgumentValue(errorCode == null ? IntPtr.Zero : ((global::Java.Lang.Object) errorCode).Handle);
-            __b[7] = new JniArgumentValue(uuidType == null ? IntPtr.Zero : ((global::Java.Lang.Object) uuidType).Handle);
-            __b[8] = new JniArgumentValue(uuidLengthInBits == null ? IntPtr.Zero : ((global::Java.Lang.Object) uuidLengthInBits).Handle);
+            __b[6] = new JniArgumentValue(errorCode == null ? IntPtr.Zero : errorCode.Handle);
+            __b[7] = new JniArgumentValue(uuidType == null ? IntPtr.Zero : uuidType.Handle);
+            __b[8] = new JniArgumentValue(uuidLengthInBits == null ? IntPtr.Zero : uuidLengthInBits.Handle);
             // Copy calls the Java copy method nonvirtually, and every argument replaces the
             // matching field; no argument is optional here, so pass the current value to keep a
             // field unchanged.

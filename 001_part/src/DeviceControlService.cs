@@ -72,7 +72,7 @@ public class DeviceControlService : global::Android.App.Service {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null service is passed to Java as a null reference rather than throwing here.
 				// Whether Java accepts null is decided on the Java side.
-				__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : ((global::Java.Lang.Object) service).Handle);
+				__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : service.Handle);
 				// StartCreateInstance and FinishCreateInstance must bracket SetHandle. The handle
 				// has to be attached before the Java constructor body runs, so that callbacks into
 				// managed overrides resolve to this instance.
@@ -491,29 +491,29 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=1 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;)V", "")]
-	public static unsafe void Start (global::SymeriaMobileCommunication.DeviceControlService param0)
+	public static unsafe void Start (global::SymeriaMobileCommunication.DeviceControlService service)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;)V";
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			// Static Java methods receive the service as an explicit first argument. A null
 			// service is passed as a null Java reference and is not checked here.
-			__args [0] = new JniArgumentValue (param0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) param0).Handle);
+			__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : service.Handle);
 			_members.StaticMethods.InvokeVoidMethod (__id, __args);
 		} finally {
-			GC.KeepAlive (param0);
+			GC.KeepAlive (service);
 		}
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=2 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='byte[]']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B)[I", "")]
-	public static unsafe int[] ConvertToIntArray (global::SymeriaMobileCommunication.DeviceControlService param0, byte[] param1)
+	public static unsafe int[] ConvertToIntArray (global::SymeriaMobileCommunication.DeviceControlService service, byte[] param1)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B)[I";
 		IntPtr native_param1 = global::Android.Runtime.JNIEnv.NewArray (param1);
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue (param0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) param0).Handle);
+			__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : service.Handle);
 			__args [1] = new JniArgumentValue (native_param1);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			// The int[] result is returned as a new managed array, and its local reference is
@@ -524,21 +524,21 @@ public class DeviceControlService : global::Android.App.Service {
 				global::Android.Runtime.JNIEnv.CopyArray (native_param1, param1);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_param1);
 			}
-			GC.KeepAlive (param0);
+			GC.KeepAlive (service);
 			GC.KeepAlive (param1);
 		}
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=4 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='byte[]'] and parameter[3][@type='byte[]'] and parameter[4][@type='boolean']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BZ)[B", "")]
-	public static unsafe byte[] TransformServiceBytes (global::SymeriaMobileCommunication.DeviceControlService param0, byte[] param1, byte[] param2, bool param3)
+	public static unsafe byte[] TransformServiceBytes (global::SymeriaMobileCommunication.DeviceControlService service, byte[] param1, byte[] param2, bool param3)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BZ)[B";
 		IntPtr native_param1 = global::Android.Runtime.JNIEnv.NewArray (param1);
 		IntPtr native_param2 = global::Android.Runtime.JNIEnv.NewArray (param2);
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-			__args [0] = new JniArgumentValue (param0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) param0).Handle);
+			__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : service.Handle);
 			__args [1] = new JniArgumentValue (native_param1);
 			__args [2] = new JniArgumentValue (native_param2);
 			__args [3] = new JniArgumentValue (param3);
@@ -553,7 +553,7 @@ public class DeviceControlService : global::Android.App.Service {
 				global::Android.Runtime.JNIEnv.CopyArray (native_param2, param2);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_param2);
 			}
-			GC.KeepAlive (param0);
+			GC.KeepAlive (service);
 			GC.KeepAlive (param1);
 			GC.KeepAlive (param2);
 		}
@@ -561,14 +561,14 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=4 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='byte[]'] and parameter[3][@type='byte[]'] and parameter[4][@type='int']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BI)[B", "")]
-	public static unsafe byte[] TransformServiceBytesWithIndex (global::SymeriaMobileCommunication.DeviceControlService param0, byte[] param1, byte[] param2, int param3)
+	public static unsafe byte[] TransformServiceBytesWithIndex (global::SymeriaMobileCommunication.DeviceControlService service, byte[] param1, byte[] param2, int param3)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;[B[BI)[B";
 		IntPtr native_param1 = global::Android.Runtime.JNIEnv.NewArray (param1);
 		IntPtr native_param2 = global::Android.Runtime.JNIEnv.NewArray (param2);
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-			__args [0] = new JniArgumentValue (param0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) param0).Handle);
+			__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : service.Handle);
 			__args [1] = new JniArgumentValue (native_param1);
 			__args [2] = new JniArgumentValue (native_param2);
 			// param3 is an int here, and that is the only difference from TransformServiceBytes's
@@ -585,7 +585,7 @@ public class DeviceControlService : global::Android.App.Service {
 				global::Android.Runtime.JNIEnv.CopyArray (native_param2, param2);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_param2);
 			}
-			GC.KeepAlive (param0);
+			GC.KeepAlive (service);
 			GC.KeepAlive (param1);
 			GC.KeepAlive (param2);
 		}
@@ -593,13 +593,13 @@ public class DeviceControlService : global::Android.App.Service {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=5 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='boolean'] and parameter[5][@type='byte[]']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;IIZ[B)V", "")]
-	public static unsafe void SendServiceData (global::SymeriaMobileCommunication.DeviceControlService param0, int param1, int param2, bool param3, byte[] param4)
+	public static unsafe void SendServiceData (global::SymeriaMobileCommunication.DeviceControlService service, int param1, int param2, bool param3, byte[] param4)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;IIZ[B)V";
 		IntPtr native_param4 = global::Android.Runtime.JNIEnv.NewArray (param4);
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-			__args [0] = new JniArgumentValue (param0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) param0).Handle);
+			__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : service.Handle);
 			__args [1] = new JniArgumentValue (param1);
 			__args [2] = new JniArgumentValue (param2);
 			__args [3] = new JniArgumentValue (param3);
@@ -612,14 +612,14 @@ public class DeviceControlService : global::Android.App.Service {
 				global::Android.Runtime.JNIEnv.CopyArray (native_param4, param4);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_param4);
 			}
-			GC.KeepAlive (param0);
+			GC.KeepAlive (service);
 			GC.KeepAlive (param4);
 		}
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='fi.symeria.mobilecommunication']/class[@name='DeviceControlActivity']/method[@name='a' and count(parameter)=2 and parameter[1][@type='fi.symeria.mobilecommunication.DeviceControlActivity'] and parameter[2][@type='java.lang.String']]"
 	[global::Android.Runtime.Register ("a", "(Lfi/symeria/mobilecommunication/DeviceControlActivity;Ljava/lang/String;)V", "")]
-	public static unsafe void SetServiceLabel (global::SymeriaMobileCommunication.DeviceControlService param0, string? param1)
+	public static unsafe void SetServiceLabel (global::SymeriaMobileCommunication.DeviceControlService service, string? param1)
 	{
 		const string __id = "a.(Lfi/symeria/mobilecommunication/DeviceControlActivity;Ljava/lang/String;)V";
 		// A null param1 becomes a null Java String. The parameter is declared nullable for that
@@ -627,12 +627,12 @@ public class DeviceControlService : global::Android.App.Service {
 		IntPtr native_param1 = JNIEnv.NewString (param1);
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue (param0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) param0).Handle);
+			__args [0] = new JniArgumentValue (service == null ? IntPtr.Zero : service.Handle);
 			__args [1] = new JniArgumentValue (native_param1);
 			_members.StaticMethods.InvokeVoidMethod (__id, __args);
 		} finally {
 			JNIEnv.DeleteLocalRef (native_param1);
-			GC.KeepAlive (param0);
+			GC.KeepAlive (service);
 		}
 	}
 
@@ -649,8 +649,7 @@ public class DeviceControlService : global::Android.App.Service {
 			__args [1] = new JniArgumentValue (native_param1);
 			// The int result comes straight from JNI with no handle to release. Both inputs are
 			// still copied back after the call.
-			var __rm = _members.StaticMethods.InvokeInt32Method (__id, __args);
-			return __rm;
+			return _members.StaticMethods.InvokeInt32Method (__id, __args);
 		} finally {
 			if (param0 != null) {
 				global::Android.Runtime.JNIEnv.CopyArray (native_param0, param0);
@@ -694,7 +693,7 @@ public class DeviceControlService : global::Android.App.Service {
 		const string __id = "onBind.(Landroid/content/Intent;)Landroid/os/IBinder;";
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (intent == null ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle);
+			__args [0] = new JniArgumentValue (intent == null ? IntPtr.Zero : intent.Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 			// GetObject reuses the existing managed peer for a Java binder that already has one,
 			// such as a LocalBinder created from managed code.

@@ -57,8 +57,7 @@ public sealed class ActivateErrorCode : global::Java.Lang.Enum
 
 	public static ActivateErrorCode AlreadyRegistered ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("AlreadyRegistered.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("AlreadyRegistered.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		// Each accessor reads the Java static field on every call rather than caching it, so the
 		// wrapper returned may differ between calls while the Java constant stays the same.
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
@@ -66,50 +65,43 @@ public sealed class ActivateErrorCode : global::Java.Lang.Enum
 
 	public static ActivateErrorCode Expired ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("Expired.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("Expired.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 	}
 
 	public static ActivateErrorCode InvalidRequest ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("InvalidRequest.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("InvalidRequest.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 	}
 
 	public static ActivateErrorCode NoError ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("NoError.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("NoError.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 	}
 
 	public static ActivateErrorCode PinAndTelephoneNotAccepted ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("PinAndTelephoneNotAccepted.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("PinAndTelephoneNotAccepted.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 	}
 
 	public static ActivateErrorCode RefusedOrNotFound ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("RefusedOrNotFound.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("RefusedOrNotFound.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 	}
 
 	public static ActivateErrorCode TooManyAttempts ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("TooManyAttempts.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("TooManyAttempts.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 	}
 
 	public static ActivateErrorCode UnknownError ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticFields.GetObjectValue ("UnknownError.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
+		var result = members.StaticFields.GetObjectValue ("UnknownError.Lfi/symeria/mobilecommunication/ActivateErrorCode;");
 		return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 	}
 
@@ -161,7 +153,7 @@ public sealed class ActivateErrorCode : global::Java.Lang.Enum
 	{
 		// A derived peer type may already have set the handle through its own base call; creating
 		// a second Java instance here would replace that peer.
-		if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+		if (Handle != global::System.IntPtr.Zero)
 			return;
 
 		IntPtr native_name = JNIEnv.NewString (name);
@@ -184,29 +176,25 @@ public sealed class ActivateErrorCode : global::Java.Lang.Enum
 	[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lfi/symeria/mobilecommunication/ActivateErrorCode;", "")]
 	public static unsafe ActivateErrorCode ValueOf (string name)
 	{
-		ActivateErrorCode __result = default (ActivateErrorCode);
 		IntPtr native_name = JNIEnv.NewString (name);
 		try {
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			__args [0] = new global::Java.Interop.JniArgumentValue (native_name);
 			// Java's valueOf throws for a name that matches no constant and for a null name, so a
 			// bad name surfaces as a Java exception, not as a null result.
-			var __result2 = members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lfi/symeria/mobilecommunication/ActivateErrorCode;", __args);
-			__result = global::Java.Lang.Object.GetObject<ActivateErrorCode> (__result2.Handle, JniHandleOwnership.TransferLocalRef);
+			var result = members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lfi/symeria/mobilecommunication/ActivateErrorCode;", __args);
+			return global::Java.Lang.Object.GetObject<ActivateErrorCode> (result.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
 			// Frees the argument string whether or not the lookup succeeded; the result handle has
 			// already been taken over by GetObject.
 			JNIEnv.DeleteLocalRef (native_name);
 		}
-
-		return __result;
 	}
 
 	[global::Android.Runtime.Register ("values", "()[Lfi/symeria/mobilecommunication/ActivateErrorCode;", "")]
 	public static unsafe ActivateErrorCode[] Values ()
 	{
-		global::Java.Interop.JniObjectReference result;
-		result = members.StaticMethods.InvokeObjectMethod ("values.()[Lfi/symeria/mobilecommunication/ActivateErrorCode;", null);
+		var result = members.StaticMethods.InvokeObjectMethod ("values.()[Lfi/symeria/mobilecommunication/ActivateErrorCode;", null);
 		// Copies the Java array into a new managed array on each call, so changing the array does
 		// not change the enum.
 		return (ActivateErrorCode[]) JNIEnv.GetArray (result.Handle, JniHandleOwnership.TransferLocalRef, typeof (ActivateErrorCode));
