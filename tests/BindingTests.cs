@@ -41,14 +41,14 @@ namespace CaltaDor.Tests
         {
             var scans = Listen("test.binding.SCANNED");
             var comm = new MobileCommunication();
-            comm.InitializeWithMessage(Application.Context, 5, false, "test.binding.SCANNED");
+            comm.InitializeWithScanAction(Application.Context, 5, false, "test.binding.SCANNED");
             comm.StartScan(true);
             Phone.Hear("10:00:00:00:00:01", -64);
             Assert.Equal(-64, scans.Next().GetIntExtra("ScannedRssi", 0));
             Assert.Equal(-64, comm.GetSignalStrength("10:00:00:00:00:01"));
             Assert.Contains("10:00:00:00:00:01", comm.GetDevicesInRange(5000));
 
-            comm.StartScanWithMessage(true, "10:00:00:00:00:02");
+            comm.StartScanForReader(true, "10:00:00:00:00:02");
             Phone.Hear("10:00:00:00:00:01", -50);
             Phone.Hear("10:00:00:00:00:02", -70);
             Assert.Equal(-70, scans.Next().GetIntExtra("ScannedRssi", 0));

@@ -35,7 +35,7 @@ static class Program
         context.RegisterReceiver(new ScanPrinter(), new IntentFilter(ScanAction));
 
         var comm = new MobileCommunication();
-        comm.InitializeWithMessage(context, 5, false, ScanAction);
+        comm.InitializeWithScanAction(context, 5, false, ScanAction);
         Console.WriteLine("scan:");
         comm.StartScan(true);
         Phone.Hear(reader, rssi);

@@ -255,22 +255,22 @@ public class MobileCommunication : global::Java.Lang.Object {
 	}
 
 	/// <summary>
-	/// Same as Initialize, with a trailing string argument.
+	/// Same as Initialize, with the action that each scanned reader is broadcast with.
 	/// </summary>
 	[global::Android.Runtime.Register ("initialize", "(Landroid/content/Context;IZLjava/lang/String;)V", "GetInitialize_Landroid_content_Context_IZLjava_lang_String_Handler")]
-	public virtual unsafe void InitializeWithMessage (global::Android.Content.Context? context, int mode, bool verbose, string? path)
+	public virtual unsafe void InitializeWithScanAction (global::Android.Content.Context? context, int mode, bool verbose, string? scanAction)
 	{
 		const string __id = "initialize.(Landroid/content/Context;IZLjava/lang/String;)V";
-		var native_path = global::Android.Runtime.JNIEnv.NewString (path);
+		var native_scanAction = global::Android.Runtime.JNIEnv.NewString (scanAction);
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [4];
 			__args [0] = new global::Java.Interop.JniArgumentValue (context is null ? IntPtr.Zero : context.Handle);
 			__args [1] = new global::Java.Interop.JniArgumentValue (mode);
 			__args [2] = new global::Java.Interop.JniArgumentValue (verbose);
-			__args [3] = new global::Java.Interop.JniArgumentValue (native_path);
+			__args [3] = new global::Java.Interop.JniArgumentValue (native_scanAction);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		} finally {
-			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_path);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_scanAction);
 			GC.KeepAlive (context);
 		}
 	}
@@ -368,26 +368,26 @@ public class MobileCommunication : global::Java.Lang.Object {
 	}
 
 	[global::Android.Runtime.Register ("startScan", "(Z)V", "GetStartScan_ZHandler")]
-	public virtual unsafe void StartScan (bool allDevices)
+	public virtual unsafe void StartScan (bool enabled)
 	{
 		const string __id = "startScan.(Z)V";
 		var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-		__args [0] = new global::Java.Interop.JniArgumentValue (allDevices);
+		__args [0] = new global::Java.Interop.JniArgumentValue (enabled);
 		_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 	}
 
 	[global::Android.Runtime.Register ("startScan", "(ZLjava/lang/String;)V", "GetStartScan_ZLjava_lang_String_Handler")]
-	public virtual unsafe void StartScanWithMessage (bool allDevices, string? idType)
+	public virtual unsafe void StartScanForReader (bool enabled, string? macAddress)
 	{
 		const string __id = "startScan.(ZLjava/lang/String;)V";
-		var native_idType = global::Android.Runtime.JNIEnv.NewString (idType);
+		var native_macAddress = global::Android.Runtime.JNIEnv.NewString (macAddress);
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
-			__args [0] = new global::Java.Interop.JniArgumentValue (allDevices);
-			__args [1] = new global::Java.Interop.JniArgumentValue (native_idType);
+			__args [0] = new global::Java.Interop.JniArgumentValue (enabled);
+			__args [1] = new global::Java.Interop.JniArgumentValue (native_macAddress);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		} finally {
-			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_idType);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_macAddress);
 		}
 	}
 
@@ -1006,12 +1006,12 @@ public class MobileCommunication : global::Java.Lang.Object {
 		return cb_initialize_Landroid_content_Context_IZLjava_lang_String_;
 	}
 
-	private static void n_Initialize_Landroid_content_Context_IZLjava_lang_String_ (System.IntPtr jnienv, System.IntPtr native__this, System.IntPtr native_context, int mode, bool verbose, System.IntPtr native_path)
+	private static void n_Initialize_Landroid_content_Context_IZLjava_lang_String_ (System.IntPtr jnienv, System.IntPtr native__this, System.IntPtr native_context, int mode, bool verbose, System.IntPtr native_scanAction)
 	{
 		MobileCommunication __this = global::Java.Lang.Object.GetObject<MobileCommunication> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
 		global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-		string? path = global::Android.Runtime.JNIEnv.GetString (native_path, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-		__this.InitializeWithMessage (context, mode, verbose, path);
+		string? scanAction = global::Android.Runtime.JNIEnv.GetString (native_scanAction, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+		__this.InitializeWithScanAction (context, mode, verbose, scanAction);
 	}
 
 	static Delegate GetInitializeKey_IIIILjava_lang_String_arrayBHandler ()
@@ -1086,10 +1086,10 @@ public class MobileCommunication : global::Java.Lang.Object {
 		return cb_startScan_Z;
 	}
 
-	private static void n_StartScan_Z (System.IntPtr jnienv, System.IntPtr native__this, bool allDevices)
+	private static void n_StartScan_Z (System.IntPtr jnienv, System.IntPtr native__this, bool enabled)
 	{
 		MobileCommunication __this = global::Java.Lang.Object.GetObject<MobileCommunication> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
-		__this.StartScan (allDevices);
+		__this.StartScan (enabled);
 	}
 
 	static Delegate GetStartScan_ZLjava_lang_String_Handler ()
@@ -1099,10 +1099,10 @@ public class MobileCommunication : global::Java.Lang.Object {
 		return cb_startScan_ZLjava_lang_String_;
 	}
 
-	private static void n_StartScan_ZLjava_lang_String_ (System.IntPtr jnienv, System.IntPtr native__this, bool allDevices, System.IntPtr native_idType)
+	private static void n_StartScan_ZLjava_lang_String_ (System.IntPtr jnienv, System.IntPtr native__this, bool enabled, System.IntPtr native_macAddress)
 	{
 		MobileCommunication __this = global::Java.Lang.Object.GetObject<MobileCommunication> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
-		string? idType = global::Android.Runtime.JNIEnv.GetString (native_idType, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-		__this.StartScanWithMessage (allDevices, idType);
+		string? macAddress = global::Android.Runtime.JNIEnv.GetString (native_macAddress, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+		__this.StartScanForReader (enabled, macAddress);
 	}
 }

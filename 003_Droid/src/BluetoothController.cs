@@ -70,7 +70,7 @@ class BluetoothController : IDialog
     public void SendScannedIntent()
     {
         // The action must match ScanResultReceiver's intent filter, or no averages are reported.
-        Bluetooth.InitializeWithMessage(this.context, 5, false, "fi.symeria.SYMERIA_CODER_SCANNED");
+        Bluetooth.InitializeWithScanAction(this.context, 5, false, "fi.symeria.SYMERIA_CODER_SCANNED");
     }
 
     void IDialog.SetActive(bool enabled)
@@ -80,7 +80,7 @@ class BluetoothController : IDialog
 
     void IDialog.ShowMessage(bool enabled, string action)
     {
-        Bluetooth.StartScanWithMessage(enabled, action);
+        Bluetooth.StartScanForReader(enabled, action);
     }
 
     void IDialog.Open() => RequestPermissions();
