@@ -6,7 +6,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 
-public class AccountStore : IRepository<ProtocolPacket>
+public class AccountStore : IDataStore<ProtocolPacket>
 {
     List<ProtocolPacket> configurations;
     string configurationsStr;
@@ -16,7 +16,7 @@ public class AccountStore : IRepository<ProtocolPacket>
         configurations = Configurations();
     }
 
-    public async Task<bool> ContainsAsync(ProtocolPacket element)
+    public async Task<bool> AddItemAsync(ProtocolPacket element)
     {
         // Adds without checking the name, so duplicate names can be stored.
         configurations.Add(element);
@@ -25,7 +25,7 @@ public class AccountStore : IRepository<ProtocolPacket>
         return await Task.FromResult(true);
     }
 
-    public async Task<bool> ExistsAsync(string Key)
+    public async Task<bool> DeleteItemAsync(string Key)
     {
         // Removes only the first configuration with this name. If none matches, Remove gets null
         // and the list is left as is.
@@ -36,7 +36,7 @@ public class AccountStore : IRepository<ProtocolPacket>
         return await Task.FromResult(true);
     }
 
-    public async Task<bool> DeleteAsync(ProtocolPacket element)
+    public async Task<bool> UpdateItemAsync(ProtocolPacket element)
     {
 
         // Replaces by name: any first match is dropped and the new element is appended at the end.
@@ -50,13 +50,13 @@ public class AccountStore : IRepository<ProtocolPacket>
         return await Task.FromResult(true);
     }
 
-    public async Task<ProtocolPacket> CreateAsync(string Key, string value)
+    public async Task<ProtocolPacket> GetItemAsync(string Key, string value)
     {
         return await Task.FromResult(configurations.Where(x => x.Name == Key).FirstOrDefault());
     }
 
 
-    public async Task<IEnumerable<ProtocolPacket>> LoadAllAsync(bool forceRefresh = false)
+    public async Task<IEnumerable<ProtocolPacket>> GetItemsAsync(bool forceRefresh = false)
     {
         return await Task.FromResult(configurations);
     }

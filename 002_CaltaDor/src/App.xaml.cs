@@ -66,13 +66,13 @@ public partial class App2 : Application
 
     private void CheckForRTOGap()
     {
-        // The log writer is flushed only when it reports it is not running.
-        if (DependencyService.Get<ILogWriter>().IsRunning())
+        // The phone is asked to turn location on only when GPS is off.
+        if (DependencyService.Get<IPlatformService>().IsGpsEnabled())
         {
         }
         else
         {
-            DependencyService.Get<ILogWriter>().Flush();
+            DependencyService.Get<IPlatformService>().EnableLocationAsync();
         }
     }
 }

@@ -10,7 +10,7 @@ public partial class ConfigurationsEditPage : ContentPage
     private static async void RunPushPageAsync()
     {
         // Stores "Load" before the list page is pushed.
-        DependencyService.Get<IPreferences>().SetName("Load");
+        DependencyService.Get<IPageState>().SetEditMode("Load");
         await Application.Current.MainPage.Navigation.PushAsync(new ConfigurationsListPage());
     }
     void ResetState()
@@ -51,7 +51,7 @@ public partial class ConfigurationsEditPage : ContentPage
     }
     void StartSignalMonitor(string status)
     {
-        DependencyService.Get<IDialog>().ShowMessage(true, pendingSelection);
+        DependencyService.Get<IBluetoothService>().SetScanning(true, pendingSelection);
     }
     void DispatchSignalOff(string status)
     {

@@ -154,10 +154,10 @@ public partial class ConfigurationsEditPage : ContentPage
 
         if (pageMode == "Add")
         {
-            await DependencyService.Get<IRepository<ProtocolPacket>>().DeleteAsync(packet);
+            await DependencyService.Get<IDataStore<ProtocolPacket>>().UpdateItemAsync(packet);
         }
-        DependencyService.Get<IMediaPlayer>().SetState(packet);
-        DependencyService.Get<IMediaPlayer>().SetPosition(2);
+        DependencyService.Get<INfcSession>().SetConfiguration(packet);
+        DependencyService.Get<INfcSession>().SetNfcMode(2);
     }
 
     // The picker's position, the first item while none is selected.

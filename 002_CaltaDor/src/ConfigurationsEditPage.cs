@@ -55,20 +55,20 @@ public partial class ConfigurationsEditPage : ContentPage {
 
 	private void OnShowEditor(object sender, System.EventArgs e) {
 		// Keeps the player position so save and cancel can both put it back.
-		savedValue2 = Xamarin.Forms.DependencyService.Get<IMediaPlayer>().Position();
-		Xamarin.Forms.DependencyService.Get<IMediaPlayer>().SetPosition(4);
+		savedValue2 = Xamarin.Forms.DependencyService.Get<INfcSession>().NfcMode();
+		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(4);
 		editPanel.IsVisible = true;
 	}
 
 	private void OnSaveClicked(object sender, System.EventArgs e) {
 		editPanel.IsVisible = false;
-		Xamarin.Forms.DependencyService.Get<IMediaPlayer>().SetPosition(savedValue2);
+		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(savedValue2);
 		valueEntry.Text = valueLabel.Text;
 	}
 
 	private void OnCancelClicked(object sender, System.EventArgs e) {
 		editPanel.IsVisible = false;
-		Xamarin.Forms.DependencyService.Get<IMediaPlayer>().SetPosition(savedValue2);
+		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(savedValue2);
 	}
 
 	private void OnSliderToggled(object sender, Xamarin.Forms.ToggledEventArgs e) {

@@ -22,7 +22,7 @@ public partial class ConfigurationsEditPage : ContentPage
         BindingContext = this;
         configuration = conf;
 
-        configurationModel = DependencyService.Get<IMediaPlayer>().State();
+        configurationModel = DependencyService.Get<INfcSession>().Configuration();
         pendingSelection = fileNam;
 
         // An empty file name skips the protocol and Wiegand sections. A null name is not equal to
@@ -137,9 +137,9 @@ public partial class ConfigurationsEditPage : ContentPage
         // Index is securityLevel minus one, matching the three-entry security level list set just
         // above.
         baudSelector.SetCurrentValue(securityLevel - 1);
-        _ = DependencyService.Get<IRepository<ActivationRecord>>().LoadAllAsync(false).Result;
-        DependencyService.Get<IMediaPlayer>().SetPosition(2);
-        pageMode = DependencyService.Get<IPreferences>().GetName();
+        _ = DependencyService.Get<IDataStore<ActivationRecord>>().GetItemsAsync(false).Result;
+        DependencyService.Get<INfcSession>().SetNfcMode(2);
+        pageMode = DependencyService.Get<IPageState>().GetEditMode();
         // Displays shorter than 900 units get reduced padding.
         if (DeviceDisplay.MainDisplayInfo.Height < 900)
         {
@@ -188,12 +188,12 @@ public partial class ConfigurationsEditPage : ContentPage
             MessagingCenter.Send<string>("", "SliderTemplateDisabled");
         }
 
-        DependencyService.Get<IMediaPlayer>().SetPosition(2);
+        DependencyService.Get<INfcSession>().SetNfcMode(2);
 
         if (Device.RuntimePlatform == "Android")
         {
-            DependencyService.Get<ILogWriter>().Insert("configurations_edit_page_navigation_bar_background_color");
-            DependencyService.Get<ILogWriter>().Append("configurations_edit_page_status_bar_background_color");
+            DependencyService.Get<IPlatformService>().ApplyNavigationBarColor("configurations_edit_page_navigation_bar_background_color");
+            DependencyService.Get<IPlatformService>().ApplyStatusBarColor("configurations_edit_page_status_bar_background_color");
         }
 
         // The scanning and Bluetooth handlers are subscribed only when a selection was passed in.
@@ -204,7 +204,7 @@ public partial class ConfigurationsEditPage : ContentPage
             MessagingCenter.Subscribe<string>(this, "TurnOFFBluetooth", ShowStatusLabel);
             MessagingCenter.Subscribe<string>(this, "TurnONScanning", StartSignalMonitor);
             MessagingCenter.Subscribe<string>(this, "SignalOFF", DispatchSignalOff);
-            DependencyService.Get<IDialog>().Open();
+            DependencyService.Get<IBluetoothService>().RequestPermissions();
         }
 
         MessagingCenter.Subscribe<string>(this, "TitleBarActionButtonClicked", ReloadOnChange);
@@ -261,12 +261,12 @@ public partial class ConfigurationsEditPage : ContentPage
 
         // The dialog message is shown only when there is a pending selection and the dialog is
         // already visible.
-        if (pendingSelection != null && DependencyService.Get<IDialog>().IsVisible())
+        if (pendingSelection != null && DependencyService.Get<IBluetoothService>().IsBluetoothEnabled())
         {
-            DependencyService.Get<IDialog>().ShowMessage(true, pendingSelection);
+            DependencyService.Get<IBluetoothService>().SetScanning(true, pendingSelection);
         }
 
-        ApplyConfiguration(DependencyService.Get<IMediaPlayer>().State());
+        ApplyConfiguration(DependencyService.Get<INfcSession>().Configuration());
     }
 
     void OnSliderValueChanged(string[] values)

@@ -28,7 +28,7 @@ public class ConfigurationsViewModel : ViewModelBase
         try
         {
             Items.Clear();
-            var items = await DependencyService.Get<IRepository<ProtocolPacket>>().LoadAllAsync(true);
+            var items = await DependencyService.Get<IDataStore<ProtocolPacket>>().GetItemsAsync(true);
             foreach (var item in items)
             {
                 Items.Add(item);

@@ -22,13 +22,13 @@ public partial class HomePage : ContentPage
     {
         base.OnAppearing();
         titleTemplate.UpdateNfcStatus();
-        DependencyService.Get<IPreferences>().SetMuted(true);
-        DependencyService.Get<IMediaPlayer>().SetPosition(1);
+        DependencyService.Get<IPageState>().SetMuted(true);
+        DependencyService.Get<INfcSession>().SetNfcMode(1);
 
         if (Device.RuntimePlatform == Device.Android)
         {
-            DependencyService.Get<ILogWriter>().Insert("home_page_navigation_bar_background_color");
-            DependencyService.Get<ILogWriter>().Append("home_page_status_bar_background_color");
+            DependencyService.Get<IPlatformService>().ApplyNavigationBarColor("home_page_navigation_bar_background_color");
+            DependencyService.Get<IPlatformService>().ApplyStatusBarColor("home_page_status_bar_background_color");
         }
 
         _viewModel.LoadItemsCommand.Execute(null);
@@ -135,6 +135,6 @@ public partial class HomePage : ContentPage
     private void hideConnectionErrorPopupTryAgain(object sender, EventArgs e)
     {
         nfcOffPopup.IsVisible = false;
-        DependencyService.Get<ILogWriter>().Reset();
+        DependencyService.Get<IPlatformService>().OpenNfcSettings();
     }
 }

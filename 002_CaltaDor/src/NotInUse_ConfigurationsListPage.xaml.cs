@@ -20,7 +20,7 @@ public partial class ConfigurationsListPage: ContentPage
 		InitializeComponent();
 
 		BindingContext = _viewModel = new ConfigurationsViewModel();
-		_source = DependencyService.Get<IPreferences>().GetName();
+		_source = DependencyService.Get<IPageState>().GetEditMode();
 
 		// _source is read once at construction, so the toolbar mode stays fixed for this page
 		// instance. "Load" mode never shows an Add item.
@@ -85,7 +85,7 @@ public partial class ConfigurationsListPage: ContentPage
 		// page instead of offering Edit and Delete.
 		if (_source == "Load")
 		{
-			DependencyService.Get<IMediaPlayer>().SetState(_currentConfiguration);
+			DependencyService.Get<INfcSession>().SetConfiguration(_currentConfiguration);
 			((NavigableElement)Application.Current.MainPage).Navigation.PopAsync();
 			return;
 		}
@@ -102,15 +102,15 @@ public partial class ConfigurationsListPage: ContentPage
 		base.OnAppearing();
 		await Task.Run(() =>
 		{
-			DependencyService.Get<IMediaPlayer>().SetState(null);
+			DependencyService.Get<INfcSession>().SetConfiguration(null);
 			_viewModel.LoadCommand.Execute(null);
 			_selectedConfiguration = null;
-			DependencyService.Get<IPreferences>().SetLocked(true);
+			DependencyService.Get<IPageState>().SetLocked(true);
 
 			if(Device.RuntimePlatform == "Android")
 			{
-				DependencyService.Get<ILogWriter>().Insert("configurations_list_page_navigation_bar_background_color");
-				DependencyService.Get<ILogWriter>().Append("configurations_list_page_status_bar_background_color");
+				DependencyService.Get<IPlatformService>().ApplyNavigationBarColor("configurations_list_page_navigation_bar_background_color");
+				DependencyService.Get<IPlatformService>().ApplyStatusBarColor("configurations_list_page_status_bar_background_color");
 			}
 
 			// The subscription is made on every appearance and removed in OnDisappearing, so
@@ -138,9 +138,9 @@ public partial class ConfigurationsListPage: ContentPage
 		{
 			// Clearing the name means the next page built does not inherit this page's source
 			// mode.
-			DependencyService.Get<IPreferences>().SetName("");
+			DependencyService.Get<IPageState>().SetEditMode("");
 			MessagingCenter.Send<string>("false", "IsConfigurationsListPage");
-			DependencyService.Get<IPreferences>().SetLocked(false);
+			DependencyService.Get<IPageState>().SetLocked(false);
 			MessagingCenter.Unsubscribe<string>(this, "TitleBarActionButtonClicked");
 		});
 	}
@@ -167,7 +167,7 @@ public partial class ConfigurationsListPage: ContentPage
 
 	void OnEditToolbarItemClicked()
 	{
-		DependencyService.Get<IPreferences>().SetName("Add");
+		DependencyService.Get<IPageState>().SetEditMode("Add");
 		RemoveToolbarItems();
 	}
 
@@ -203,7 +203,7 @@ public partial class ConfigurationsListPage: ContentPage
 			return;
 		}
 
-		await DependencyService.Get<IRepository<ProtocolPacket>>().ExistsAsync(item.Name);
+		await DependencyService.Get<IDataStore<ProtocolPacket>>().DeleteItemAsync(item.Name);
 		// The list is reloaded only after the user confirms.
 		_viewModel.LoadCommand.Execute(null);
 	}
@@ -215,6 +215,6 @@ public partial class ConfigurationsListPage: ContentPage
 
 	private void OnNavigatedTo()
 	{
-		DependencyService.Get<IPreferences>().SetName("Add");
+		DependencyService.Get<IPageState>().SetEditMode("Add");
 	}
 }

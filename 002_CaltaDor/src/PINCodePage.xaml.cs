@@ -86,8 +86,8 @@ public partial class PinCodePage : ContentPage
             else
             {
                 qrCode.TimeOfCreation = DateTime.UtcNow;
-                await DependencyService.Get<IRepository<ActivationRecord>>().DeleteAsync(qrCode);
-                DependencyService.Get<ILogWriter>().Stop();
+                await DependencyService.Get<IDataStore<ActivationRecord>>().UpdateItemAsync(qrCode);
+                DependencyService.Get<IPlatformService>().ShowFailedToast();
                 await Navigation.PopAsync();
             }
         }

@@ -1,24 +1,24 @@
 using Xamarin.Forms;
 
 /// <summary>
-/// Plain holder for the page's name and its muted, hidden and locked flags; setters store values as
-/// given, with no checks, and the name stays null until set.
+/// Plain holder for the editor's mode and the muted, reader-info-shown and locked flags; setters
+/// store values as given, with no checks, and the mode stays null until set.
 /// </summary>
-class PageState : IPreferences
+class PageState : IPageState
 {
     private bool _muted;
-    private string _name;
-    private bool _hidden;
+    private string _editMode;
+    private bool _readerInfoShown;
     private bool _locked;
 
-    public string GetName()
+    public string GetEditMode()
     {
-        return _name;
+        return _editMode;
     }
 
-    public void SetName(string value)
+    public void SetEditMode(string value)
     {
-        _name = value;
+        _editMode = value;
     }
 
     public bool IsMuted()
@@ -31,14 +31,14 @@ class PageState : IPreferences
         _muted = value;
     }
 
-    public bool IsHidden()
+    public bool IsReaderInfoShown()
     {
-        return _hidden;
+        return _readerInfoShown;
     }
 
-    public void SetHidden(bool value)
+    public void SetReaderInfoShown(bool value)
     {
-        _hidden = value;
+        _readerInfoShown = value;
     }
 
     public bool IsLocked()

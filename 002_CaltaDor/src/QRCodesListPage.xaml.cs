@@ -48,8 +48,8 @@ public partial class QrCodesListPage : ContentPage
 
         if (Device.RuntimePlatform == Device.Android)
         {
-            DependencyService.Get<ILogWriter>().Insert("qr_codes_page_navigation_bar_background_color");
-            DependencyService.Get<ILogWriter>().Append("qr_codes_page_status_bar_background_color");
+            DependencyService.Get<IPlatformService>().ApplyNavigationBarColor("qr_codes_page_navigation_bar_background_color");
+            DependencyService.Get<IPlatformService>().ApplyStatusBarColor("qr_codes_page_status_bar_background_color");
         }
     }
 
@@ -134,9 +134,9 @@ public partial class QrCodesListPage : ContentPage
     private async void btDelete_Clicked(object sender, EventArgs e)
     {
         deletePopup.IsVisible = false;
-        await DependencyService.Get<IRepository<ActivationRecord>>().ExistsAsync(itemRemove);
+        await DependencyService.Get<IDataStore<ActivationRecord>>().DeleteItemAsync(itemRemove);
         // Reloads after the repository call so the list matches storage.
         viewModel.LoadItemsCommand.Execute(null);
-        DependencyService.Get<ILogWriter>().Start();
+        DependencyService.Get<IPlatformService>().ShowSuccessToast();
     }
 }

@@ -26,7 +26,7 @@ public class QrCodeListViewModel : ViewModelBase
         try
         {
             Items.Clear();
-            var items = await DataStore.LoadAllAsync(true);
+            var items = await DataStore.GetItemsAsync(true);
             foreach (var item in items)
             {
                 // Local offset from UTC, e.g. +3h; added to UTC times for display, so a code

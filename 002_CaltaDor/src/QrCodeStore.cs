@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 
-public class QrCodeStore : IRepository<ActivationRecord>
+public class QrCodeStore : IDataStore<ActivationRecord>
 {
     private List<ActivationRecord> _QRCodes;
     private string _stored;
@@ -20,7 +20,7 @@ public class QrCodeStore : IRepository<ActivationRecord>
     /// Appends without checking names, so duplicates can exist; lookup by name then returns the
     /// first.
     /// </summary>
-    public async Task<bool> ContainsAsync(ActivationRecord item)
+    public async Task<bool> AddItemAsync(ActivationRecord item)
     {
         _QRCodes.Add(item);
         Save();
@@ -28,7 +28,7 @@ public class QrCodeStore : IRepository<ActivationRecord>
 
     }
 
-    public async Task<bool> DeleteAsync(ActivationRecord item)
+    public async Task<bool> UpdateItemAsync(ActivationRecord item)
     {
         // Matches by name; if none matches, qr is null, nothing is removed and item is simply
         // appended. A replaced code moves to the end of the list.
@@ -39,7 +39,7 @@ public class QrCodeStore : IRepository<ActivationRecord>
         return await Task.FromResult(true);
     }
 
-    public async Task<bool> ExistsAsync(string name)
+    public async Task<bool> DeleteItemAsync(string name)
     {
         // Removes only the first code with this name, and returns true even when none was found.
         var qr = _QRCodes.Where((i) => i.Name == name).FirstOrDefault();
@@ -48,7 +48,7 @@ public class QrCodeStore : IRepository<ActivationRecord>
         return await Task.FromResult(true);
     }
 
-    public async Task<ActivationRecord> CreateAsync(string guid, string searchParameter)
+    public async Task<ActivationRecord> GetItemAsync(string guid, string searchParameter)
     {
         // Any other search parameter yields null.
         switch (searchParameter)
@@ -68,7 +68,7 @@ public class QrCodeStore : IRepository<ActivationRecord>
 
     }
 
-    public async Task<IEnumerable<ActivationRecord>> LoadAllAsync(bool IgnoreExpiration = false)
+    public async Task<IEnumerable<ActivationRecord>> GetItemsAsync(bool IgnoreExpiration = false)
     {
         return await Task.FromResult(_QRCodes);
 

@@ -57,9 +57,9 @@ public partial class ReaderInfoPage : ContentPage
         {
             MACLabel.Text = FormatMacAddress(currentConfiguration.Payload);
             readerinfo_ble_firmware.Text = DecodeText(currentConfiguration.Signature);
-            if (Xamarin.Forms.DependencyService.Get<IDialog>().IsVisible())
+            if (Xamarin.Forms.DependencyService.Get<IBluetoothService>().IsBluetoothEnabled())
             {
-                Xamarin.Forms.DependencyService.Get<IDialog>().Close();
+                Xamarin.Forms.DependencyService.Get<IBluetoothService>().SendScannedIntent();
             }
         }
 
@@ -86,7 +86,7 @@ public partial class ReaderInfoPage : ContentPage
 
         // When the hidden flag is still set on entry, the top page of the navigation stack is
         // removed.
-        if (Xamarin.Forms.DependencyService.Get<IPreferences>().IsHidden())
+        if (Xamarin.Forms.DependencyService.Get<IPageState>().IsReaderInfoShown())
         {
             Application.Current.MainPage.Navigation.RemovePage(Application.Current.MainPage.Navigation.NavigationStack[Application.Current.MainPage.Navigation.NavigationStack.Count - 1]);
         }
@@ -94,7 +94,7 @@ public partial class ReaderInfoPage : ContentPage
 
     private void OnProtocolBoardLBLClicked(object sender, EventArgs e)
     {
-        Xamarin.Forms.DependencyService.Get<IPreferences>().SetName("");
+        Xamarin.Forms.DependencyService.Get<IPageState>().SetEditMode("");
         var bluetoothMacaddress = "";
         if (currentConfiguration.Payload != null)
         {
@@ -110,14 +110,14 @@ public partial class ReaderInfoPage : ContentPage
     {
         base.OnAppearing();
 
-        Xamarin.Forms.DependencyService.Get<IPreferences>().SetHidden(true);
+        Xamarin.Forms.DependencyService.Get<IPageState>().SetReaderInfoShown(true);
         titleTemplate.UpdateNfcStatus();
 
         Shell.Current.FlyoutBehavior = FlyoutBehavior.Disabled;
-        Xamarin.Forms.DependencyService.Get<IMediaPlayer>().SetPosition(1);
+        Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(1);
         // The returned state object gets this page's configuration copied onto it, so the editor
         // sees current values.
-        var macAdd = Xamarin.Forms.DependencyService.Get<IMediaPlayer>().State();
+        var macAdd = Xamarin.Forms.DependencyService.Get<INfcSession>().Configuration();
 
         if (macAdd != null)
         {
@@ -136,15 +136,15 @@ public partial class ReaderInfoPage : ContentPage
 
         if (Device.RuntimePlatform == Device.Android)
         {
-            Xamarin.Forms.DependencyService.Get<ILogWriter>().Insert("reader_info_page_navigation_bar_background_color");
-            Xamarin.Forms.DependencyService.Get<ILogWriter>().Append("reader_info_page_status_bar_background_color");
+            Xamarin.Forms.DependencyService.Get<IPlatformService>().ApplyNavigationBarColor("reader_info_page_navigation_bar_background_color");
+            Xamarin.Forms.DependencyService.Get<IPlatformService>().ApplyStatusBarColor("reader_info_page_status_bar_background_color");
         }
 
         // SetActive(true) here is matched by SetActive(false) in OnDisappearing, and both are
         // guarded by the same payload check.
         if (currentConfiguration.Payload != null)
         {
-            Xamarin.Forms.DependencyService.Get<IDialog>().SetActive(true);
+            Xamarin.Forms.DependencyService.Get<IBluetoothService>().SetScanning(true);
         }
     }
 
@@ -153,12 +153,12 @@ public partial class ReaderInfoPage : ContentPage
         base.OnDisappearing();
 
         // This clears the hidden flag that OnAppearing set.
-        Xamarin.Forms.DependencyService.Get<IPreferences>().SetHidden(false);
+        Xamarin.Forms.DependencyService.Get<IPageState>().SetReaderInfoShown(false);
         Shell.Current.FlyoutBehavior = FlyoutBehavior.Flyout;
 
         if (currentConfiguration.Payload != null)
         {
-            Xamarin.Forms.DependencyService.Get<IDialog>().SetActive(false);
+            Xamarin.Forms.DependencyService.Get<IBluetoothService>().SetScanning(false);
         }
     }
 

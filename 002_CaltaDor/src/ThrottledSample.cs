@@ -6,55 +6,55 @@ using Android.Provider;
 using Android.Util;
 using System;
 
-internal class ThrottledSample : IMediaPlayer
+internal class ThrottledSample : INfcSession
 {
    
 
-    private int askingTimeSpan;
+    private int nfcMode;
 
-    private ProtocolPacket mainScreen;
+    private ProtocolPacket configuration;
     private DateTime lastTimeAsked;
     private Android.Net.Uri fileUri;
     private int nError = 0;
     private bool bHasError;
   
 
-    public int Position()
+    public int NfcMode()
     {
         // lastTimeAsked starts at DateTime.MinValue, so the first call passes. After that, the
-        // stored span is returned at most once every 3 seconds. Any call in between returns 0,
-        // which looks the same as a stored span of 0.
+        // stored mode is returned at most once every 3 seconds. Any call in between returns 0,
+        // which looks the same as a stored mode of 0.
         if ((DateTime.UtcNow - this.lastTimeAsked).TotalSeconds >= 3)
         {
             this.lastTimeAsked = DateTime.UtcNow;
-            return askingTimeSpan;
+            return nfcMode;
         }
         return 0;
     }
 
-    public void SetPosition(int time)
+    public void SetNfcMode(int mode)
     {
-        askingTimeSpan = time; 
+        nfcMode = mode; 
     }
 
-    public void SetSource(Android.Net.Uri pictureUri)
+    public void SetFileUri(Android.Net.Uri fileUri)
     {
-        fileUri = pictureUri;
+        this.fileUri = fileUri;
     }
 
-    public Android.Net.Uri Source()
+    public Android.Net.Uri FileUri()
     {
         return fileUri;
     }
 
-    public void SetState(ProtocolPacket mainScreen)
+    public void SetConfiguration(ProtocolPacket configuration)
     {
-        this.mainScreen = mainScreen;
+        this.configuration = configuration;
     }
 
-    public ProtocolPacket State()
+    public ProtocolPacket Configuration()
     {
-        return this.mainScreen;
+        return this.configuration;
     }
 
     int SwipeTimeout = 20;

@@ -55,7 +55,7 @@ public partial class UpdateConfigurationPage : ContentPage
         Shell.Current.FlyoutBehavior = FlyoutBehavior.Disabled;
 
         MessagingCenter.Subscribe<string>(this, "ConfigurationFileSelected", SelectConfigurationCFGFile);
-        DependencyService.Get<IMediaPlayer>().SetPosition(0);
+        DependencyService.Get<INfcSession>().SetNfcMode(0);
         MessagingCenter.Subscribe<string>(this, "TitleBarDeleteButtonClicked", ShowDeletePopup);
         MessagingCenter.Subscribe<string>(this, "ShowDisplayAlert", ShowDisplayAlert);
 
@@ -156,13 +156,13 @@ public partial class UpdateConfigurationPage : ContentPage
         if (progressValue == 100)
         {
             canDismiss = true;
-            DependencyService.Get<ILogWriter>().Pause();
+            DependencyService.Get<IPlatformService>().ShowEpcToast();
             updageProgressView.IsVisible = false;
             Navigation.PopToRootAsync();
             return;
         }
 
-        DependencyService.Get<ILogWriter>().Remove(text);
+        DependencyService.Get<IPlatformService>().ShowToast(text);
     }
 
     /// <summary>
@@ -351,17 +351,17 @@ public partial class UpdateConfigurationPage : ContentPage
     async void DeleteConfigurationFileButton_Clicked(object sender, EventArgs e)
     {
         selectedFile.DeleteFile();
-        DependencyService.Get<IMediaPlayer>().SetPosition(0);
+        DependencyService.Get<INfcSession>().SetNfcMode(0);
         GetFilesList();
 
         if (_pageType == FirmwarePageType)
         {
-            DependencyService.Get<ILogWriter>().Resume();
+            DependencyService.Get<IPlatformService>().ShowEpcSameToast();
             infoLabel.Text = Strings.update_firmware_info;
         }
         else
         {
-            DependencyService.Get<ILogWriter>().Start();
+            DependencyService.Get<IPlatformService>().ShowSuccessToast();
             infoLabel.Text = Strings.update_configuration_info;
         }
 
@@ -386,7 +386,7 @@ public partial class UpdateConfigurationPage : ContentPage
     {
         updageProgressView.IsVisible = false;
         isDownloading = false;
-        DependencyService.Get<IMediaPlayer>().SetPosition(3);
+        DependencyService.Get<INfcSession>().SetNfcMode(3);
     }
 
     /// <summary>
@@ -441,7 +441,7 @@ public partial class UpdateConfigurationPage : ContentPage
 
             infoLabel.TextColor = (Color)configurationUpdatePageTextColor;
 
-            DependencyService.Get<IMediaPlayer>().SetPosition(0);
+            DependencyService.Get<INfcSession>().SetNfcMode(0);
             isDeleteMode = false;
             return;
         }
@@ -452,7 +452,7 @@ public partial class UpdateConfigurationPage : ContentPage
 
         // The tapped file becomes the media source, passed as a URI built from its path.
         var fileUri = new Java.IO.File(tappedFile.FilePath).ToURI();
-        DependencyService.Get<IMediaPlayer>().SetSource(Android.Net.Uri.Parse(fileUri.ToString()));
-        DependencyService.Get<IMediaPlayer>().SetPosition(3);
+        DependencyService.Get<INfcSession>().SetFileUri(Android.Net.Uri.Parse(fileUri.ToString()));
+        DependencyService.Get<INfcSession>().SetNfcMode(3);
     }
 }

@@ -8,7 +8,7 @@ using Xamarin.Forms;
 /// </summary>
 public class ViewModelBase : INotifyPropertyChanged
 {
-    public IRepository<ActivationRecord> DataStore => DependencyService.Get<IRepository<ActivationRecord>>();
+    public IDataStore<ActivationRecord> DataStore => DependencyService.Get<IDataStore<ActivationRecord>>();
 
     string title;
     public string Title

@@ -6,28 +6,28 @@ using System.Threading.Tasks;
 /// Implementations bind to Android.Net.Uri, so this contract compiles only where Mono.Android is
 /// referenced, not from pure .NET Standard code.
 /// </summary>
-public interface IMediaPlayer
+public interface INfcSession
 {
-    int Position();
-    void SetPosition(int position);
-    void SetSource(Android.Net.Uri source);
-    Android.Net.Uri Source();
-    void SetState(ProtocolPacket state);
-    ProtocolPacket State();
+    int NfcMode();
+    void SetNfcMode(int mode);
+    void SetFileUri(Android.Net.Uri fileUri);
+    Android.Net.Uri FileUri();
+    void SetConfiguration(ProtocolPacket configuration);
+    ProtocolPacket Configuration();
     int Volume();
     void SetVolume(int volume);
     int Duration();
 }
 
-public interface IPreferences
+public interface IPageState
 {
-    string GetName();
-    void SetName(string name);
+    string GetEditMode();
+    void SetEditMode(string mode);
 
     bool IsMuted();
     void SetMuted(bool muted);
-    bool IsHidden();
-    void SetHidden(bool hidden);
+    bool IsReaderInfoShown();
+    void SetReaderInfoShown(bool shown);
     bool IsLocked();
     void SetLocked(bool locked);
 }
@@ -56,37 +56,37 @@ public interface ICipher
 {
     byte[] Transform(byte[] data, byte[] key, byte[] iv, byte[] extra);
 }
-public interface ILogWriter
+public interface IPlatformService
 {
-    void Append(string text);
-    void Insert(string text);
-    void SetFlag(bool flag);
-    void Remove(string text);
-    void Start();
-    void Stop();
-    void Pause();
-    void Resume();
-    void Reset();
-    void Flush();
-    bool IsRunning();
+    void ApplyStatusBarColor(string color);
+    void ApplyNavigationBarColor(string color);
+    void SetLightStatusBar(bool isLight);
+    void ShowToast(string text);
+    void ShowSuccessToast();
+    void ShowFailedToast();
+    void ShowEpcToast();
+    void ShowEpcSameToast();
+    void OpenNfcSettings();
+    void EnableLocationAsync();
+    bool IsGpsEnabled();
 }
-public interface IDialog
+public interface IBluetoothService
 {
-    void Open();
-    void SetVisible(bool visible);
-    void ShowMessage(bool visible, string message);
-    void Close();
-    bool IsVisible();
-    void SetActive(bool active);
+    void RequestPermissions();
+    void SetStateListening(bool register);
+    void SetScanning(bool enabled, string readerMac);
+    void SendScannedIntent();
+    bool IsBluetoothEnabled();
+    void SetScanning(bool enabled);
 }
 
-public interface IRepository<T>
+public interface IDataStore<T>
 {
-    Task<bool> ContainsAsync(T item);
-    Task<bool> DeleteAsync(T item);
-    Task<bool> ExistsAsync(string id);
-    Task<T> CreateAsync(string id, string name);
-    Task<IEnumerable<T>> LoadAllAsync(bool refresh = false);
+    Task<bool> AddItemAsync(T item);
+    Task<bool> UpdateItemAsync(T item);
+    Task<bool> DeleteItemAsync(string name);
+    Task<T> GetItemAsync(string id, string searchBy);
+    Task<IEnumerable<T>> GetItemsAsync(bool refresh = false);
     /// <summary>
     /// Serialize is the only synchronous member here, unlike the Task-returning storage calls.
     /// </summary>

@@ -11,7 +11,7 @@ using Xamarin.Essentials;
 
 [assembly: Xamarin.Forms.Dependency(typeof(BluetoothController))]
 
-class BluetoothController : IDialog
+class BluetoothController : IBluetoothService
 {
     private Context context;
     private BluetoothManager bluetoothManager;
@@ -73,18 +73,13 @@ class BluetoothController : IDialog
         Bluetooth.InitializeWithScanAction(this.context, 5, false, "fi.symeria.SYMERIA_CODER_SCANNED");
     }
 
-    void IDialog.SetActive(bool enabled)
+    void IBluetoothService.SetScanning(bool enabled)
     {
         Bluetooth.StartScan(enabled);
     }
 
-    void IDialog.ShowMessage(bool enabled, string action)
+    void IBluetoothService.SetScanning(bool enabled, string readerMac)
     {
-        Bluetooth.StartScanForReader(enabled, action);
+        Bluetooth.StartScanForReader(enabled, readerMac);
     }
-
-    void IDialog.Open() => RequestPermissions();
-    void IDialog.SetVisible(bool register) => SetStateListening(register);
-    bool IDialog.IsVisible() => IsBluetoothEnabled();
-    void IDialog.Close() => SendScannedIntent();
 }

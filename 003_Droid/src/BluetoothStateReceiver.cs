@@ -20,12 +20,12 @@ public class BluetoothStateReceiver : BroadcastReceiver
             // Only the settled Off and On states are handled; the TurningOn and TurningOff
             // transitions are ignored.
             case (int)Android.Bluetooth.State.Off:
-                DependencyService.Get<IDialog>().SetActive(false);
+                DependencyService.Get<IBluetoothService>().SetScanning(false);
 
                 MessagingCenter.Send("", "TurnOFFBluetooth");
                 break;
             case (int)Android.Bluetooth.State.On:
-                DependencyService.Get<IDialog>().Close();
+                DependencyService.Get<IBluetoothService>().SendScannedIntent();
                 MessagingCenter.Send("", "TurnONScanning");
                 break;
         }

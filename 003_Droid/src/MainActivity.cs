@@ -304,7 +304,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	// A reader's tag reaches the activity in front. The NFC mode set by the pages says what is done
 	// with it: 1 read the reader, 2 write the configuration, 3 transfer the chosen file, 4 read the
-	// live tamper value. Position() answers at most once every 3 s, so a tag held on is read once.
+	// live tamper value. NfcMode() answers at most once every 3 s, so a tag held on is read once.
 	protected override void OnNewIntent(Intent intent)
 	{
 		base.OnNewIntent(intent);
@@ -312,17 +312,17 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		if (tag == null)
 			return;
 
-		IMediaPlayer media = DependencyService.Get<IMediaPlayer>();
-		switch (media.Position())
+		INfcSession media = DependencyService.Get<INfcSession>();
+		switch (media.NfcMode())
 		{
 			case 1:
 				ReadReader(tag);
 				break;
 			case 2:
-				WriteConfiguration(tag, media.State());
+				WriteConfiguration(tag, media.Configuration());
 				break;
 			case 3:
-				TransferFile(tag, media.Source());
+				TransferFile(tag, media.FileUri());
 				break;
 			case 4:
 				ReadTamperLiveValue(tag);
@@ -373,7 +373,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		{
 			List<string> records = await System.Threading.Tasks.Task.Run(() => ReadRecords(tag));
 			ProtocolPacket state = Newtonsoft.Json.JsonConvert.DeserializeObject<ProtocolPacket>(records[2]);
-			DependencyService.Get<IMediaPlayer>().SetState(state);
+			DependencyService.Get<INfcSession>().SetConfiguration(state);
 			await Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(new CaltaDor.Views.ReaderInfoPage((records[0], records[1], state)));
 		}
 		catch
@@ -388,7 +388,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	{
 		try
 		{
-			byte[] bytes = DependencyService.Get<IRepository<ProtocolPacket>>().Serialize(configuration);
+			byte[] bytes = DependencyService.Get<IDataStore<ProtocolPacket>>().Serialize(configuration);
 			await System.Threading.Tasks.Task.Run(() =>
 			{
 				List<string> records = ReadRecords(tag).GetRange(0, 4);
@@ -599,8 +599,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 					// The uri is stored after the local copy is written, so the storage service
 					// always has a copy on disk to go with it.
-					DependencyService.Get<IMediaPlayer>().SetSource(dataUri);
-					DependencyService.Get<IMediaPlayer>().SetPosition(3);
+					DependencyService.Get<INfcSession>().SetFileUri(dataUri);
+					DependencyService.Get<INfcSession>().SetNfcMode(3);
 					return;
 				}
 
@@ -631,8 +631,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 					this.SaveStreamToFile(fileName, file, "/Configuration files");
 					MessagingCenter.Send("File selected. Size: " + fileLength + " bytes.", "ConfigurationFileSelected");
 
-					DependencyService.Get<IMediaPlayer>().SetSource(dataUri);
-					DependencyService.Get<IMediaPlayer>().SetPosition(3);
+					DependencyService.Get<INfcSession>().SetFileUri(dataUri);
+					DependencyService.Get<INfcSession>().SetNfcMode(3);
 					return;
 				}
 

@@ -13,7 +13,7 @@ using Plugin.CurrentActivity;
 
 [assembly: Dependency(typeof(PlatformHelper))]
 
-class PlatformHelper : ILogWriter
+class PlatformHelper : IPlatformService
 {
     public void ApplyNavigationBarColor(string color)
     {
@@ -64,7 +64,7 @@ class PlatformHelper : ILogWriter
     /// <summary>
     /// Custom toast layouts differ only by the inflated resource; all show long at the bottom edge.
     /// </summary>
-    public void ShowBottomToastFirst()
+    public void ShowSuccessToast()
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
         // Inflated with no parent because a toast view is not attached to an activity layout.
@@ -76,7 +76,7 @@ class PlatformHelper : ILogWriter
         toast.SetGravity(GravityFlags.Bottom, 0, 0);
         toast.Show();
     }
-    public void ShowBottomToastSecond()
+    public void ShowFailedToast()
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
         Android.Views.View vegView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toastfaild_symeria, null);
@@ -87,7 +87,7 @@ class PlatformHelper : ILogWriter
         toast.SetGravity(GravityFlags.Bottom, 0, 0);
         toast.Show();
     }
-    public void ShowBottomToastThird()
+    public void ShowEpcToast()
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
         Android.Views.View vegView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toaste_epc, null);
@@ -98,7 +98,7 @@ class PlatformHelper : ILogWriter
         toast.SetGravity(GravityFlags.Bottom, 0, 0);
         toast.Show();
     }
-    public void ShowBottomToastFourth()
+    public void ShowEpcSameToast()
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
         Android.Views.View vegView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toaste_epc_same, null);
@@ -162,16 +162,4 @@ class PlatformHelper : ILogWriter
         {
         }
     }
-
-    void ILogWriter.Insert(string text) => ApplyNavigationBarColor(text);
-    void ILogWriter.Append(string text) => ApplyStatusBarColor(text);
-    void ILogWriter.SetFlag(bool flag) => SetLightStatusBar(flag);
-    void ILogWriter.Remove(string text) => ShowToast(text);
-    bool ILogWriter.IsRunning() => IsGpsEnabled();
-    void ILogWriter.Flush() => EnableLocationAsync();
-    void ILogWriter.Reset() => OpenNfcSettings();
-    void ILogWriter.Start() => ShowBottomToastFirst();
-    void ILogWriter.Stop() => ShowBottomToastSecond();
-    void ILogWriter.Pause() => ShowBottomToastThird();
-    void ILogWriter.Resume() => ShowBottomToastFourth();
 }

@@ -30,8 +30,8 @@ namespace CaltaDor.Views
             {
                 // Runs only on Android, and each call passes a resource key name rather than a
                 // colour value.
-                DependencyService.Get<ILogWriter>().Insert("about_page_navigation_bar_background_color");
-                DependencyService.Get<ILogWriter>().Append("about_page_status_bar_background_color");
+                DependencyService.Get<IPlatformService>().ApplyNavigationBarColor("about_page_navigation_bar_background_color");
+                DependencyService.Get<IPlatformService>().ApplyStatusBarColor("about_page_status_bar_background_color");
             }
         }
     }
