@@ -222,7 +222,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		global::Xamarin.Forms.Forms.SetFlags("CollectionView_Experimental");
 		Xamarin.Essentials.Platform.Init(this, savedInstanceState);
 		global::Xamarin.Forms.Forms.Init(this, savedInstanceState);
-		LoadApplication(new App2());
+		LoadApplication(new App());
 		
 		Window window = CrossCurrentActivity.Current.Activity.Window;
 		window.DecorView.SystemUiVisibility = StatusBarVisibility.Visible;

@@ -1,226 +1,422 @@
-namespace CaltaDor.Views {
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using ZXing.Net.Mobile.Forms;
+using Xamarin.Forms;
+using Xamarin.Essentials;
+using CaltaDor.Resources;
+namespace CaltaDor.Views;
 
-    public partial class ConfigurationsEditPage : global::Xamarin.Forms.ContentPage {
+public partial class ConfigurationsEditPage : ContentPage
+{
+    public ConfigurationsEditPage(ProtocolPacket conf, string rd, string fileNam)
+    {
+        InitializeView();
+        configurationReader = new ConfigurationReader();
+        // Result blocks the calling thread until the settings are loaded. Every Value<bool> lookup
+        // below depends on them being present.
+        editSettings = configurationReader.GetEditConfigurationSettings().Result;
+        BindingContext = this;
+        configuration = conf;
 
-        /// <summary>
-        /// Maps a threshold level to a distance string from the calibration table picked in
-        /// dataSelectorLow. Results are centimetres, switching to metres from 100 cm up. Levels
-        /// outside 55 to 120 return null rather than a distance.
-        /// </summary>
-        private string FormatMeasurement(int value) {
-            double result = 0;
-            string unit;
+        configurationModel = DependencyService.Get<INfcSession>().Configuration();
+        pendingSelection = fileNam;
 
-            // Both bounds are inclusive. 55 and 120 still get a result.
-            if (value < 55) {
-                return null;
+        // An empty file name skips the protocol and Wiegand sections. A null name is not equal to
+        // "" and does enter this block.
+        if (fileNam != "")
+        {
+            savedValue = conf.Label;
+            if (savedValue == "OSDPv2")
+            {
+                // Section visibility comes from the edit settings, while the security level
+                // sections are always shown for this protocol.
+                ProtocolSection.IsVisible = editSettings.Value<bool>("protocol_configuration");
+                ProtocolSelector.SetTitle(Strings.settings_protocol_osdp);
+                ProtocolScurityLevelSection.IsVisible = true;
+                OSPPScurityLevelSection.IsVisible = true;
             }
-            if (value > 120) {
-                return null;
+            else if (savedValue == "ATS")
+            {
+                ProtocolSection.IsVisible = editSettings.Value<bool>("protocol_configuration");
+                ProtocolSelector.SetTitle(Strings.settings_protocol_ats);
+                ProtocolScurityLevelSection.IsVisible = true;
+                LabelSecurityTitle.Text = Strings.setting_protocol_a_addressrange;
             }
+            else if (savedValue == "Wiegand")
+            {
+                WiegandSection.IsVisible = editSettings.Value<bool>("wiegand_configuration");
+                ProFormatSection.IsVisible = true;
+                WiegandFormatSection.IsVisible = true;
+            }
+        }
 
-            // An index with no matching case leaves result at 0, which returns "0cm".
-            switch (dataSelectorLow.GetSelectedIndex()) {
+        // Only the major version is compared, so every 12.x release gets the alternate Bluetooth
+        // text.
+        if (DeviceInfo.Version.Major >= 12)
+        {
+            OSTPIcon.Text = Strings.bluetooth_off_android_12_;
+        }
+
+        if (configurationModel.IsValid)
+        {
+            TamperSection.IsVisible = editSettings.Value<bool>("tamper_configuration");
+        }
+        if (configurationModel.IsRemote)
+        {
+            BuzzerVolumeSection.IsVisible = editSettings.Value<bool>("buzzer_configuration");
+        }
+
+        // Only the first matching branch applies. A dirty packet shows both LED and keypad
+        // sections and skips the model checks below. The backlight percent section is hidden only
+        // when none of the earlier conditions hold and the model is not compressed.
+        if (conf.IsDirty)
+        {
+            LEDConfigSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
+            KeypadSection.IsVisible = editSettings.Value<bool>("keypad_configuration");
+        }
+        else if (configurationModel.IsAsync)
+        {
+            KeypadSection.IsVisible = editSettings.Value<bool>("keypad_configuration");
+        }
+        else if (configurationModel.IsSealed)
+        {
+            LEDConfigSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
+        }
+        else if (!configurationModel.IsCompressed)
+        {
+            BacklightPercentValueSection.IsVisible = false;
+        }
+
+        if (conf.Payload != null)
+        {
+            // A payload of exactly six zero bytes hides _02_FileEditor, but the options grid and
+            // read buffer are still shown. A payload of any other length or content keeps the
+            // editor visible.
+            if (conf.Payload.SequenceEqual(new byte [6]))
+            {
+                _02_FileEditor.IsVisible = false;
+            }
+            optionsGrid.IsVisible = true;
+            _01_ReadBuffer.IsVisible = true;
+        }
+
+        radioStringList = new List<string>()
+                { Strings.settings_ble_mode1_mobile_id_enabled, Strings.settings_ble_mode2_ble_off_advertising_enabled, Strings.settings_ble_mode3_ble_off_advertising_disabled };
+        ManualRangeShot.UpdateAvailableChoices(new List<string>()
+                { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_blue });
+        valueDisplay.UpdateAvailableChoices(radioStringList);
+
+        baudSelector.UpdateAvailableChoices(new List<string>()
+            { Strings.security_level_1, Strings.security_level_2, Strings.security_level_3 });
+
+        dataSelectorLow.UpdateAvailableChoices(new List<string>()
+            { "0 dBm (Max. 15m)", "-1 dBm (Max. 15m)", "-2 dBm (Max. 15m)", "-3 dBm (Max. 13m)", "-6 dBm (Max. 13m)", "-12 dBm (Max. 10m)", "-18 dBm (Max. 1,6m)", "+3 dBm (Max. 16,5m)" });
+        dataSelectorHigh.UpdateAvailableChoices(new List<string>()
+            { "0 dBm", "-1 dBm", "-2 dBm", "-3 dBm", "-6 dBm", "-12 dBm", "-18 dBm", "+3 dBm" });
+
+        WiegandFormatPicker.UpdateAvailableChoices(new List<string>()
+            { "4 bit", "6 bit", "8 bit", "18 bit (4x4)", "26 bit (6x4)", "32 bit (4x8)" });
+
+        paritySelector.UpdateAvailableChoices(new List<string>()
+            { "Installation mode", "Secure mode" });
+
+        sensorSelector.UpdateAvailableChoices(new List<string>()
+            { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_yellow, Strings.colorstring_blue, Strings.colorstring_white, Strings.colorstring_lightblue, Strings.colorstring_purple });
+        flagSelectorA.UpdateAvailableChoices(new List<string>()
+            { "Current LED Mode", "Force wire LED mode", "Red wire override", "Green wire override", "Red + green wire override" });
+
+        flagSelectorB.UpdateAvailableChoices(new List<string>()
+            { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_yellow, Strings.colorstring_blue, Strings.colorstring_white, Strings.colorstring_lightblue, Strings.colorstring_purple });
+        flagSelectorC.UpdateAvailableChoices(new List<string>()
+            { "Current LED Mode", "Force wire LED mode", "Red wire override", "Green wire override", "Red + green wire override" });
+
+        // Index is securityLevel minus one, matching the three-entry security level list set just
+        // above.
+        baudSelector.SetCurrentValue(securityLevel - 1);
+        _ = DependencyService.Get<IDataStore<ActivationRecord>>().GetItemsAsync(false).Result;
+        DependencyService.Get<INfcSession>().SetNfcMode(2);
+        pageMode = DependencyService.Get<IPageState>().GetEditMode();
+        // Displays shorter than 900 units get reduced padding.
+        if (DeviceDisplay.MainDisplayInfo.Height < 900)
+        {
+            JsonResult.Padding = 10;
+        }
+        // Add mode offers a single primary Save. Any other mode puts Save and Load in the
+        // secondary menu. Clearing first prevents toolbar items from stacking on top of existing
+        // ones.
+        if (pageMode == "Add")
+        {
+            ToolbarItems.Clear();
+            ToolbarItems.Add(new ToolbarItem(Strings.save, null, (ResetState), ToolbarItemOrder.Default, 0));
+        }
+        else {
+            ToolbarItems.Clear();
+            ToolbarItems.Add(new ToolbarItem(Strings.save, null, (InitializeDefaults), ToolbarItemOrder.Secondary, 0));
+            ToolbarItems.Add(new ToolbarItem(Strings.load, null, () => RunPushPageAsync(), ToolbarItemOrder.Secondary, 0));
+        }
+
+        MessagingCenter.Subscribe<string>(this, "NFCGetConfiguration", ResetStatusText);
+    }
+
+    protected override void OnAppearing()
+    {
+        base.OnAppearing();
+        screenLogger.loadScreenLog();
+        Shell.Current.FlyoutBehavior = FlyoutBehavior.Disabled;
+        MessagingCenter.Subscribe<string[]>(this, "SliderTemplateValueChanged", OnSliderValueChanged);
+        Kb_InputView.Text = configuration.Length.ToString();
+        NameEntry.Text = configuration.Name;
+        securityLevel = configuration.Version;
+        PlottedLEDArea.IsVisible = configuration.IsHidden;
+        
+        RangeSlider1.SetSliderValue(configuration.Timeout);
+
+        // When the configuration is ready, the slider is disabled locally and the state is also
+        // broadcast. An empty string is sent to signal the enabled state.
+        if (configuration.IsReady)
+        {
+            sliderTemplate.IsEnabled = false;
+            MessagingCenter.Send<string>("Disabled", "SliderTemplateDisabled");
+        }
+        else
+        {
+            sliderTemplate.IsEnabled = true;
+            MessagingCenter.Send<string>("", "SliderTemplateDisabled");
+        }
+
+        DependencyService.Get<INfcSession>().SetNfcMode(2);
+
+        if (Device.RuntimePlatform == "Android")
+        {
+            DependencyService.Get<IPlatformService>().ApplyNavigationBarColor("configurations_edit_page_navigation_bar_background_color");
+            DependencyService.Get<IPlatformService>().ApplyStatusBarColor("configurations_edit_page_status_bar_background_color");
+        }
+
+        // The scanning and Bluetooth handlers are subscribed only when a selection was passed in.
+        // Any non-null file name counts, including "".
+        if (pendingSelection != null)
+        {
+            MessagingCenter.Subscribe<string>(this, "ScannedReader", ShowRssiReading);
+            MessagingCenter.Subscribe<string>(this, "TurnOFFBluetooth", ShowStatusLabel);
+            MessagingCenter.Subscribe<string>(this, "TurnONScanning", StartSignalMonitor);
+            MessagingCenter.Subscribe<string>(this, "SignalOFF", DispatchSignalOff);
+            DependencyService.Get<IBluetoothService>().RequestPermissions();
+        }
+
+        MessagingCenter.Subscribe<string>(this, "TitleBarActionButtonClicked", ReloadOnChange);
+        MessagingCenter.Subscribe<string>(this, "TamperLiveValue", ShowLiveTamperValue);
+        UpdateTamperArrowState();
+
+        // These status labels read the switch states as they are before ApplyConfiguration, which
+        // runs at the end of this method, sets them from the packet.
+        if (SwitchDevSettings.IsToggled == false)
+        {
+            valueEntry.IsEnabled = false;
+            SettingsLabelIcon.Text = Strings.settings_value_off;
+            SettingsLabelIcon.TextColor = Color.FromHex("#CC3D33");
+        } 
+        else 
+        {
+            valueEntry.IsEnabled = true;
+            SettingsLabelIcon.Text = Strings.settings_value_on;
+            SettingsLabelIcon.TextColor = Color.FromHex("#4CBF5C");
+        }
+
+        if (NFCQueueExecutionComponent.IsToggled == false)
+        {
+            NFCQueueLabelIcon.Text = Strings.settings_value_off;
+            NFCQueueLabelIcon.TextColor = Color.FromHex("#CC3D33");
+        } 
+        else 
+        {
+            NFCQueueLabelIcon.Text = Strings.settings_value_on;
+            NFCQueueLabelIcon.TextColor = Color.FromHex("#4CBF5C");
+        }
+
+        if (feedbackConfig.IsToggled == false)
+        {
+            FeedbackStatus.Text = Strings.settings_value_off;
+            FeedbackStatus.TextColor = Color.FromHex("#CC3D33");
+        } 
+        else 
+        {
+            FeedbackStatus.Text = Strings.settings_value_on;
+            FeedbackStatus.TextColor = Color.FromHex("#4CBF5C");
+        }
+
+        if (enableSwitch.IsToggled == false)
+        {
+            SwitchStatus.Text = Strings.settings_value_off;
+            SwitchStatus.TextColor = Color.FromHex("#CC3D33");
+        } 
+        else 
+        {
+            SwitchStatus.Text = Strings.settings_value_on;
+            SwitchStatus.TextColor = Color.FromHex("#4CBF5C");
+        }
+
+        // The dialog message is shown only when there is a pending selection and the dialog is
+        // already visible.
+        if (pendingSelection != null && DependencyService.Get<IBluetoothService>().IsBluetoothEnabled())
+        {
+            DependencyService.Get<IBluetoothService>().SetScanning(true, pendingSelection);
+        }
+
+        ApplyConfiguration(DependencyService.Get<INfcSession>().Configuration());
+    }
+
+    void OnSliderValueChanged(string[] values)
+    {
+        // values[0] selects the slider. An unknown name is ignored, and an empty array throws.
+        switch (values[0])
+        {
+            case "Volume":
+                RefreshAllSettingsSummaries();
+                break;
+            case "Keypad":
+                RefreshDetailValues();
+                break;
+            case "Timeout":
+                RefreshSettingsSummary("");
+                break;
+            case "Threshold":
+                RefreshThresholdSummary();
+                // The slider holds a positive magnitude, and the text prefixes it with a minus
+                // sign as dBm. For example, a value of 70 reads "-70dBm ≈ ", followed by the
+                // formatted measurement.
+                LightThresholdPercent.Text = "-" + (int)RangeSlider1.GetSliderValue() + "dBm ≈ " + FormatMeasurement((int)RangeSlider1.GetSliderValue());
+                break;
+        }
+    }
+
+    void ApplyConfiguration(ProtocolPacket packet)
+    {
+        // With no packet every control keeps its current value.
+        if (packet == null)
+        {
+            return;
+        }
+
+        inputEntry.Text = packet.Priority.ToString();
+        // An enabled packet selects "Secure mode" (index 1), and a disabled one selects
+        // "Installation mode" (index 0).
+        paritySelector.SetCurrentValue(packet.IsEnabled ? 1 : 0);
+        valueEntry.Text = packet.Mask.ToString();
+        SwitchDevSettings.IsToggled = packet.IsHidden;
+
+        // The indexes follow the order of the list given to ManualRangeShot in the constructor. A
+        // kind outside these four leaves the picker unchanged.
+        switch (packet.Kind)
+        {
+            case ProtocolPacket.PacketKind.Standard:
+                ManualRangeShot.SetCurrentValue(0);
+                break;
+            case ProtocolPacket.PacketKind.Beta:
+                ManualRangeShot.SetCurrentValue(1);
+                break;
+            case ProtocolPacket.PacketKind.Gamma:
+                ManualRangeShot.SetCurrentValue(2);
+                break;
+            case ProtocolPacket.PacketKind.Delta:
+                ManualRangeShot.SetCurrentValue(3);
+                break;
+        }
+
+        enabledSwitch.IsToggled = packet.IsReady;
+        sliderTemplate.SetSliderValue(packet.Retries);
+
+        NFCQueueExecutionComponent.IsToggled = packet.IsLocked;
+        feedbackConfig.IsToggled = packet.IsVisible;
+        WiegandFormatPicker.SetCurrentValue(MapIntToIndex(packet.Checksum));
+        valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
+        OffsetSlider.SetSliderValue(packet.Offset);
+
+        (byte, byte) tamper = OnSaveClicked(packet.Code);
+        // Only the codes 0, 1, 2, 4 and 7 move the picker. Any other 3-bit value leaves
+        // flagSelectorA on its previous choice. The case values are not the picker indexes, so
+        // both orders must stay in step.
+        switch (tamper.Item1)
+        {
             case 0:
-                // Only table 0 covers 55 to 59. The other tables leave result at 0 below their
-                // first segment, so those levels show "0cm".
-                if (value >= 55 && value < 60) {
-                    result = (value - 55) * 4;
-                    // Without this override, level 55 would compute to 0. It is shown as 1 cm
-                    // instead.
-                    if (value == 55) {
-                        result = 1;
-                    }
-                }
-                if (value >= 60 && value < 65) {
-                    result = (value - 60) * 3 + 20;
-                }
-                if (value >= 65 && value < 70) {
-                    result = (value - 65) * 5 + 35;
-                }
-                if (value >= 70 && value < 75) {
-                    result = (value - 70) * 4 + 60;
-                }
-                if (value >= 75 && value < 80) {
-                    result = (value - 75) * 28 + 80;
-                }
-                if (value >= 80 && value < 85) {
-                    result = (value - 80) * 40 + 220;
-                }
-                // Each segment is a base plus a per-level step, so segments need not join. Here 89
-                // gives 420 + 4*126 = 924 cm, and 90 jumps to 1050 cm.
-                if (value >= 85 && value < 90) {
-                    result = (value - 85) * 126 + 420;
-                }
-                if (value >= 90 && value < 95) {
-                    result = (value - 90) * 10 + 1050;
-                }
-                if (value >= 95 && value < 100) {
-                    result = (value - 95) * 80 + 1100;
-                }
-                // From 100 to 120, table 0 stays flat at 1500 cm, shown as "15m".
-                if (value >= 100 && value < 110) {
-                    result = 1500;
-                }
-                if (value >= 110 && value <= 120) {
-                    result = 1500;
-                }
+                flagSelectorA.SetCurrentValue(0);
                 break;
             case 1:
-                if (value >= 60 && value < 70) {
-                    result = (value - 60) * 5 + 20;
-                }
-                if (value >= 70 && value < 80) {
-                    result = (value - 70) * 8 + 70;
-                }
-                if (value >= 80 && value < 90) {
-                    result = (value - 80) * 80 + 150;
-                }
-                if (value >= 90 && value < 100) {
-                    result = (value - 90) * 50 + 950;
-                }
-                if (value >= 100 && value < 110) {
-                    result = 1450;
-                }
-                if (value >= 110 && value <= 120) {
-                    // At 110 this segment starts at 1450 cm, the same value as the flat 100 to 109
-                    // segment before it.
-                    result = (value - 110) * 5 + 1450;
-                }
+                flagSelectorA.SetCurrentValue(4);
                 break;
             case 2:
-                if (value >= 60 && value < 70) {
-                    // Fractional steps give half centimetres. Level 65 here is 5*1.5 + 5 = 12.5
-                    // cm.
-                    result = (value - 60) * 1.5 + 5;
-                }
-                if (value >= 70 && value < 80) {
-                    result = (value - 70) * 8 + 20;
-                }
-                if (value >= 80 && value < 90) {
-                    result = (value - 80) * 67 + 100;
-                }
-                if (value >= 90 && value < 100) {
-                    result = (value - 90) * 43 + 770;
-                }
-                if (value >= 100 && value < 110) {
-                    result = (value - 100) * 30 + 1150;
-                }
-                if (value >= 110 && value <= 120) {
-                    result = (value - 110) * 5 + 1450;
-                }
-                break;
-            case 3:
-                if (value >= 60 && value < 70) {
-                    result = (value - 60) * 1.5 + 5;
-                }
-                if (value >= 70 && value < 80) {
-                    result = (value - 70) * 8 + 20;
-                }
-                if (value >= 80 && value < 90) {
-                    result = (value - 80) * 67 + 100;
-                }
-                if (value >= 90 && value < 100) {
-                    result = (value - 90) * 43 + 770;
-                }
-                if (value >= 100 && value < 110) {
-                    result = (value - 100) * 10 + 1150;
-                }
-                if (value >= 110 && value <= 120) {
-                    result = (value - 110) * 5 + 1250;
-                }
+                flagSelectorA.SetCurrentValue(3);
                 break;
             case 4:
-                if (value >= 60 && value < 70) {
-                    result = (value - 60) * 0.5 + 5;
-                }
-                if (value >= 70 && value < 80) {
-                    result = (value - 70) * 6 + 10;
-                }
-                if (value >= 80 && value < 90) {
-                    result = (value - 80) * 26 + 70;
-                }
-                if (value >= 90 && value < 100) {
-                    result = (value - 90) * 72 + 330;
-                }
-                if (value >= 100 && value < 110) {
-                    result = (value - 100) * 20 + 1050;
-                }
-                if (value >= 110 && value <= 120) {
-                    result = (value - 110) * 5 + 1250;
-                }
-                break;
-            case 5:
-                if (value >= 60 && value < 70) {
-                    result = value - 60 + 1;
-                }
-                if (value >= 70 && value < 80) {
-                    result = (value - 70) * 3 + 10;
-                }
-                if (value >= 80 && value < 90) {
-                    result = (value - 80) * 5 + 40;
-                }
-                if (value >= 90 && value < 100) {
-                    result = (value - 90) * 31 + 90;
-                }
-                if (value >= 100 && value < 110) {
-                    result = (value - 100) * 60 + 400;
-                }
-                if (value >= 110 && value <= 120) {
-                    result = 1000;
-                }
-                break;
-            // Table 6 starts at 70, so levels 55 to 69 show "0cm". Its largest value is 160 cm,
-            // which displays as "1.6m".
-            case 6:
-                if (value >= 70 && value < 80) {
-                    result = value - 70 + 10;
-                }
-                if (value >= 80 && value < 90) {
-                    result = (value - 80) * 4 + 20;
-                }
-                if (value >= 90 && value < 100) {
-                    result = (value - 90) * 10 + 60;
-                }
-                if (value >= 100 && value < 110) {
-                    result = (value - 100) * 2 + 140;
-                }
-                if (value >= 110 && value <= 120) {
-                    result = 160;
-                }
+                flagSelectorA.SetCurrentValue(2);
                 break;
             case 7:
-                if (value >= 60 && value < 70) {
-                    result = (value - 60) * 5 + 20;
-                }
-                if (value >= 70 && value < 80) {
-                    result = (value - 70) * 5 + 70;
-                }
-                if (value >= 80 && value < 90) {
-                    result = (value - 80) * 120 + 130;
-                }
-                if (value >= 90 && value < 100) {
-                    result = (value - 90) * 7 + 1330;
-                }
-                if (value >= 100 && value < 110) {
-                    result = (value - 100) * 25 + 1400;
-                }
-                if (value >= 110 && value <= 120) {
-                    result = 1650;
-                }
+                flagSelectorA.SetCurrentValue(1);
                 break;
-            }
-
-            // Conversion happens after the table lookup, so every table shares the 100 cm switch.
-            // For example, 150 becomes "1.5m" and 99.5 stays "99.5cm".
-            unit = "cm";
-            if (result >= 100) {
-                result /= 100;
-                unit = "m";
-            }
-            // double.ToString uses the current culture, so the decimal separator can be a comma.
-            // There is no space before the unit.
-            return result.ToString() + unit;
         }
+        // Uses the same code-to-index table as flagSelectorA, applied to the second tamper field.
+        switch (tamper.Item2)
+        {
+            case 0:
+                flagSelectorC.SetCurrentValue(0);
+                break;
+            case 1:
+                flagSelectorC.SetCurrentValue(4);
+                break;
+            case 2:
+                flagSelectorC.SetCurrentValue(3);
+                break;
+            case 4:
+                flagSelectorC.SetCurrentValue(2);
+                break;
+            case 7:
+                flagSelectorC.SetCurrentValue(1);
+                break;
+        }
+
+        StrideSlider.SetSliderValue(packet.Stride);
+        feedbackConfig.IsToggled = packet.IsVisible;
+        valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
+        (int, int) outputPower = OnAddSaveClicked(packet.Channel);
+        dataSelectorLow.SetCurrentValue(outputPower.Item1);
+        dataSelectorHigh.SetCurrentValue(outputPower.Item2);
+        NameEntry.Text = packet.Name;
+        RangeSlider1.SetSliderValue(packet.Timeout);
+        securityLevel = packet.Version;
+        // The picker is zero-based while Version counts from 1, so level 1 selects index 0. A
+        // version of 0 gives -1.
+        baudSelector.SetCurrentValue(packet.Version - 1);
+        (byte, byte, bool) flags = DecodeFlags(packet.Tag);
+        flagSelectorB.SetCurrentValue(flags.Item1);
+        sensorSelector.SetCurrentValue(flags.Item2);
+        enableSwitch.IsToggled = flags.Item3;
+    }
+
+    (byte, byte) OnSaveClicked(byte tamper)
+    {
+        // Splits the tamper byte into two 3-bit fields. The first is bits 7..5; the second is bits
+        // 4..2, isolated by shifting left 3, truncating to a byte and shifting right 5. Bits 1..0
+        // are dropped. For example, 0xA8 (1010 1000) gives 5 and then (0x40 >> 5) = 2.
+        return ((byte)(tamper >> 5), (byte)((byte)(tamper << 3) >> 5));
+    }
+
+    (int, int) OnAddSaveClicked(byte LedSettings)
+    {
+        // BitArray built from a byte puts the least significant bit at index 0, so indexes 0..2
+        // are bits 0..2 and 4..6 are bits 4..6. Bits 3 and 7 are never read.
+        BitArray BitMaleCompetition = new BitArray(new byte[] { LedSettings });
+        BitArray BitMaleCompetition2 = new BitArray(new bool[] { BitMaleCompetition[0], BitMaleCompetition[1], BitMaleCompetition[2] });
+        byte[] ConverBool0 = new byte[1];
+        // CopyTo packs index 0 back into the low bit, so each result is in the range 0..7. That
+        // matches the eight entries in dataSelectorLow and dataSelectorHigh. For example, 0x52
+        // (0101 0010) gives (2, 5).
+        BitMaleCompetition2.CopyTo(ConverBool0, 0);
+        BitArray BitMaleCompetition3 = new BitArray(new bool[] { BitMaleCompetition[4], BitMaleCompetition[5], BitMaleCompetition[6] });
+        byte[] ConverBool3 = new byte[1];
+        BitMaleCompetition3.CopyTo(ConverBool3, 0);
+        return ((int)ConverBool0[0], (int)ConverBool3[0]);
     }
 }

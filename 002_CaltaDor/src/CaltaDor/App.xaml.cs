@@ -3,7 +3,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 namespace CaltaDor;
 
-public partial class App2 : Application
+public partial class App : Application
 {
     /// <summary>
     /// This field is separate from the "AppStatus" preference written by the lifecycle methods;
@@ -21,7 +21,7 @@ public partial class App2 : Application
         appStatus = value;
     }
 
-    public App2()
+    public App()
     {
         InitializeComponent();
 
