@@ -9,16 +9,16 @@ public partial class App : Application
     /// This field is separate from the "AppStatus" preference written by the lifecycle methods;
     /// neither updates the other.
     /// </summary>
-    private static bool appStatus;
+    private static bool nfcOn;
 
-    public static bool GetAppStatus()
+    public static bool IsNfcOn()
     {
-        return appStatus;
+        return nfcOn;
     }
 
-    public static void SetAppStatus(bool value)
+    public static void SetNfcOn(bool value)
     {
-        appStatus = value;
+        nfcOn = value;
     }
 
     public App()
@@ -33,8 +33,8 @@ public partial class App : Application
         MainPage = new AppShell();
 
         // Not awaited, so the constructor finishes before the permission check completes.
-        _ = getLocation();
-        CheckForRTOGap();
+        _ = RequestLocationPermission();
+        EnableLocationIfGpsOff();
     }
 
     protected override void OnStart()
@@ -52,7 +52,7 @@ public partial class App : Application
         Preferences.Set("AppStatus", true);
     }
 
-    async Task getLocation()
+    async Task RequestLocationPermission()
     {
         var status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
         // Only a Denied status triggers a request; Unknown, Restricted or Granted leave the
@@ -64,7 +64,7 @@ public partial class App : Application
         }
     }
 
-    private void CheckForRTOGap()
+    private void EnableLocationIfGpsOff()
     {
         // The phone is asked to turn location on only when GPS is off.
         if (DependencyService.Get<IPlatformService>().IsGpsEnabled())

@@ -178,21 +178,21 @@ public partial class TitleBarView : ContentView {
         // The sender is an empty string, matching how this bar itself sends its own messages.
         MessagingCenter.Subscribe<string, Boolean>(this, "NfcAdapterStatus", (sender, args) => {
             // Unlike UpdateNfcStatus, this path also writes the new state back through
-            // App.SetAppStatus, so later bars read the latest value.
+            // App.SetNfcOn, so later bars read the latest value.
             UpdateNfcState(args);
         });
     }
 
     public void UpdateNfcStatus() {
         NfcLabelString = "";
-        if (App.GetAppStatus()) {
+        if (App.IsNfcOn()) {
             NfcLabelString = CaltaDor.Resources.Strings.nfc_on;
         } else {
             NfcLabelString = CaltaDor.Resources.Strings.nfc_off;
         }
 
         string resourceName;
-        if (App.GetAppStatus()) {
+        if (App.IsNfcOn()) {
             resourceName = "title_bar_nfc_background";
         } else {
             resourceName = "title_bar_nfc_off_background";
@@ -220,7 +220,7 @@ public partial class TitleBarView : ContentView {
         Application.Current.Resources.TryGetValue(resourceName, out itemObject);
 
         NFCstatusBackground.BackgroundColor = (Color)itemObject;
-        App.SetAppStatus(isOn);
+        App.SetNfcOn(isOn);
     }
 
 }

@@ -110,7 +110,7 @@ public partial class HomePage : ContentPage
         await Navigation.PushAsync(scanningPage);
     }
 
-    private void OnNoScanClicked(object sender, EventArgs e)
+    private void OnGalleryClicked(object sender, EventArgs e)
     {
         // The view model receives this message and sends "QRCodePickedFromGallery" back with the
         // decoded text.
@@ -132,7 +132,7 @@ public partial class HomePage : ContentPage
         nfcOffPopup.IsVisible = false;
     }
 
-    private void hideConnectionErrorPopupTryAgain(object sender, EventArgs e)
+    private void hideNfcOffPopupOpenSettings(object sender, EventArgs e)
     {
         nfcOffPopup.IsVisible = false;
         DependencyService.Get<IPlatformService>().OpenNfcSettings();

@@ -14,17 +14,16 @@ public partial class ReaderInfoPage : ContentPage
     private ProtocolPacket currentConfiguration;
 
     private const int READER_FW_UPDATE_PAGE = 0;
-    private const int BLUTOOTH_CONFIG_UPDATE_PAGE = 1;
+    private const int CONFIGURATION_UPDATE_PAGE = 1;
 
     private readonly ConfigurationReader _configs;
 
     private readonly JObject _cfg;
     /// <summary>
-    /// The page is built from a (name, macAddress, readerConfiguration) tuple. The name is shown as
-    /// the serial number and macAddress as the firmware version. readerConfiguration must not be
-    /// null because it is dereferenced right away.
+    /// The page is built from the reader's serial number, firmware version and configuration. The
+    /// configuration must not be null because it is dereferenced right away.
     /// </summary>
-    public ReaderInfoPage((string name, string macAddress, ProtocolPacket readerConfiguration) param)
+    public ReaderInfoPage((string serialNumber, string firmwareVersion, ProtocolPacket configuration) param)
     {
         InitializeComponent();
 
@@ -32,10 +31,10 @@ public partial class ReaderInfoPage : ContentPage
         // This blocks on the settings task inside the constructor, so the page cannot finish
         // building until the settings have loaded.
         _cfg = _configs.GetReaderInfoEnabledSettings().Result;
-        currentConfiguration = param.readerConfiguration;
+        currentConfiguration = param.configuration;
 
-        SerialNumberLabel.Text = param.name;
-        FirmwareVersionLabel.Text = param.macAddress;
+        SerialNumberLabel.Text = param.serialNumber;
+        FirmwareVersionLabel.Text = param.firmwareVersion;
 
         ProtocolLabel.Text = currentConfiguration.Label;
         var bluetoothMacaddress = "";
@@ -171,7 +170,7 @@ public partial class ReaderInfoPage : ContentPage
 
     private void OnConfigurationUpdateButtonClicked(object sender, EventArgs e)
     {
-        Application.Current.MainPage.Navigation.PushAsync(new UpdateConfigurationPage(SerialNumberLabel.Text + " " + ProtocolLabel.Text, BLUTOOTH_CONFIG_UPDATE_PAGE));
+        Application.Current.MainPage.Navigation.PushAsync(new UpdateConfigurationPage(SerialNumberLabel.Text + " " + ProtocolLabel.Text, CONFIGURATION_UPDATE_PAGE));
     }
 
     /// <summary>
