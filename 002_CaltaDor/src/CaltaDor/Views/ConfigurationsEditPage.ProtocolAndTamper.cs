@@ -45,7 +45,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
         int validationTriggerCounter = 0;
         int localValue = 0;
         (byte, byte, bool) savedFlags = DecodeFlags(configurationModel.Tag);
-        (byte, byte) savedSelections = OnSaveClicked(configurationModel.Code);
+        (byte, byte) savedSelections = SplitCode(configurationModel.Code);
 
         //Sensor selection validation
         switch (sensorSelector.GetSelectedIndex() == savedFlags.Item2)

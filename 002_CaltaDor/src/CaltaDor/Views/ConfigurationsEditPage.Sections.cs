@@ -163,21 +163,21 @@ namespace CaltaDor.Views
 
 		private void OnSettingsRefreshRequested(object sender, EventArgs e)
 		{
-			RefreshAllSettingsSummaries();
+			RefreshBuzzerSummary();
 		}
 		private void OnDetailsRefreshRequested(object sender, EventArgs e)
 		{
-			RefreshAllSettingsSummaries();
+			RefreshBuzzerSummary();
 		}
 		private void OnPrimaryToggled(object sender, ToggledEventArgs e)
 		{
-			RefreshAllSettingsSummaries();
+			RefreshBuzzerSummary();
 		}
 		/// <summary>
-		/// Despite the name, this refreshes only the section four timer and its counter, which is 0
+		/// Refreshes the buzzer section's (section four) previous value and its counter, which is 0
 		/// or 1.
 		/// </summary>
-		private void RefreshAllSettingsSummaries()
+		private void RefreshBuzzerSummary()
 		{
 			int counter = 0;
 			try

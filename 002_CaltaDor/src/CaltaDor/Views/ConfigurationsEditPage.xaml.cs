@@ -12,7 +12,7 @@ namespace CaltaDor.Views;
 
 public partial class ConfigurationsEditPage : ContentPage
 {
-    public ConfigurationsEditPage(ProtocolPacket conf, string rd, string fileNam)
+    public ConfigurationsEditPage(ProtocolPacket readerConfiguration, string readerTitle, string bluetoothMac)
     {
         InitializeView();
         configurationReader = new ConfigurationReader();
@@ -20,16 +20,16 @@ public partial class ConfigurationsEditPage : ContentPage
         // below depends on them being present.
         editSettings = configurationReader.GetEditConfigurationSettings().Result;
         BindingContext = this;
-        configuration = conf;
+        configuration = readerConfiguration;
 
         configurationModel = DependencyService.Get<INfcSession>().Configuration();
-        pendingSelection = fileNam;
+        pendingSelection = bluetoothMac;
 
         // An empty file name skips the protocol and Wiegand sections. A null name is not equal to
         // "" and does enter this block.
-        if (fileNam != "")
+        if (bluetoothMac != "")
         {
-            savedValue = conf.Label;
+            savedValue = readerConfiguration.Label;
             if (savedValue == "OSDPv2")
             {
                 // Section visibility comes from the edit settings, while the security level
@@ -73,7 +73,7 @@ public partial class ConfigurationsEditPage : ContentPage
         // Only the first matching branch applies. A dirty packet shows both LED and keypad
         // sections and skips the model checks below. The backlight percent section is hidden only
         // when none of the earlier conditions hold and the model is not compressed.
-        if (conf.IsDirty)
+        if (readerConfiguration.IsDirty)
         {
             LEDConfigSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
             KeypadSection.IsVisible = editSettings.Value<bool>("keypad_configuration");
@@ -91,12 +91,12 @@ public partial class ConfigurationsEditPage : ContentPage
             BacklightPercentValueSection.IsVisible = false;
         }
 
-        if (conf.Payload != null)
+        if (readerConfiguration.Payload != null)
         {
             // A payload of exactly six zero bytes hides _02_FileEditor, but the options grid and
             // read buffer are still shown. A payload of any other length or content keeps the
             // editor visible.
-            if (conf.Payload.SequenceEqual(new byte [6]))
+            if (readerConfiguration.Payload.SequenceEqual(new byte [6]))
             {
                 _02_FileEditor.IsVisible = false;
             }
@@ -275,7 +275,7 @@ public partial class ConfigurationsEditPage : ContentPage
         switch (values[0])
         {
             case "Volume":
-                RefreshAllSettingsSummaries();
+                RefreshBuzzerSummary();
                 break;
             case "Keypad":
                 RefreshDetailValues();
@@ -335,11 +335,11 @@ public partial class ConfigurationsEditPage : ContentPage
         valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
         OffsetSlider.SetSliderValue(packet.Offset);
 
-        (byte, byte) tamper = OnSaveClicked(packet.Code);
+        (byte, byte) codeFields = SplitCode(packet.Code);
         // Only the codes 0, 1, 2, 4 and 7 move the picker. Any other 3-bit value leaves
         // flagSelectorA on its previous choice. The case values are not the picker indexes, so
         // both orders must stay in step.
-        switch (tamper.Item1)
+        switch (codeFields.Item1)
         {
             case 0:
                 flagSelectorA.SetCurrentValue(0);
@@ -357,8 +357,8 @@ public partial class ConfigurationsEditPage : ContentPage
                 flagSelectorA.SetCurrentValue(1);
                 break;
         }
-        // Uses the same code-to-index table as flagSelectorA, applied to the second tamper field.
-        switch (tamper.Item2)
+        // Uses the same code-to-index table as flagSelectorA, applied to the second code field.
+        switch (codeFields.Item2)
         {
             case 0:
                 flagSelectorC.SetCurrentValue(0);
@@ -380,7 +380,7 @@ public partial class ConfigurationsEditPage : ContentPage
         StrideSlider.SetSliderValue(packet.Stride);
         feedbackConfig.IsToggled = packet.IsVisible;
         valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
-        (int, int) outputPower = OnAddSaveClicked(packet.Channel);
+        (int, int) outputPower = DecodeOutputPowers(packet.Channel);
         dataSelectorLow.SetCurrentValue(outputPower.Item1);
         dataSelectorHigh.SetCurrentValue(outputPower.Item2);
         NameEntry.Text = packet.Name;
@@ -395,28 +395,28 @@ public partial class ConfigurationsEditPage : ContentPage
         enableSwitch.IsToggled = flags.Item3;
     }
 
-    (byte, byte) OnSaveClicked(byte tamper)
+    (byte, byte) SplitCode(byte code)
     {
-        // Splits the tamper byte into two 3-bit fields. The first is bits 7..5; the second is bits
+        // Splits the code byte into two 3-bit fields. The first is bits 7..5; the second is bits
         // 4..2, isolated by shifting left 3, truncating to a byte and shifting right 5. Bits 1..0
         // are dropped. For example, 0xA8 (1010 1000) gives 5 and then (0x40 >> 5) = 2.
-        return ((byte)(tamper >> 5), (byte)((byte)(tamper << 3) >> 5));
+        return ((byte)(code >> 5), (byte)((byte)(code << 3) >> 5));
     }
 
-    (int, int) OnAddSaveClicked(byte LedSettings)
+    (int, int) DecodeOutputPowers(byte powers)
     {
         // BitArray built from a byte puts the least significant bit at index 0, so indexes 0..2
         // are bits 0..2 and 4..6 are bits 4..6. Bits 3 and 7 are never read.
-        BitArray BitMaleCompetition = new BitArray(new byte[] { LedSettings });
-        BitArray BitMaleCompetition2 = new BitArray(new bool[] { BitMaleCompetition[0], BitMaleCompetition[1], BitMaleCompetition[2] });
-        byte[] ConverBool0 = new byte[1];
+        BitArray bits = new BitArray(new byte[] { powers });
+        BitArray lowBits = new BitArray(new bool[] { bits[0], bits[1], bits[2] });
+        byte[] lowPower = new byte[1];
         // CopyTo packs index 0 back into the low bit, so each result is in the range 0..7. That
         // matches the eight entries in dataSelectorLow and dataSelectorHigh. For example, 0x52
         // (0101 0010) gives (2, 5).
-        BitMaleCompetition2.CopyTo(ConverBool0, 0);
-        BitArray BitMaleCompetition3 = new BitArray(new bool[] { BitMaleCompetition[4], BitMaleCompetition[5], BitMaleCompetition[6] });
-        byte[] ConverBool3 = new byte[1];
-        BitMaleCompetition3.CopyTo(ConverBool3, 0);
-        return ((int)ConverBool0[0], (int)ConverBool3[0]);
+        lowBits.CopyTo(lowPower, 0);
+        BitArray highBits = new BitArray(new bool[] { bits[4], bits[5], bits[6] });
+        byte[] highPower = new byte[1];
+        highBits.CopyTo(highPower, 0);
+        return (lowPower[0], highPower[0]);
     }
 }
