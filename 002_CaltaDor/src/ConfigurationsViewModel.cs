@@ -7,18 +7,16 @@ using Xamarin.Forms;
 public class ConfigurationsViewModel : ViewModelBase
 {
     public ObservableCollection<ProtocolPacket> Items { get; set; }
-    public Command LoadCommand { get; set; }
-    // The list's pull-to-refresh binds the same command by this name.
-    public Command LoadItemsCommand => LoadCommand;
+    public Command LoadItemsCommand { get; set; }
 
     public ConfigurationsViewModel()
     {
         Title = CaltaDor.Resources.Strings.configurations_page;
         Items = new ObservableCollection<ProtocolPacket>();
-        LoadCommand = new Command(() => ExecuteLoadCommand());
+        LoadItemsCommand = new Command(() => ExecuteLoadItemsCommand());
     }
 
-    async void ExecuteLoadCommand()
+    async void ExecuteLoadItemsCommand()
     {
         // Guards against overlapping loads while one is awaiting the store.
         if (IsBusy)

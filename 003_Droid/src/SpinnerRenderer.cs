@@ -34,9 +34,9 @@ public class SpinnerRenderer : ViewRenderer<ItemPicker, Spinner>
         if (e.NewElement != null)
         {
             formsSpinner = e.NewElement;
-            // The adapter is built from mitems as they are now; later changes to that list need a
+            // The adapter is built from the items as they are now; later changes to that list need a
             // new adapter.
-            var adapter = new ArrayAdapter(Context, CaltaDor.Droid.Resource.Layout.simple_spinner_dropdown_item, formsSpinner.mitems);
+            var adapter = new ArrayAdapter(Context, CaltaDor.Droid.Resource.Layout.simple_spinner_dropdown_item, formsSpinner.GetItemsSource());
             Control.Adapter = adapter;
 
             // -1 means no selection, so the spinner keeps its default first position.
@@ -56,7 +56,7 @@ public class SpinnerRenderer : ViewRenderer<ItemPicker, Spinner>
         // them.
         if (e.PropertyName == ItemPicker.ItemsSourceProperty.PropertyName)
         {
-            var adapter = new ArrayAdapter(Context, Android.Resource.Layout.SimpleListItem1, formsSpinner.mitems);
+            var adapter = new ArrayAdapter(Context, Android.Resource.Layout.SimpleListItem1, formsSpinner.GetItemsSource());
             Control.Adapter = adapter;
         }
 

@@ -40,17 +40,6 @@ public class ItemPicker : View
         SetValue(SelectedIndexProperty, value);
     }
 
-    // The names the page and the Android renderer use for the same items and index.
-    public List<string> mitems => GetItemsSource();
-
-    public List<string> GetOptions() => GetItemsSource();
-
-    public List<string> GetItems() => GetItemsSource();
-
-    public void UpdateAvailableChoices(List<string> value) => SetItemsSource(value);
-
-    public void SetCurrentValue(int value) => SetSelectedIndex(value);
-
     public object SelectedItem { get; set; }
 
     /// <summary>

@@ -56,8 +56,6 @@ public partial class ExpanderHeaderView : global::Xamarin.Forms.ContentView
 
 	public void SetCounter(string count) => ChangeIndicatorText = count;
 
-	public void SetCount(string count) => ChangeIndicatorText = count;
-
 	/// <summary>
 	/// InitializeComponent must run first, since every property reads or writes the named XAML
 	/// elements.

@@ -36,9 +36,6 @@ public partial class SliderTemplateView : ContentView
     public double GetSliderValue() {
         return Value;
     }
-    public double GetValue() {
-        return Value;
-    }
     public SliderTemplateView() {
         InitializeComponent();
         MessagingCenter.Subscribe<string>(this, "SliderTemplateDisabled", OnSliderTemplateDisabled);

@@ -139,14 +139,14 @@ public partial class ConfigurationsEditPage : ContentPage
         packet.IsHidden = SwitchDevSettings.IsToggled;
         packet.Kind = (ProtocolPacket.PacketKind)Index(ManualRangeShot);
         packet.IsReady = enabledSwitch.IsToggled;
-        packet.Retries = (int)sliderTemplate.GetValue();
+        packet.Retries = (int)sliderTemplate.GetSliderValue();
         packet.IsLocked = NFCQueueExecutionComponent.IsToggled;
         packet.IsVisible = feedbackConfig.IsToggled;
         packet.Checksum = MapIndexToInt(Index(WiegandFormatPicker));
         packet.Level = (ProtocolPacket.PacketLevel)MapIndexToInt(Index(valueDisplay));
-        packet.Offset = (int)OffsetSlider.GetValue();
+        packet.Offset = (int)OffsetSlider.GetSliderValue();
         packet.Code = (byte)(MapIndexToByte(Index(flagSelectorA)) << 5 | MapIndexToByte(Index(flagSelectorC)) << 2);
-        packet.Stride = (int)StrideSlider.GetValue();
+        packet.Stride = (int)StrideSlider.GetSliderValue();
         packet.Channel = (byte)(Index(dataSelectorLow) | Index(dataSelectorHigh) << 4);
         packet.Version = Index(baudSelector) + 1;
         // The packed form of DecodeFlags: top bit set, sense in bit 6, type in bits 3-5, channel in bits 0-2.

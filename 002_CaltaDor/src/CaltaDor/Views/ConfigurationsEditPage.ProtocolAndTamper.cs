@@ -60,7 +60,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 {
                     validationTriggerCounter += 1;
                     sensorSelectorOverlay.IsVisible = true;
-                    sensorSelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + sensorSelector.GetOptions()[(int)savedFlags.Item2];
+                    sensorSelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + sensorSelector.GetItemsSource()[(int)savedFlags.Item2];
                     break;
                 }
         }
@@ -78,7 +78,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 {
                     validationTriggerCounter += 1;
                     flagSelectorBOverlay.IsVisible = true;
-                    flagSelectorBOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorB.GetOptions()[(int)savedFlags.Item1];
+                    flagSelectorBOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorB.GetItemsSource()[(int)savedFlags.Item1];
                     break;
                 }
         }
@@ -121,7 +121,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 {
                     validationTriggerCounter += 1;
                     flagSelectorAOverlay.IsVisible = true;
-                    flagSelectorAOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorA.GetOptions()[MapByteToIndex(savedSelections.Item1)];
+                    flagSelectorAOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorA.GetItemsSource()[MapByteToIndex(savedSelections.Item1)];
                     break;
                 }
         }
@@ -139,7 +139,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 {
                     validationTriggerCounter += 1;
                     flagSelectorCOverlay.IsVisible = true;
-                    flagSelectorCOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorC.GetOptions()[MapByteToIndex(savedSelections.Item2)];
+                    flagSelectorCOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorC.GetItemsSource()[MapByteToIndex(savedSelections.Item2)];
                     break;
                 }
         }
@@ -186,13 +186,13 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                     paritySelectorOverlay.IsVisible = true;
                     // Turns the stored bool back into an index, false to 0 and true to 1, to show
                     // the previous option.
-                    paritySelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + paritySelector.GetOptions()[configurationModel.IsEnabled ? 1 : 0];
+                    paritySelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + paritySelector.GetItemsSource()[configurationModel.IsEnabled ? 1 : 0];
                     break;
                 }
         }
 
-        MainSavedConfigurations.SetCount(validationTriggerCounter.ToString());
-        BleSavedConfigurations.SetCount(validationTriggerCounter.ToString());
+        MainSavedConfigurations.SetCounter(validationTriggerCounter.ToString());
+        BleSavedConfigurations.SetCounter(validationTriggerCounter.ToString());
     }
 
     /// <summary>
@@ -406,7 +406,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
 
         // Tamper changes get their own count, kept separate from the total that
         // RefreshSettingsSummary publishes.
-        TamperSavedConfigurations.SetCount(validationTriggerCounter.ToString());
+        TamperSavedConfigurations.SetCounter(validationTriggerCounter.ToString());
     }
 
     /// <summary>

@@ -84,7 +84,7 @@ namespace CaltaDor.Views
 			int counter = 0;
 			try
 			{
-				int backlight = (int)sliderTemplate.GetValue();
+				int backlight = (int)sliderTemplate.GetSliderValue();
 				bool backlight_constant = enabledSwitch.IsToggled;
 
 				// The constant flag is compared first. When it differs, the timer value is not
@@ -182,7 +182,7 @@ namespace CaltaDor.Views
 			int counter = 0;
 			try
 			{
-				if ((int)PirTimerBox.GetValue() != configurationModel.Offset)
+				if ((int)PirTimerBox.GetSliderValue() != configurationModel.Offset)
 				{
 					counter++;
 					TimerPIR.IsVisible = true;
@@ -209,7 +209,7 @@ namespace CaltaDor.Views
 		private void RefreshDetailValues()
 		{
 			int counter = 0;
-			int value = (int)detailValueSelector.GetValue();
+			int value = (int)detailValueSelector.GetSliderValue();
 			bool toggled = detailSwitch.IsToggled;
 
 			// The value row is compared only when the saved model is compressed. Otherwise the row
@@ -256,7 +256,7 @@ namespace CaltaDor.Views
 					detailOptionChangedRow.IsVisible = true;
 					// The previous label uses the saved checksum mapped back to a selector index.
 					// It relies on MapIntToIndex returning an index inside the item list.
-					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + detailOptionSelector.GetItems()[MapIntToIndex(configurationModel.Checksum)];
+					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + detailOptionSelector.GetItemsSource()[MapIntToIndex(configurationModel.Checksum)];
 				}
 			}
 

@@ -106,37 +106,37 @@ public partial class ConfigurationsEditPage : ContentPage
 
         radioStringList = new List<string>()
                 { Strings.settings_ble_mode1_mobile_id_enabled, Strings.settings_ble_mode2_ble_off_advertising_enabled, Strings.settings_ble_mode3_ble_off_advertising_disabled };
-        ManualRangeShot.UpdateAvailableChoices(new List<string>()
+        ManualRangeShot.SetItemsSource(new List<string>()
                 { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_blue });
-        valueDisplay.UpdateAvailableChoices(radioStringList);
+        valueDisplay.SetItemsSource(radioStringList);
 
-        baudSelector.UpdateAvailableChoices(new List<string>()
+        baudSelector.SetItemsSource(new List<string>()
             { Strings.security_level_1, Strings.security_level_2, Strings.security_level_3 });
 
-        dataSelectorLow.UpdateAvailableChoices(new List<string>()
+        dataSelectorLow.SetItemsSource(new List<string>()
             { "0 dBm (Max. 15m)", "-1 dBm (Max. 15m)", "-2 dBm (Max. 15m)", "-3 dBm (Max. 13m)", "-6 dBm (Max. 13m)", "-12 dBm (Max. 10m)", "-18 dBm (Max. 1,6m)", "+3 dBm (Max. 16,5m)" });
-        dataSelectorHigh.UpdateAvailableChoices(new List<string>()
+        dataSelectorHigh.SetItemsSource(new List<string>()
             { "0 dBm", "-1 dBm", "-2 dBm", "-3 dBm", "-6 dBm", "-12 dBm", "-18 dBm", "+3 dBm" });
 
-        WiegandFormatPicker.UpdateAvailableChoices(new List<string>()
+        WiegandFormatPicker.SetItemsSource(new List<string>()
             { "4 bit", "6 bit", "8 bit", "18 bit (4x4)", "26 bit (6x4)", "32 bit (4x8)" });
 
-        paritySelector.UpdateAvailableChoices(new List<string>()
+        paritySelector.SetItemsSource(new List<string>()
             { "Installation mode", "Secure mode" });
 
-        sensorSelector.UpdateAvailableChoices(new List<string>()
+        sensorSelector.SetItemsSource(new List<string>()
             { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_yellow, Strings.colorstring_blue, Strings.colorstring_white, Strings.colorstring_lightblue, Strings.colorstring_purple });
-        flagSelectorA.UpdateAvailableChoices(new List<string>()
+        flagSelectorA.SetItemsSource(new List<string>()
             { "Current LED Mode", "Force wire LED mode", "Red wire override", "Green wire override", "Red + green wire override" });
 
-        flagSelectorB.UpdateAvailableChoices(new List<string>()
+        flagSelectorB.SetItemsSource(new List<string>()
             { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_yellow, Strings.colorstring_blue, Strings.colorstring_white, Strings.colorstring_lightblue, Strings.colorstring_purple });
-        flagSelectorC.UpdateAvailableChoices(new List<string>()
+        flagSelectorC.SetItemsSource(new List<string>()
             { "Current LED Mode", "Force wire LED mode", "Red wire override", "Green wire override", "Red + green wire override" });
 
         // Index is securityLevel minus one, matching the three-entry security level list set just
         // above.
-        baudSelector.SetCurrentValue(securityLevel - 1);
+        baudSelector.SetSelectedIndex(securityLevel - 1);
         _ = DependencyService.Get<IDataStore<ActivationRecord>>().GetItemsAsync(false).Result;
         DependencyService.Get<INfcSession>().SetNfcMode(2);
         pageMode = DependencyService.Get<IPageState>().GetEditMode();
@@ -304,7 +304,7 @@ public partial class ConfigurationsEditPage : ContentPage
         inputEntry.Text = packet.Priority.ToString();
         // An enabled packet selects "Secure mode" (index 1), and a disabled one selects
         // "Installation mode" (index 0).
-        paritySelector.SetCurrentValue(packet.IsEnabled ? 1 : 0);
+        paritySelector.SetSelectedIndex(packet.IsEnabled ? 1 : 0);
         valueEntry.Text = packet.Mask.ToString();
         SwitchDevSettings.IsToggled = packet.IsHidden;
 
@@ -313,16 +313,16 @@ public partial class ConfigurationsEditPage : ContentPage
         switch (packet.Kind)
         {
             case ProtocolPacket.PacketKind.Standard:
-                ManualRangeShot.SetCurrentValue(0);
+                ManualRangeShot.SetSelectedIndex(0);
                 break;
             case ProtocolPacket.PacketKind.Beta:
-                ManualRangeShot.SetCurrentValue(1);
+                ManualRangeShot.SetSelectedIndex(1);
                 break;
             case ProtocolPacket.PacketKind.Gamma:
-                ManualRangeShot.SetCurrentValue(2);
+                ManualRangeShot.SetSelectedIndex(2);
                 break;
             case ProtocolPacket.PacketKind.Delta:
-                ManualRangeShot.SetCurrentValue(3);
+                ManualRangeShot.SetSelectedIndex(3);
                 break;
         }
 
@@ -331,8 +331,8 @@ public partial class ConfigurationsEditPage : ContentPage
 
         NFCQueueExecutionComponent.IsToggled = packet.IsLocked;
         feedbackConfig.IsToggled = packet.IsVisible;
-        WiegandFormatPicker.SetCurrentValue(MapIntToIndex(packet.Checksum));
-        valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
+        WiegandFormatPicker.SetSelectedIndex(MapIntToIndex(packet.Checksum));
+        valueDisplay.SetSelectedIndex(MapIntToIndex((int)packet.Level));
         OffsetSlider.SetSliderValue(packet.Offset);
 
         (byte, byte) codeFields = SplitCode(packet.Code);
@@ -342,56 +342,56 @@ public partial class ConfigurationsEditPage : ContentPage
         switch (codeFields.Item1)
         {
             case 0:
-                flagSelectorA.SetCurrentValue(0);
+                flagSelectorA.SetSelectedIndex(0);
                 break;
             case 1:
-                flagSelectorA.SetCurrentValue(4);
+                flagSelectorA.SetSelectedIndex(4);
                 break;
             case 2:
-                flagSelectorA.SetCurrentValue(3);
+                flagSelectorA.SetSelectedIndex(3);
                 break;
             case 4:
-                flagSelectorA.SetCurrentValue(2);
+                flagSelectorA.SetSelectedIndex(2);
                 break;
             case 7:
-                flagSelectorA.SetCurrentValue(1);
+                flagSelectorA.SetSelectedIndex(1);
                 break;
         }
         // Uses the same code-to-index table as flagSelectorA, applied to the second code field.
         switch (codeFields.Item2)
         {
             case 0:
-                flagSelectorC.SetCurrentValue(0);
+                flagSelectorC.SetSelectedIndex(0);
                 break;
             case 1:
-                flagSelectorC.SetCurrentValue(4);
+                flagSelectorC.SetSelectedIndex(4);
                 break;
             case 2:
-                flagSelectorC.SetCurrentValue(3);
+                flagSelectorC.SetSelectedIndex(3);
                 break;
             case 4:
-                flagSelectorC.SetCurrentValue(2);
+                flagSelectorC.SetSelectedIndex(2);
                 break;
             case 7:
-                flagSelectorC.SetCurrentValue(1);
+                flagSelectorC.SetSelectedIndex(1);
                 break;
         }
 
         StrideSlider.SetSliderValue(packet.Stride);
         feedbackConfig.IsToggled = packet.IsVisible;
-        valueDisplay.SetCurrentValue(MapIntToIndex((int)packet.Level));
+        valueDisplay.SetSelectedIndex(MapIntToIndex((int)packet.Level));
         (int, int) outputPower = DecodeOutputPowers(packet.Channel);
-        dataSelectorLow.SetCurrentValue(outputPower.Item1);
-        dataSelectorHigh.SetCurrentValue(outputPower.Item2);
+        dataSelectorLow.SetSelectedIndex(outputPower.Item1);
+        dataSelectorHigh.SetSelectedIndex(outputPower.Item2);
         NameEntry.Text = packet.Name;
         RangeSlider1.SetSliderValue(packet.Timeout);
         securityLevel = packet.Version;
         // The picker is zero-based while Version counts from 1, so level 1 selects index 0. A
         // version of 0 gives -1.
-        baudSelector.SetCurrentValue(packet.Version - 1);
+        baudSelector.SetSelectedIndex(packet.Version - 1);
         (byte, byte, bool) flags = DecodeFlags(packet.Tag);
-        flagSelectorB.SetCurrentValue(flags.Item1);
-        sensorSelector.SetCurrentValue(flags.Item2);
+        flagSelectorB.SetSelectedIndex(flags.Item1);
+        sensorSelector.SetSelectedIndex(flags.Item2);
         enableSwitch.IsToggled = flags.Item3;
     }
 

@@ -103,7 +103,7 @@ public partial class ConfigurationsListPage: ContentPage
 		await Task.Run(() =>
 		{
 			DependencyService.Get<INfcSession>().SetConfiguration(null);
-			_viewModel.LoadCommand.Execute(null);
+			_viewModel.LoadItemsCommand.Execute(null);
 			_selectedConfiguration = null;
 			DependencyService.Get<IPageState>().SetLocked(true);
 
@@ -205,7 +205,7 @@ public partial class ConfigurationsListPage: ContentPage
 
 		await DependencyService.Get<IDataStore<ProtocolPacket>>().DeleteItemAsync(item.Name);
 		// The list is reloaded only after the user confirms.
-		_viewModel.LoadCommand.Execute(null);
+		_viewModel.LoadItemsCommand.Execute(null);
 	}
 
 	private void OnAddButtonClicked(object sender, EventArgs e)
