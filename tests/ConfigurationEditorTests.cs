@@ -31,16 +31,16 @@ public class ConfigurationEditorTests
         using var device = new Device();
         string osdp = Device.Last(device.Run(Editor(Tag(device, Osdp))));
         foreach (string shown in new[] { "page ConfigurationsEditPage", "label ConfigHeaderTitle: OSDP", "entry inputEntry: 3", "picker paritySelector: Secure mode",
-            "entry thresholdEntry: Door 1", "slider customSlider: 70", "label signalValueLabel: -70dBm ≈ 60cm", "entry addressEntry: 5", "view BuzzerVolumeSection",
-            "switch optionSwitch: on", "entry valueEntry: 40", "picker sensorModeSelector: Green", "switch secondarySwitch: on", "view KeypadSection" })
+            "entry NameEntry: Door 1", "slider customSlider: 70", "label signalValueLabel: -70dBm ≈ 60cm", "entry RereadDelayEntry: 5", "view BuzzerVolumeSection",
+            "switch TamperDetectionSwitch: on", "entry valueEntry: 40", "picker backlightColorSelector: Green", "switch backlightSwitch: on", "view KeypadSection" })
             Assert.Contains(shown, osdp);
         Assert.DoesNotContain("WiegandSection", osdp);
         Assert.DoesNotContain("ConfigChangesIndicator", osdp);
 
         string wiegand = Device.Last(device.Run(Editor(Tag(device, Wiegand))));
         foreach (string shown in new[] { "view WiegandSection", "picker sensorSelector: Green", "picker flagSelectorA: Red wire override",
-            "picker flagSelectorB: Green", "picker flagSelectorC: Green wire override", "switch enableSwitch: on", "picker levelSelector: 26 bit (6x4)",
-            "entry thresholdEntry: Gate", "switch optionSwitch: off" })
+            "picker flagSelectorB: Green", "picker flagSelectorC: Green wire override", "switch enableSwitch: on", "picker keypadFormatSelector: 26 bit (6x4)",
+            "entry NameEntry: Gate", "switch TamperDetectionSwitch: off" })
             Assert.Contains(shown, wiegand);
         Assert.DoesNotContain("ProtocolSection", wiegand);
         Assert.DoesNotContain("_02_FileEditor", wiegand);
@@ -58,7 +58,7 @@ public class ConfigurationEditorTests
     {
         using var device = new Device();
         string[] osdp = Screens(device.Run(Editor(Tag(device, Osdp), "select paritySelector Installation mode", "tap ReaderAddressArrowRight",
-            "slide signalSliderTemplate 95", "toggle secondarySwitch", "type valueEntry 300", "tap valueIcon")));
+            "slide signalSliderTemplate 95", "toggle backlightSwitch", "type valueEntry 300", "tap TamperDetectionSwitchArrowRight")));
 
         Assert.Contains("label paritySelectorOverlayLabel: Previous SelectionSecure mode", osdp[1]);
         Assert.Contains("label inputEntryOverlayLabel: Previous Value:3", osdp[2]);
@@ -72,7 +72,7 @@ public class ConfigurationEditorTests
         Assert.Contains("label TamperThresholdPreviousOptionOverlayLabel: Previous Value:40", osdp[6]);
 
         string[] wiegand = Screens(device.Run(Editor(Tag(device, Wiegand), "select sensorSelector Red", "toggle enableSwitch",
-            "slide tamperSliderTemplate 9", "toggle optionSwitch", "type valueEntry 0")));
+            "slide keypadSensitivitySlider 9", "toggle TamperDetectionSwitch", "type valueEntry 0")));
         Assert.Contains("label sensorSelectorOverlayLabel: Previous SelectionGreen", wiegand[1]);
         Assert.Contains("label enableSwitchOverlayLabel: Previous SelectionOn", wiegand[2]);
         Assert.Contains("ConfigChangesIndicator:  2Value Changes", wiegand[2]);
@@ -87,16 +87,16 @@ public class ConfigurationEditorTests
     {
         using var device = new Device();
         string tag = Tag(device, Osdp);
-        string output = device.Run(Editor(tag, "type thresholdEntry Front", "slide signalSliderTemplate 90", "tap RereadDelayArrowRight",
-            "select paritySelector Installation mode", "toggle optionSwitch", "tap Save", "wait 3000", "tag " + tag, "wait 1000", "back"));
+        string output = device.Run(Editor(tag, "type NameEntry Front", "slide signalSliderTemplate 90", "tap RereadDelayArrowRight",
+            "select paritySelector Installation mode", "toggle TamperDetectionSwitch", "tap Save", "wait 3000", "tag " + tag, "wait 1000", "back"));
 
         // Version 2, name "Front", length 6, timeout 90, as AccountStore.Serialize makes them.
         Assert.Equal("010102020546726F6E7403010604015A", File.ReadAllLines(tag)[4]);
         Assert.Contains("view readerConfiguredPopup", Device.Last(output));
 
         tag = Tag(device, Wiegand);
-        output = device.Run(Editor(tag, "type thresholdEntry Side", "tap RereadDelayArrowLeft", "select sensorSelector Red", "toggle enableSwitch",
-            "slide tamperSliderTemplate 9", "tap Save", "wait 3000", "tag " + tag, "wait 1000", "back"));
+        output = device.Run(Editor(tag, "type NameEntry Side", "tap RereadDelayArrowLeft", "select sensorSelector Red", "toggle enableSwitch",
+            "slide keypadSensitivitySlider 9", "tap Save", "wait 3000", "tag " + tag, "wait 1000", "back"));
         Assert.Equal("01010102045369646503010204013C", File.ReadAllLines(tag)[4]);
         Assert.Contains("view readerConfiguredPopup", Device.Last(output));
     }
@@ -115,7 +115,7 @@ public class ConfigurationEditorTests
         Assert.Contains("label: Lobby", load[1]);
         Assert.Contains("label: Back", load[1]);
         Assert.Contains("page ConfigurationsEditPage", load[2]);
-        Assert.Contains("entry thresholdEntry: Lobby", load[2]);
+        Assert.Contains("entry NameEntry: Lobby", load[2]);
         Assert.Contains("entry inputEntry: 12", load[2]);
         Assert.Contains("entry valueEntry: 99", load[2]);
         Assert.Contains("label inputEntryOverlayLabel: Previous Value:3", load[2]);

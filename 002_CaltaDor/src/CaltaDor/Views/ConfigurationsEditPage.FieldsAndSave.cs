@@ -8,8 +8,8 @@ using CaltaDor.Templates;
 namespace CaltaDor.Views;
 
 /// <summary>
-/// The state the other pieces read, the second names some elements go by, the hook-up of the
-/// pickers and switches that have no XAML event, and saving the controls as a ProtocolPacket.
+/// The state the other pieces read, the hook-up of the pickers and switches that have no XAML
+/// event, and saving the controls as a ProtocolPacket.
 /// </summary>
 public partial class ConfigurationsEditPage : ContentPage
 {
@@ -29,46 +29,6 @@ public partial class ConfigurationsEditPage : ContentPage
     bool IsGoSignalViewOn;
     readonly ScreenLogger screenLogger = new ScreenLogger(nameof(ConfigurationsEditPage));
 
-    // Elements the code calls by more than one name.
-    ExpanderHeaderView ProtocolSelector => sectionOneHeader;
-    ExpanderHeaderView MainSavedConfigurations => sectionOneHeader;
-    ExpanderHeaderView TamperSavedConfigurations => sectionSixHeader;
-    ExpanderHeaderView BleSavedConfigurations => sectionSevenHeader;
-    Entry NameEntry => thresholdEntry;
-    Entry Kb_InputView => addressEntry;
-    Entry DelayAfterScanningValueSelector => addressEntry;
-    Entry ReaderAddressBox => addressEntry;
-    SliderTemplateView RangeSlider1 => signalSliderTemplate;
-    Label LightThresholdPercent => signalValueLabel;
-    Label OSTPIcon => signalStatusLabel;
-    SliderTemplateView OffsetSlider => delaySliderTemplate;
-    SliderTemplateView PirTimerBox => delaySliderTemplate;
-    IosSwitch TamperDetectionSwitch => optionSwitch;
-    IosSwitch SwitchDevSettings => optionSwitch;
-    Label TamperDetectionSwitchLabel => optionStateLabel;
-    Label SettingsLabelIcon => optionStateLabel;
-    SvgCachedImage TamperDetectionSwitchArrowLeft => editIcon;
-    SvgCachedImage TamperDetectionSwitchArrowRight => valueIcon;
-    Label TamperThresholdTitleLabel => editLabel;
-    Label TamperThresholdUnitLabel => valueHintLabel;
-    View PlottedLEDArea => TamperDetectionAdjustLayout;
-    ItemPicker backlightColorSelector => sensorModeSelector;
-    ItemPicker ManualRangeShot => sensorModeSelector;
-    IosSwitch backlightSwitch => secondarySwitch;
-    IosSwitch NFCQueueExecutionComponent => secondarySwitch;
-    Label NFCQueueLabelIcon => secondaryStateLabel;
-    View BacklightPercentValueSection => tamperGrid;
-    SliderTemplateView detailValueSelector => tamperSliderTemplate;
-    SliderTemplateView StrideSlider => tamperSliderTemplate;
-    IosSwitch detailSwitch => tamperSwitch;
-    IosSwitch feedbackConfig => tamperSwitch;
-    Label FeedbackStatus => tamperSwitchStateLabel;
-    View detailOptionRow => levelGrid;
-    View WiegandFormatSection => levelGrid;
-    ItemPicker detailOptionSelector => levelSelector;
-    ItemPicker WiegandFormatPicker => levelSelector;
-    Label SwitchStatus => enableStateLabel;
-
     void InitializeView()
     {
         InitializeComponent();
@@ -83,7 +43,7 @@ public partial class ConfigurationsEditPage : ContentPage
         enableSwitch.Toggled += (sender, e) => RefreshSettingsSummary();
         backlightColorSelector.AddSelectionChanged((sender, e) => RefreshSettingsSummary(""));
         backlightSwitch.Toggled += (sender, e) => RefreshSettingsSummary("");
-        detailOptionSelector.AddSelectionChanged((sender, e) => RefreshDetailValues());
+        keypadFormatSelector.AddSelectionChanged((sender, e) => RefreshDetailValues());
     }
 
     /// <summary>
@@ -93,7 +53,7 @@ public partial class ConfigurationsEditPage : ContentPage
     void RefreshThresholdSummary()
     {
         int counter = 0;
-        if ((int)RangeSlider1.GetSliderValue() != configurationModel.Timeout)
+        if ((int)signalSliderTemplate.GetSliderValue() != configurationModel.Timeout)
         {
             counter++;
             thresholdChangedRow.IsVisible = true;
@@ -127,26 +87,26 @@ public partial class ConfigurationsEditPage : ContentPage
         packet.Status = configuration.Status;
         packet.CreatedAt = DateTime.Now;
 
-        int.TryParse(Kb_InputView.Text, out int length);
+        int.TryParse(RereadDelayEntry.Text, out int length);
         packet.Length = length;
         packet.Name = NameEntry.Text;
-        packet.Timeout = (int)RangeSlider1.GetSliderValue();
+        packet.Timeout = (int)signalSliderTemplate.GetSliderValue();
         int.TryParse(inputEntry.Text, out int priority);
         packet.Priority = priority;
         packet.IsEnabled = paritySelector.GetSelectedIndex() == 1;
         int.TryParse(valueEntry.Text, out int mask);
         packet.Mask = mask;
-        packet.IsHidden = SwitchDevSettings.IsToggled;
-        packet.Kind = (ProtocolPacket.PacketKind)Index(ManualRangeShot);
+        packet.IsHidden = TamperDetectionSwitch.IsToggled;
+        packet.Kind = (ProtocolPacket.PacketKind)Index(backlightColorSelector);
         packet.IsReady = enabledSwitch.IsToggled;
         packet.Retries = (int)sliderTemplate.GetSliderValue();
-        packet.IsLocked = NFCQueueExecutionComponent.IsToggled;
-        packet.IsVisible = feedbackConfig.IsToggled;
-        packet.Checksum = MapIndexToInt(Index(WiegandFormatPicker));
+        packet.IsLocked = backlightSwitch.IsToggled;
+        packet.IsVisible = keypadSoundSwitch.IsToggled;
+        packet.Checksum = MapIndexToInt(Index(keypadFormatSelector));
         packet.Level = (ProtocolPacket.PacketLevel)MapIndexToInt(Index(valueDisplay));
-        packet.Offset = (int)OffsetSlider.GetSliderValue();
+        packet.Offset = (int)BuzzerVolumeSlider.GetSliderValue();
         packet.Code = (byte)(MapIndexToByte(Index(flagSelectorA)) << 5 | MapIndexToByte(Index(flagSelectorC)) << 2);
-        packet.Stride = (int)StrideSlider.GetSliderValue();
+        packet.Stride = (int)keypadSensitivitySlider.GetSliderValue();
         packet.Channel = (byte)(Index(dataSelectorLow) | Index(dataSelectorHigh) << 4);
         packet.Version = Index(baudSelector) + 1;
         // The packed form of DecodeFlags: top bit set, sense in bit 6, type in bits 3-5, channel in bits 0-2.

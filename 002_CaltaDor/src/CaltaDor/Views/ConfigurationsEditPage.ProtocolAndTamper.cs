@@ -191,8 +191,8 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 }
         }
 
-        MainSavedConfigurations.SetCounter(validationTriggerCounter.ToString());
-        BleSavedConfigurations.SetCounter(validationTriggerCounter.ToString());
+        sectionOneHeader.SetCounter(validationTriggerCounter.ToString());
+        sectionSevenHeader.SetCounter(validationTriggerCounter.ToString());
     }
 
     /// <summary>
@@ -406,7 +406,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
 
         // Tamper changes get their own count, kept separate from the total that
         // RefreshSettingsSummary publishes.
-        TamperSavedConfigurations.SetCounter(validationTriggerCounter.ToString());
+        sectionSixHeader.SetCounter(validationTriggerCounter.ToString());
     }
 
     /// <summary>
@@ -514,25 +514,25 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
     {
         // Zero is the floor for the delay, so stepping down from "0" or from an empty entry does
         // nothing.
-        switch (DelayAfterScanningValueSelector.Text == "0")
+        switch (RereadDelayEntry.Text == "0")
             {
                 case false:
                     {
-                        switch(DelayAfterScanningValueSelector.Text != "")
+                        switch(RereadDelayEntry.Text != "")
                         {
                             case true:
                                 {
-                                    switch (DelayAfterScanningValueSelector.Text != "0")
+                                    switch (RereadDelayEntry.Text != "0")
                                         {
                                             case true:
                                                 {
-                                                    switch (DelayAfterScanningValueSelector.IsEnabled == true)
+                                                    switch (RereadDelayEntry.IsEnabled == true)
                                                     {
                                                         case true:
                                                             {
                                                                 // Int32.Parse throws if the text is not numeric,
                                                                 // since nothing here guards it.
-                                                                DelayAfterScanningValueSelector.Text = Int32.Parse(DelayAfterScanningValueSelector.Text) - 1 + "";
+                                                                RereadDelayEntry.Text = Int32.Parse(RereadDelayEntry.Text) - 1 + "";
                                                                 break;
                                                             }
                                                     }

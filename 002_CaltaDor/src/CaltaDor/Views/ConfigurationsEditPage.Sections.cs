@@ -11,17 +11,17 @@ namespace CaltaDor.Views
 		{
 			// An empty address becomes "1" before the enabled check runs, so this happens even
 			// when the box is disabled. Otherwise the value steps up to a ceiling of 30.
-			if (ReaderAddressBox.Text == "")
+			if (RereadDelayEntry.Text == "")
 			{
-				ReaderAddressBox.Text = "1";
+				RereadDelayEntry.Text = "1";
 				return;
 			}
-			if (!ReaderAddressBox.IsEnabled)
+			if (!RereadDelayEntry.IsEnabled)
 				return;
 			// The ceiling is an exact text match. A typed value above 30 keeps incrementing, and
 			// non-numeric text makes int.Parse throw.
-			if (ReaderAddressBox.Text == "30") return;
-			else ReaderAddressBox.Text = (int.Parse(ReaderAddressBox.Text) + 1).ToString();
+			if (RereadDelayEntry.Text == "30") return;
+			else RereadDelayEntry.Text = (int.Parse(RereadDelayEntry.Text) + 1).ToString();
 		}
 
 		public ICommand ReaderAddressArrowLeft_Pressed { get => new Command(DecrementReaderAddress); }
@@ -182,7 +182,7 @@ namespace CaltaDor.Views
 			int counter = 0;
 			try
 			{
-				if ((int)PirTimerBox.GetSliderValue() != configurationModel.Offset)
+				if ((int)BuzzerVolumeSlider.GetSliderValue() != configurationModel.Offset)
 				{
 					counter++;
 					TimerPIR.IsVisible = true;
@@ -209,8 +209,8 @@ namespace CaltaDor.Views
 		private void RefreshDetailValues()
 		{
 			int counter = 0;
-			int value = (int)detailValueSelector.GetSliderValue();
-			bool toggled = detailSwitch.IsToggled;
+			int value = (int)keypadSensitivitySlider.GetSliderValue();
+			bool toggled = keypadSoundSwitch.IsToggled;
 
 			// The value row is compared only when the saved model is compressed. Otherwise the row
 			// keeps its last visibility and does not count.
@@ -244,9 +244,9 @@ namespace CaltaDor.Views
 
 			// The option is compared only while its row is visible, so a hidden row never adds to
 			// the counter.
-			if (detailOptionRow.IsVisible)
+			if (keypadFormatGrid.IsVisible)
 			{
-				if (detailOptionSelector.GetSelectedIndex() == MapIntToIndex(configurationModel.Checksum))
+				if (keypadFormatSelector.GetSelectedIndex() == MapIntToIndex(configurationModel.Checksum))
 				{
 					detailOptionChangedRow.IsVisible = false;
 				}
@@ -256,7 +256,7 @@ namespace CaltaDor.Views
 					detailOptionChangedRow.IsVisible = true;
 					// The previous label uses the saved checksum mapped back to a selector index.
 					// It relies on MapIntToIndex returning an index inside the item list.
-					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + detailOptionSelector.GetItemsSource()[MapIntToIndex(configurationModel.Checksum)];
+					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + keypadFormatSelector.GetItemsSource()[MapIntToIndex(configurationModel.Checksum)];
 				}
 			}
 

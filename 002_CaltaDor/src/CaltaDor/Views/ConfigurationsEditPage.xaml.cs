@@ -35,14 +35,14 @@ public partial class ConfigurationsEditPage : ContentPage
                 // Section visibility comes from the edit settings, while the security level
                 // sections are always shown for this protocol.
                 ProtocolSection.IsVisible = editSettings.Value<bool>("protocol_configuration");
-                ProtocolSelector.SetTitle(Strings.settings_protocol_osdp);
+                sectionOneHeader.SetTitle(Strings.settings_protocol_osdp);
                 ProtocolScurityLevelSection.IsVisible = true;
                 OSPPScurityLevelSection.IsVisible = true;
             }
             else if (savedValue == "ATS")
             {
                 ProtocolSection.IsVisible = editSettings.Value<bool>("protocol_configuration");
-                ProtocolSelector.SetTitle(Strings.settings_protocol_ats);
+                sectionOneHeader.SetTitle(Strings.settings_protocol_ats);
                 ProtocolScurityLevelSection.IsVisible = true;
                 LabelSecurityTitle.Text = Strings.setting_protocol_a_addressrange;
             }
@@ -50,7 +50,7 @@ public partial class ConfigurationsEditPage : ContentPage
             {
                 WiegandSection.IsVisible = editSettings.Value<bool>("wiegand_configuration");
                 ProFormatSection.IsVisible = true;
-                WiegandFormatSection.IsVisible = true;
+                keypadFormatGrid.IsVisible = true;
             }
         }
 
@@ -58,7 +58,7 @@ public partial class ConfigurationsEditPage : ContentPage
         // text.
         if (DeviceInfo.Version.Major >= 12)
         {
-            OSTPIcon.Text = Strings.bluetooth_off_android_12_;
+            signalStatusLabel.Text = Strings.bluetooth_off_android_12_;
         }
 
         if (configurationModel.IsValid)
@@ -88,7 +88,7 @@ public partial class ConfigurationsEditPage : ContentPage
         }
         else if (!configurationModel.IsCompressed)
         {
-            BacklightPercentValueSection.IsVisible = false;
+            keypadGrid.IsVisible = false;
         }
 
         if (readerConfiguration.Payload != null)
@@ -106,7 +106,7 @@ public partial class ConfigurationsEditPage : ContentPage
 
         radioStringList = new List<string>()
                 { Strings.settings_ble_mode1_mobile_id_enabled, Strings.settings_ble_mode2_ble_off_advertising_enabled, Strings.settings_ble_mode3_ble_off_advertising_disabled };
-        ManualRangeShot.SetItemsSource(new List<string>()
+        backlightColorSelector.SetItemsSource(new List<string>()
                 { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_blue });
         valueDisplay.SetItemsSource(radioStringList);
 
@@ -118,7 +118,7 @@ public partial class ConfigurationsEditPage : ContentPage
         dataSelectorHigh.SetItemsSource(new List<string>()
             { "0 dBm", "-1 dBm", "-2 dBm", "-3 dBm", "-6 dBm", "-12 dBm", "-18 dBm", "+3 dBm" });
 
-        WiegandFormatPicker.SetItemsSource(new List<string>()
+        keypadFormatSelector.SetItemsSource(new List<string>()
             { "4 bit", "6 bit", "8 bit", "18 bit (4x4)", "26 bit (6x4)", "32 bit (4x8)" });
 
         paritySelector.SetItemsSource(new List<string>()
@@ -168,12 +168,12 @@ public partial class ConfigurationsEditPage : ContentPage
         screenLogger.loadScreenLog();
         Shell.Current.FlyoutBehavior = FlyoutBehavior.Disabled;
         MessagingCenter.Subscribe<string[]>(this, "SliderTemplateValueChanged", OnSliderValueChanged);
-        Kb_InputView.Text = configuration.Length.ToString();
+        RereadDelayEntry.Text = configuration.Length.ToString();
         NameEntry.Text = configuration.Name;
         securityLevel = configuration.Version;
-        PlottedLEDArea.IsVisible = configuration.IsHidden;
+        TamperDetectionAdjustLayout.IsVisible = configuration.IsHidden;
         
-        RangeSlider1.SetSliderValue(configuration.Timeout);
+        signalSliderTemplate.SetSliderValue(configuration.Timeout);
 
         // When the configuration is ready, the slider is disabled locally and the state is also
         // broadcast. An empty string is sent to signal the enabled state.
@@ -213,50 +213,50 @@ public partial class ConfigurationsEditPage : ContentPage
 
         // These status labels read the switch states as they are before ApplyConfiguration, which
         // runs at the end of this method, sets them from the packet.
-        if (SwitchDevSettings.IsToggled == false)
+        if (TamperDetectionSwitch.IsToggled == false)
         {
             valueEntry.IsEnabled = false;
-            SettingsLabelIcon.Text = Strings.settings_value_off;
-            SettingsLabelIcon.TextColor = Color.FromHex("#CC3D33");
+            TamperDetectionSwitchLabel.Text = Strings.settings_value_off;
+            TamperDetectionSwitchLabel.TextColor = Color.FromHex("#CC3D33");
         } 
         else 
         {
             valueEntry.IsEnabled = true;
-            SettingsLabelIcon.Text = Strings.settings_value_on;
-            SettingsLabelIcon.TextColor = Color.FromHex("#4CBF5C");
+            TamperDetectionSwitchLabel.Text = Strings.settings_value_on;
+            TamperDetectionSwitchLabel.TextColor = Color.FromHex("#4CBF5C");
         }
 
-        if (NFCQueueExecutionComponent.IsToggled == false)
+        if (backlightSwitch.IsToggled == false)
         {
-            NFCQueueLabelIcon.Text = Strings.settings_value_off;
-            NFCQueueLabelIcon.TextColor = Color.FromHex("#CC3D33");
+            backlightSwitchStateLabel.Text = Strings.settings_value_off;
+            backlightSwitchStateLabel.TextColor = Color.FromHex("#CC3D33");
         } 
         else 
         {
-            NFCQueueLabelIcon.Text = Strings.settings_value_on;
-            NFCQueueLabelIcon.TextColor = Color.FromHex("#4CBF5C");
+            backlightSwitchStateLabel.Text = Strings.settings_value_on;
+            backlightSwitchStateLabel.TextColor = Color.FromHex("#4CBF5C");
         }
 
-        if (feedbackConfig.IsToggled == false)
+        if (keypadSoundSwitch.IsToggled == false)
         {
-            FeedbackStatus.Text = Strings.settings_value_off;
-            FeedbackStatus.TextColor = Color.FromHex("#CC3D33");
+            keypadSoundStateLabel.Text = Strings.settings_value_off;
+            keypadSoundStateLabel.TextColor = Color.FromHex("#CC3D33");
         } 
         else 
         {
-            FeedbackStatus.Text = Strings.settings_value_on;
-            FeedbackStatus.TextColor = Color.FromHex("#4CBF5C");
+            keypadSoundStateLabel.Text = Strings.settings_value_on;
+            keypadSoundStateLabel.TextColor = Color.FromHex("#4CBF5C");
         }
 
         if (enableSwitch.IsToggled == false)
         {
-            SwitchStatus.Text = Strings.settings_value_off;
-            SwitchStatus.TextColor = Color.FromHex("#CC3D33");
+            enableStateLabel.Text = Strings.settings_value_off;
+            enableStateLabel.TextColor = Color.FromHex("#CC3D33");
         } 
         else 
         {
-            SwitchStatus.Text = Strings.settings_value_on;
-            SwitchStatus.TextColor = Color.FromHex("#4CBF5C");
+            enableStateLabel.Text = Strings.settings_value_on;
+            enableStateLabel.TextColor = Color.FromHex("#4CBF5C");
         }
 
         // The dialog message is shown only when there is a pending selection and the dialog is
@@ -288,7 +288,7 @@ public partial class ConfigurationsEditPage : ContentPage
                 // The slider holds a positive magnitude, and the text prefixes it with a minus
                 // sign as dBm. For example, a value of 70 reads "-70dBm ≈ ", followed by the
                 // formatted measurement.
-                LightThresholdPercent.Text = "-" + (int)RangeSlider1.GetSliderValue() + "dBm ≈ " + FormatMeasurement((int)RangeSlider1.GetSliderValue());
+                signalValueLabel.Text = "-" + (int)signalSliderTemplate.GetSliderValue() + "dBm ≈ " + FormatMeasurement((int)signalSliderTemplate.GetSliderValue());
                 break;
         }
     }
@@ -306,34 +306,34 @@ public partial class ConfigurationsEditPage : ContentPage
         // "Installation mode" (index 0).
         paritySelector.SetSelectedIndex(packet.IsEnabled ? 1 : 0);
         valueEntry.Text = packet.Mask.ToString();
-        SwitchDevSettings.IsToggled = packet.IsHidden;
+        TamperDetectionSwitch.IsToggled = packet.IsHidden;
 
-        // The indexes follow the order of the list given to ManualRangeShot in the constructor. A
+        // The indexes follow the order of the list given to backlightColorSelector in the constructor. A
         // kind outside these four leaves the picker unchanged.
         switch (packet.Kind)
         {
             case ProtocolPacket.PacketKind.Standard:
-                ManualRangeShot.SetSelectedIndex(0);
+                backlightColorSelector.SetSelectedIndex(0);
                 break;
             case ProtocolPacket.PacketKind.Beta:
-                ManualRangeShot.SetSelectedIndex(1);
+                backlightColorSelector.SetSelectedIndex(1);
                 break;
             case ProtocolPacket.PacketKind.Gamma:
-                ManualRangeShot.SetSelectedIndex(2);
+                backlightColorSelector.SetSelectedIndex(2);
                 break;
             case ProtocolPacket.PacketKind.Delta:
-                ManualRangeShot.SetSelectedIndex(3);
+                backlightColorSelector.SetSelectedIndex(3);
                 break;
         }
 
         enabledSwitch.IsToggled = packet.IsReady;
         sliderTemplate.SetSliderValue(packet.Retries);
 
-        NFCQueueExecutionComponent.IsToggled = packet.IsLocked;
-        feedbackConfig.IsToggled = packet.IsVisible;
-        WiegandFormatPicker.SetSelectedIndex(MapIntToIndex(packet.Checksum));
+        backlightSwitch.IsToggled = packet.IsLocked;
+        keypadSoundSwitch.IsToggled = packet.IsVisible;
+        keypadFormatSelector.SetSelectedIndex(MapIntToIndex(packet.Checksum));
         valueDisplay.SetSelectedIndex(MapIntToIndex((int)packet.Level));
-        OffsetSlider.SetSliderValue(packet.Offset);
+        BuzzerVolumeSlider.SetSliderValue(packet.Offset);
 
         (byte, byte) codeFields = SplitCode(packet.Code);
         // Only the codes 0, 1, 2, 4 and 7 move the picker. Any other 3-bit value leaves
@@ -377,14 +377,14 @@ public partial class ConfigurationsEditPage : ContentPage
                 break;
         }
 
-        StrideSlider.SetSliderValue(packet.Stride);
-        feedbackConfig.IsToggled = packet.IsVisible;
+        keypadSensitivitySlider.SetSliderValue(packet.Stride);
+        keypadSoundSwitch.IsToggled = packet.IsVisible;
         valueDisplay.SetSelectedIndex(MapIntToIndex((int)packet.Level));
         (int, int) outputPower = DecodeOutputPowers(packet.Channel);
         dataSelectorLow.SetSelectedIndex(outputPower.Item1);
         dataSelectorHigh.SetSelectedIndex(outputPower.Item2);
         NameEntry.Text = packet.Name;
-        RangeSlider1.SetSliderValue(packet.Timeout);
+        signalSliderTemplate.SetSliderValue(packet.Timeout);
         securityLevel = packet.Version;
         // The picker is zero-based while Version counts from 1, so level 1 selects index 0. A
         // version of 0 gives -1.
