@@ -9,10 +9,10 @@ public static class Configs
     {
         public static class Input
         {
-            public static byte www;
-            public static byte www2;
-            public static byte www3;
-            public static byte www4;
+            public static byte Input1;
+            public static byte Input2;
+            public static byte Input3;
+            public static byte Input4;
         }
     }
 }

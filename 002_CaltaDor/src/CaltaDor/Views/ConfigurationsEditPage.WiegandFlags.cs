@@ -95,10 +95,10 @@ public partial class ConfigurationsEditPage : ContentPage
     private async Task ProcessAsync()
     {
 
-        var g1 = DecodeFlags(Configs.Configurations.Input.www);
-        var g2 = DecodeFlags(Configs.Configurations.Input.www2);
-        var g3 = DecodeFlags(Configs.Configurations.Input.www3);
-        var g4 = DecodeFlags(Configs.Configurations.Input.www4);
+        var g1 = DecodeFlags(Configs.Configurations.Input.Input1);
+        var g2 = DecodeFlags(Configs.Configurations.Input.Input2);
+        var g3 = DecodeFlags(Configs.Configurations.Input.Input3);
+        var g4 = DecodeFlags(Configs.Configurations.Input.Input4);
 
         // SetInput takes all four channels first, then the four sense flags, then the four sense
         // types, so keep this order.

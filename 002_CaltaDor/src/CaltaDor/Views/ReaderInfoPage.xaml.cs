@@ -10,7 +10,7 @@ namespace CaltaDor.Views;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ReaderInfoPage : ContentPage
 {
-    private ProtocolPacket rp = null;
+    private ProtocolPacket editorConfiguration = null;
     private ProtocolPacket currentConfiguration;
 
     private const int READER_FW_UPDATE_PAGE = 0;
@@ -91,7 +91,7 @@ public partial class ReaderInfoPage : ContentPage
         }
     }
 
-    private void OnProtocolBoardLBLClicked(object sender, EventArgs e)
+    private void OnSettingsClicked(object sender, EventArgs e)
     {
         Xamarin.Forms.DependencyService.Get<IPageState>().SetEditMode("");
         var bluetoothMacaddress = "";
@@ -100,8 +100,9 @@ public partial class ReaderInfoPage : ContentPage
             bluetoothMacaddress = FormatMacAddress(currentConfiguration.Payload);
         }
 
-        // rp stays null until OnAppearing finds a state, so the editor can receive null here.
-        Application.Current.MainPage.Navigation.PushAsync(new ConfigurationsEditPage(rp, SerialNumberLabel.Text + " " + ProtocolLabel.Text, bluetoothMacaddress));
+        // editorConfiguration stays null until OnAppearing finds a state, so the editor can receive
+        // null here.
+        Application.Current.MainPage.Navigation.PushAsync(new ConfigurationsEditPage(editorConfiguration, SerialNumberLabel.Text + " " + ProtocolLabel.Text, bluetoothMacaddress));
     }
 
 
@@ -116,21 +117,21 @@ public partial class ReaderInfoPage : ContentPage
         Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(1);
         // The returned state object gets this page's configuration copied onto it, so the editor
         // sees current values.
-        var macAdd = Xamarin.Forms.DependencyService.Get<INfcSession>().Configuration();
+        var storedConfiguration = Xamarin.Forms.DependencyService.Get<INfcSession>().Configuration();
 
-        if (macAdd != null)
+        if (storedConfiguration != null)
         {
-            rp = macAdd;
-            rp.Payload = currentConfiguration.Payload;
-            rp.Signature = currentConfiguration.Signature;
-            rp.Label = currentConfiguration.Label;
-            rp.IsDirty = currentConfiguration.IsDirty;
-            rp.IsRemote = currentConfiguration.IsRemote;
-            rp.IsAsync = currentConfiguration.IsAsync;
-            rp.IsSealed = currentConfiguration.IsSealed;
-            rp.IsCompressed = currentConfiguration.IsCompressed;
-            rp.IsValid = currentConfiguration.IsValid;
-            rp.Status = currentConfiguration.Status;
+            editorConfiguration = storedConfiguration;
+            editorConfiguration.Payload = currentConfiguration.Payload;
+            editorConfiguration.Signature = currentConfiguration.Signature;
+            editorConfiguration.Label = currentConfiguration.Label;
+            editorConfiguration.IsDirty = currentConfiguration.IsDirty;
+            editorConfiguration.IsRemote = currentConfiguration.IsRemote;
+            editorConfiguration.IsAsync = currentConfiguration.IsAsync;
+            editorConfiguration.IsSealed = currentConfiguration.IsSealed;
+            editorConfiguration.IsCompressed = currentConfiguration.IsCompressed;
+            editorConfiguration.IsValid = currentConfiguration.IsValid;
+            editorConfiguration.Status = currentConfiguration.Status;
         }
 
         if (Device.RuntimePlatform == Device.Android)

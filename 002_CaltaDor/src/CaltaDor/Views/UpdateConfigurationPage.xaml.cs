@@ -113,7 +113,7 @@ public partial class UpdateConfigurationPage : ContentPage
                 canDismiss = true;
                 isDownloading = false;
 
-                var errorCodes = new List<string> { "255", "254", "253" };
+                var errorCodes = new List<string> { ((int)ResultCodes.ResultCode.Cancelled).ToString(), ((int)ResultCodes.ResultCode.TimedOut).ToString(), ((int)ResultCodes.ResultCode.Disconnected).ToString() };
 
                 // Only the three most recent log entries are checked, newest first; older error
                 // codes from earlier attempts are ignored. An empty log counts as a lost
@@ -157,7 +157,7 @@ public partial class UpdateConfigurationPage : ContentPage
         {
             canDismiss = true;
             DependencyService.Get<IPlatformService>().ShowEpcToast();
-            updageProgressView.IsVisible = false;
+            updateProgressView.IsVisible = false;
             Navigation.PopToRootAsync();
             return;
         }
@@ -176,7 +176,7 @@ public partial class UpdateConfigurationPage : ContentPage
         if (!isDownloading)
         {
             isDownloading = true;
-            updageProgressView.IsVisible = true;
+            updateProgressView.IsVisible = true;
             canDismiss = false;
             StartPolling();
             label_update_fw_header.Text = Strings.update_firmware_updating_title;
@@ -198,9 +198,7 @@ public partial class UpdateConfigurationPage : ContentPage
     void SelectConfigurationCFGFile(string text)
     {
         GetFilesList();
-        ConfigurationFile newSelectedFile = GetSelectedFile();
-
-        selectedFile = newSelectedFile;
+        selectedFile = GetSelectedFile();
 
         UpdateDeleteButton();
 
@@ -382,9 +380,9 @@ public partial class UpdateConfigurationPage : ContentPage
     /// Hides the overlay but leaves canDismiss unchanged, so an active polling chain keeps running
     /// until it detects a stall.
     /// </summary>
-    void CancelUpdageButton_Clicked(object sender, EventArgs e)
+    void CancelUpdateButton_Clicked(object sender, EventArgs e)
     {
-        updageProgressView.IsVisible = false;
+        updateProgressView.IsVisible = false;
         isDownloading = false;
         DependencyService.Get<INfcSession>().SetNfcMode(3);
     }
