@@ -77,9 +77,6 @@ public class QrCodeStore : IDataStore<ActivationRecord>
     public void Save()
     {
 
-        while (true)
-        {
-
             string jsonCodes = JsonConvert.SerializeObject(_QRCodes);
 
             try
@@ -90,8 +87,6 @@ public class QrCodeStore : IDataStore<ActivationRecord>
             catch
             {
             }
-            break;
-        }
 
 
     }

@@ -167,7 +167,7 @@ public partial class TitleBarView : ContentView {
         // are loaded.
         this.globalSettings = settingsReader.GetCustomSettings().Result;
 
-        this.TitleImageSource = (string)this.globalSettings.Value<string>("title_image_source");
+        this.TitleImageSource = this.globalSettings.Value<string>("title_image_source");
 
         this.UseCustomTitleBarProperty = true;
         this.title.HorizontalOptions = LayoutOptions.Center;

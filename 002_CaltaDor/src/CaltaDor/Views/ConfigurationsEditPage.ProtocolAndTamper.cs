@@ -60,7 +60,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 {
                     validationTriggerCounter += 1;
                     sensorSelectorOverlay.IsVisible = true;
-                    sensorSelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + sensorSelector.GetItemsSource()[(int)savedFlags.Item2];
+                    sensorSelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + sensorSelector.GetItemsSource()[savedFlags.Item2];
                     break;
                 }
         }
@@ -78,7 +78,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
                 {
                     validationTriggerCounter += 1;
                     flagSelectorBOverlay.IsVisible = true;
-                    flagSelectorBOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorB.GetItemsSource()[(int)savedFlags.Item1];
+                    flagSelectorBOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + flagSelectorB.GetItemsSource()[savedFlags.Item1];
                     break;
                 }
         }
