@@ -212,11 +212,11 @@ public class ProtocolPacket {
             switch(field) {
             // Numeric fields take only the first data byte, so values range 0 to 255. For example
             // the bytes 0x00 0x02 0x07 0x01 set Version to 7 and ignore the trailing 0x01.
-            case Tier.Basic: Version = data[0]; break;
+            case ConfigurationField.Basic: Version = data[0]; break;
             // The whole data is decoded as UTF-8, so a name can be up to 255 encoded bytes long.
-            case Tier.Standard: Name = System.Text.Encoding.UTF8.GetString(data); break;
-            case Tier.Premium: Length = data[0]; break;
-            case Tier.Enterprise: Timeout = data[0]; break;
+            case ConfigurationField.Standard: Name = System.Text.Encoding.UTF8.GetString(data); break;
+            case ConfigurationField.Premium: Length = data[0]; break;
+            case ConfigurationField.Enterprise: Timeout = data[0]; break;
             default:break;
             }
         }
@@ -226,14 +226,14 @@ public class ProtocolPacket {
     /// Reads one field as a tag byte, a size byte and then size bytes of data, and moves position
     /// past all of them. Size is one byte, so a field holds at most 255 bytes.
     /// </summary>
-    private (Tier, byte[]) ReadField(byte[] buffer, ref int position) {
-        var field = (Tier)buffer[position++];
+    private (ConfigurationField, byte[]) ReadField(byte[] buffer, ref int position) {
+        var field = (ConfigurationField)buffer[position++];
         var size = buffer[position++];
-        // A size of zero is allowed only for the Tier.Standard (name) field, which then yields the
+        // A size of zero is allowed only for the ConfigurationField.Standard (name) field, which then yields the
         // default name "Symeria" as in the constructor. Any other field with size zero throws
         // ArgumentException.
         if(size == 0) {
-            if(field != Tier.Standard)
+            if(field != ConfigurationField.Standard)
                 throw new ArgumentException();
             return (field, System.Text.Encoding.UTF8.GetBytes("Symeria"));
         }

@@ -42,10 +42,11 @@ public enum Level
     High = 3
 }
 /// <summary>
-/// Tier has no 0 member, so default(Tier) is not a named value; check with Enum.IsDefined before
+/// The tags of a configuration's TLV fields (version, name, length, timeout). There is no 0
+/// member, so default(ConfigurationField) is not a named value; check with Enum.IsDefined before
 /// trusting it.
 /// </summary>
-public enum Tier
+public enum ConfigurationField
 {
     Basic = 1,
     Standard = 2,
