@@ -5,8 +5,6 @@ using Android.Content;
 using Android.Bluetooth;
 using Android.OS;
 using SymeriaMobileCommunication;
-using Android.OS.Storage;
-using static Android.Bluetooth.BluetoothClass;
 using Xamarin.Essentials;
 
 [assembly: Xamarin.Forms.Dependency(typeof(BluetoothController))]
@@ -15,13 +13,13 @@ class BluetoothController : IBluetoothService
 {
     private Context context;
     private BluetoothManager bluetoothManager;
-    MobileCommunication Bluetooth;
+    MobileCommunication mobileCommunication;
     private BluetoothStateReceiver stateReceiver;
     public BluetoothController()
     {
         this.context = Android.App.Application.Context;
-        Bluetooth = new MobileCommunication();
-        this.bluetoothManager = (BluetoothManager)Android.App.Application.Context.GetSystemService("bluetooth");
+        mobileCommunication = new MobileCommunication();
+        this.bluetoothManager = (BluetoothManager)Android.App.Application.Context.GetSystemService(Context.BluetoothService);
         this.stateReceiver = new BluetoothStateReceiver();
         SetStateListening(true);
     }
@@ -38,7 +36,7 @@ class BluetoothController : IBluetoothService
         if (register)
         {
             this.context.RegisterReceiver(this.stateReceiver,
-                                         new IntentFilter("android.bluetooth.adapter.action.STATE_CHANGED"));
+                                         new IntentFilter(BluetoothAdapter.ActionStateChanged));
         }
         else
         {
@@ -70,16 +68,16 @@ class BluetoothController : IBluetoothService
     public void SendScannedIntent()
     {
         // The action must match ScanResultReceiver's intent filter, or no averages are reported.
-        Bluetooth.InitializeWithScanAction(this.context, 5, false, "fi.symeria.SYMERIA_CODER_SCANNED");
+        mobileCommunication.InitializeWithScanAction(this.context, 5, false, ScanIntents.ScannedIntentAction);
     }
 
     void IBluetoothService.SetScanning(bool enabled)
     {
-        Bluetooth.StartScan(enabled);
+        mobileCommunication.StartScan(enabled);
     }
 
     void IBluetoothService.SetScanning(bool enabled, string readerMac)
     {
-        Bluetooth.StartScanForReader(enabled, readerMac);
+        mobileCommunication.StartScanForReader(enabled, readerMac);
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Java.Util.Jar;
 using Xamarin.Essentials;
 
 public class BluetoothScanPermission : Xamarin.Essentials.Permissions.BasePlatformPermission

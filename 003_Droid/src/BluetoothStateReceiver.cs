@@ -14,7 +14,7 @@ public class BluetoothStateReceiver : BroadcastReceiver
 
         // The -1 default matches neither Off nor On, so a missing state extra falls through the
         // switch and nothing is sent.
-        var state = (int)intent.GetIntExtra(BluetoothAdapter.ExtraState, -1);
+        var state = intent.GetIntExtra(BluetoothAdapter.ExtraState, -1);
         switch (state)
         {
             // Only the settled Off and On states are handled; the TurningOn and TurningOff

@@ -18,7 +18,7 @@ public class FocusTintEntryRenderer : EntryRenderer
     /// </summary>
     void ChangeEditTextBackground(Android.Graphics.Color color)
     {
-        if ((int)global::Android.OS.Build.VERSION.SdkInt >= 21)
+        if (global::Android.OS.Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.Lollipop)
         {
             Control.BackgroundTintList = global::Android.Content.Res.ColorStateList.ValueOf(color);
         }
@@ -41,9 +41,9 @@ public class FocusTintEntryRenderer : EntryRenderer
 
             // Attached once, for the first element; a later element keeps the same native view and
             // its handler.
-            EditText.FocusChange += (object sender, AView.FocusChangeEventArgs al) =>
+            EditText.FocusChange += (object sender, AView.FocusChangeEventArgs args) =>
             {
-                if (al.HasFocus)
+                if (args.HasFocus)
                 {
                     // Blue while focused, grey again on blur.
                     ChangeEditTextBackground(Android.Graphics.Color.ParseColor("#4188FF"));

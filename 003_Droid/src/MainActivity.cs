@@ -15,7 +15,6 @@ using Plugin.CurrentActivity;
 using Android.Nfc;
 using Android.Nfc.Tech;
 using Android.Database;
-using Android.Webkit;
 using FFImageLoading.Forms.Platform;
 using Resource = CaltaDor.Droid.Resource;
 using CaltaDor;
@@ -32,22 +31,22 @@ using CaltaDor;
 		  DataScheme = "idescoder")]
 public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity
 {
-	static readonly int pickImageId = 1000;
-	static readonly int getTheFirmwareImagePathId = 3456;
-	static readonly int getTheConfigurationFilePathId = 2000;
+	static readonly int PickQrImageRequestCode = 1000;
+	static readonly int PickFirmwareFileRequestCode = 3456;
+	static readonly int PickConfigurationFileRequestCode = 2000;
 	Android.Graphics.Bitmap bitmapQr;
 	public bool IsAboutPage;
 	public bool IsQrCodesListPage;
 	public bool IsConfigurationsListPage;
 	QrCodeListViewModel galleryScanRequest;
-	ScanResultReceiver myBroadcastReceiver;
+	ScanResultReceiver scanResultReceiver;
 	NfcStateReceiver nfcStateReceiver;
 
 	//Gets the file path from Uri
-	string GetPathToImage(Android.Net.Uri uri)
+	string GetPathFromUri(Android.Net.Uri uri)
 	{
 
-		bool isKitKat = (int)Build.VERSION.SdkInt >= 19;
+		bool isKitKat = Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat;
 
 		if (isKitKat && Android.Provider.DocumentsContract.IsDocumentUri(this, uri))
 		{
@@ -99,7 +98,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 			}
 			else if (IsMediaDocument(uri))
 			{
-				//This will get us to the image media data
+				//This will get us to the image nfcSession data
 				string docId = Android.Provider.DocumentsContract.GetDocumentId(uri);
 				string[] split = docId.Split(new char[] { ':' });
 				string docType = split[0];
@@ -181,7 +180,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	public static bool IsMediaDocument(Android.Net.Uri uri)
 	{
-		return "com.android.providers.media.documents".Equals(uri.Authority);
+		return "com.android.providers.nfcSession.documents".Equals(uri.Authority);
 	}
 
 	public static bool IsDownloadsDocument(Android.Net.Uri uri)
@@ -210,14 +209,14 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	{
 		// FFImageLoading is set up before base.OnCreate and LoadApplication so cached image views
 		// can be rendered from the first page onward.
-		CachedImageRenderer.Init(true); //<====  need to pass true here
+		CachedImageRenderer.Init(true);
 
 		TabLayoutResource = Resource.Layout.Tabbar;
 		ToolbarResource = Resource.Layout.Toolbar;
 		base.OnCreate(savedInstanceState);
 
-		// CrossCurrentActivity has to be set up before line 207 reads the current Activity's
-		// Window from it.
+		// CrossCurrentActivity has to be set up before the current Activity's Window is read from
+		// it below.
 		CrossCurrentActivity.Current.Init(this, savedInstanceState);
 		global::Xamarin.Forms.Forms.SetFlags("CollectionView_Experimental");
 		Xamarin.Essentials.Platform.Init(this, savedInstanceState);
@@ -245,8 +244,8 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 			}
 		}
 
-		myBroadcastReceiver = new ScanResultReceiver();
-		RegisterReceiver(myBroadcastReceiver, new IntentFilter("fi.symeria.SYMERIA_CODER_SCANNED"));
+		scanResultReceiver = new ScanResultReceiver();
+		RegisterReceiver(scanResultReceiver, new IntentFilter(ScanIntents.ScannedIntentAction));
 
 		MessagingCenter.Subscribe<string>(this, "SelectFileFromFileExplorer", (sender) => {
 			SelectFirmwareBinFile(sender);
@@ -257,19 +256,19 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		}, null);
 
 		MessagingCenter.Subscribe<QrCodeListViewModel>(this, "ScanQrCodeFromGallery", (sender) => {
-			PickScanQrCodeFromGallery(sender);
+			PickQrCodeFromGallery(sender);
 		}, null);
 
 		MessagingCenter.Subscribe<string>(this, "IsAboutPage", (sender) => {
-			SendAboutPageStatus(sender);
+			SetAboutPageStatus(sender);
 		}, null);
 
 		MessagingCenter.Subscribe<string>(this, "IsQRCodesListPage", (sender) => {
-			SendQRCodesListPageStatus(sender);
+			SetQrCodesListPageStatus(sender);
 		}, null);
 
 		MessagingCenter.Subscribe<string>(this, "IsConfigurationsListPage", (sender) => {
-			SendConfigurationsListPageStatus(sender);
+			SetConfigurationsListPageStatus(sender);
 		}, null);
 
 		//check Nfc adapter 
@@ -277,7 +276,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 		//Register receiver to detect when nfc changes OFF - ON in device settings and send it to pages
 		IntentFilter filter = new IntentFilter(NfcAdapter.ActionAdapterStateChanged);
-		// Unregistered in OnDestroy, like myBroadcastReceiver.
+		// Unregistered in OnDestroy, like scanResultReceiver.
 		nfcStateReceiver = new NfcStateReceiver();
 		RegisterReceiver(nfcStateReceiver, filter);
 	}
@@ -312,17 +311,17 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		if (tag == null)
 			return;
 
-		INfcSession media = DependencyService.Get<INfcSession>();
-		switch (media.NfcMode())
+		INfcSession nfcSession = DependencyService.Get<INfcSession>();
+		switch (nfcSession.NfcMode())
 		{
 			case 1:
 				ReadReader(tag);
 				break;
 			case 2:
-				WriteConfiguration(tag, media.Configuration());
+				WriteConfiguration(tag, nfcSession.Configuration());
 				break;
 			case 3:
-				TransferFile(tag, media.FileUri());
+				TransferFile(tag, nfcSession.FileUri());
 				break;
 			case 4:
 				ReadTamperLiveValue(tag);
@@ -447,10 +446,10 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	{
 		try
 		{
-			UnregisterReceiver(myBroadcastReceiver);
+			UnregisterReceiver(scanResultReceiver);
 			UnregisterReceiver(nfcStateReceiver);
 		}
-		catch (Exception e)
+		catch
 		{
 
 		}
@@ -471,11 +470,11 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	bool GetNfcAdapterStatus()
 	{
 
-		NfcAdapter mNfcAdapter = NfcAdapter.GetDefaultAdapter(this);
+		NfcAdapter nfcAdapter = NfcAdapter.GetDefaultAdapter(this);
 
-		if (mNfcAdapter != null)
+		if (nfcAdapter != null)
 		{
-			if (mNfcAdapter.IsEnabled) //Turn On this for checking NFC - ON or OFF
+			if (nfcAdapter.IsEnabled) //Turn On this for checking NFC - ON or OFF
 			{
 				return true;
 			}
@@ -493,7 +492,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		}
 	}
 
-	private string GetDataFromImage()
+	private string DecodeQrCode()
 	{
 		string resultContentText = "blank";
 		ZXing.BitmapLuminanceSource bitmapLuminance = new ZXing.BitmapLuminanceSource(bitmapQr);
@@ -543,7 +542,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
 	{
-		if (requestCode == pickImageId)
+		if (requestCode == PickQrImageRequestCode)
 		{
 			if ((resultCode == Result.Ok) && (data != null))
 			{
@@ -551,7 +550,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 				Android.Net.Uri dataUri = data.Data;
 
 				//Check which android version
-				if ((int)Android.OS.Build.VERSION.SdkInt > 27)
+				if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.P)
 				{
 					var source = Android.Graphics.ImageDecoder.CreateSource(ContentResolver, dataUri);
 					// The decoded bitmap is copied into a mutable RgbaF16 bitmap because ZXing's
@@ -564,7 +563,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 					bitmapQr = Android.Provider.MediaStore.Images.Media.GetBitmap(this.ContentResolver, dataUri);
 				}
 
-				string qrCodeText = GetDataFromImage();
+				string qrCodeText = DecodeQrCode();
 				Xamarin.Forms.Application.Current.MainPage = new AppShell();
 				if (qrCodeText != null)
 					MessagingCenter.Send<string>(qrCodeText, "QRCodePickedFromGallery");
@@ -572,7 +571,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 			}
 		}
 
-		if (requestCode == getTheFirmwareImagePathId)
+		if (requestCode == PickFirmwareFileRequestCode)
 		{
 			if ((resultCode == Result.Ok) && (data != null))
 			{
@@ -587,7 +586,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 				}
 
 				//Reading a copy of the file is required in android because the original one cannot be opened directly
-				string fileName = GetFileName(GetPathToImage(dataUri));
+				string fileName = GetFileName(GetPathFromUri(dataUri));
 				// Files picked through the document picker can come back with a name containing
 				// "msf:" instead of the real file name, so those names are accepted here even
 				// though the extension cannot be checked.
@@ -604,12 +603,12 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 					return;
 				}
 
-				ShowInfoPopup("bin");
+				ShowWrongFileToast("bin");
 				return;
 			}
 		}
 
-		if (requestCode == getTheConfigurationFilePathId)
+		if (requestCode == PickConfigurationFileRequestCode)
 		{
 			if ((resultCode == Result.Ok) && (data != null))
 			{
@@ -622,7 +621,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 				}
 
 				//Reading a copy of the file is required in android because the original one cannot be opened directly
-				string fileName = GetFileName(GetPathToImage(dataUri));
+				string fileName = GetFileName(GetPathFromUri(dataUri));
 				// Same rule as for firmware: a ".cfg" name passes, and so does an "msf:" name
 				// whose extension cannot be seen.
 				if (fileName.EndsWith(".cfg") || fileName.Contains("msf:"))
@@ -636,7 +635,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 					return;
 				}
 
-				ShowInfoPopup("cfg");
+				ShowWrongFileToast("cfg");
 			}
 		}
 	}
@@ -646,10 +645,10 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 	/// <summary>
 	/// Stores a copy of the file in a folder of the app's external files directory
 	/// </summary>
-	/// <param name="StrImage">file name of the copy</param>
+	/// <param name="fileName">file name of the copy</param>
 	/// <param name="file">file content</param>
-	/// <param name="cacheDirectory">Destination folder</param> 
-	public void SaveStreamToFile(string StrImage, MemoryStream file, string cacheDirectory)
+	/// <param name="folderName">Destination folder</param> 
+	public void SaveStreamToFile(string fileName, MemoryStream file, string folderName)
 	{
 		try
 		{
@@ -658,31 +657,31 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 			// Mkdir creates only the last folder and returns false if it already exists.
 			// GetExternalFilesDir has already created the parent.
-			var ForderCache = new Java.IO.File(dir + cacheDirectory);
-			ForderCache.Mkdir();
-			var urlFile = new Java.IO.File(ForderCache, StrImage);
+			var folder = new Java.IO.File(dir + folderName);
+			folder.Mkdir();
+			var copy = new Java.IO.File(folder, fileName);
 			// An older copy with the same name is removed first, so the new copy replaces it.
-			if (urlFile.Exists())
+			if (copy.Exists())
 			{
-				urlFile.Delete();
+				copy.Delete();
 			}
 
 			//Writes the copied byte array into the newly created file
-			var fileOutMemory = new Java.IO.FileOutputStream(urlFile);
-			fileOutMemory.Write(file.ToArray());
-			fileOutMemory.Flush();
-			fileOutMemory.Close();
+			var output = new Java.IO.FileOutputStream(copy);
+			output.Write(file.ToArray());
+			output.Flush();
+			output.Close();
 		}
-		catch (Exception ex)
+		catch
 		{
 
 		}
 	}
 
-	public byte[] ReadUriBytes(Android.Net.Uri selectedImage)
+	public byte[] ReadUriBytes(Android.Net.Uri uri)
 	{
 		// The whole content is held in memory, so its size is limited by available memory.
-		using Stream stream = ContentResolver.OpenInputStream(selectedImage);
+		using Stream stream = ContentResolver.OpenInputStream(uri);
 		byte[] bytes;
 		using (var ms = new MemoryStream())
 		{
@@ -751,12 +750,12 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	#endregion
 
-	public void ShowInfoPopup(string pickerType)
+	public void ShowWrongFileToast(string fileType)
 	{
 		LayoutInflater inflater = LayoutInflater.From(Android.App.Application.Context);
 		Android.Views.View layout;
 		// Any value other than "cfg" shows the firmware (bin) notice.
-		if (pickerType == "cfg")
+		if (fileType == "cfg")
 		{
 			layout = inflater.Inflate(Resource.Layout.notification, null);
 		}
@@ -782,39 +781,39 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 	}
 
-	private async void SelectFirmwareBinFile(string p_Arg)
+	private async void SelectFirmwareBinFile(string value)
 	{
 		// The activity's own Intent property is replaced here, so after any picker has been
 		// opened, Intent no longer holds the link that started the activity.
 		Intent = new Intent();
 		Intent.SetAction(Intent.ActionOpenDocument);
 		Intent.SetDataAndType(Android.Net.Uri.Parse("/document/primary/Download/"), "*/*");
-		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select Firmware File"), getTheFirmwareImagePathId);
+		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select Firmware File"), PickFirmwareFileRequestCode);
 	}
 
-	private void SelectConfigurationCFGFile(string p_Arg)
+	private void SelectConfigurationCFGFile(string value)
 	{
 		Intent = new Intent();
 		Intent.SetAction(Intent.ActionOpenDocument);
 		Intent.SetDataAndType(Android.Net.Uri.Parse("/document/primary/Download/"), "*/*");
-		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select CFG File"), getTheConfigurationFilePathId);
+		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select CFG File"), PickConfigurationFileRequestCode);
 	}
 
-	private void PickScanQrCodeFromGallery(QrCodeListViewModel p_ai)
+	private void PickQrCodeFromGallery(QrCodeListViewModel request)
 	{
 		// The request is kept until the picked image returns to OnActivityResult.
-		galleryScanRequest = p_ai;
+		galleryScanRequest = request;
 		//Pick a file from the gallery and open specific types of files
 		Intent = new Intent();
 		Intent.SetType("image/*"); //image types that are accepted
 		Intent.SetAction(Android.Content.Intent.ActionGetContent);
-		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select Picture"), pickImageId);
+		this.StartActivityForResult(Intent.CreateChooser(Intent, "Select Picture"), PickQrImageRequestCode);
 	}
 
-	private void SendAboutPageStatus(string p_Arg)
+	private void SetAboutPageStatus(string value)
 	{
 		// Only the exact string "true" sets the flag. Any other value, including null, clears it.
-		if (p_Arg == "true")
+		if (value == "true")
 		{
 			IsAboutPage = true;
 		}
@@ -824,9 +823,9 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		}
 	}
 
-	private void SendQRCodesListPageStatus(string p_Arg)
+	private void SetQrCodesListPageStatus(string value)
 	{
-		if (p_Arg == "true")
+		if (value == "true")
 		{
 			IsQrCodesListPage = true;
 		}
@@ -836,9 +835,9 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 		}
 	}
 
-	private void SendConfigurationsListPageStatus(string p_Arg)
+	private void SetConfigurationsListPageStatus(string value)
 	{
-		if (p_Arg == "true")
+		if (value == "true")
 		{
 			IsConfigurationsListPage = true;
 		}

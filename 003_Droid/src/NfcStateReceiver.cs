@@ -3,11 +3,9 @@ using Android.Content;
 
 using Android.Nfc;
 
-#region NewPage
 using System;
 
 using Xamarin.Forms;
-#endregion
 
 
 

@@ -18,7 +18,7 @@ class PlatformHelper : IPlatformService
     public void ApplyNavigationBarColor(string color)
     {
         // Navigation and status bar colours need API 21; older devices keep their default bars.
-        if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+        if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
         {
             var window = CrossCurrentActivity.Current.Activity.Window;
 
@@ -33,7 +33,7 @@ class PlatformHelper : IPlatformService
     }
     public void ApplyStatusBarColor(string color)
     {
-        if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+        if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
         {
             var window = CrossCurrentActivity.Current.Activity.Window;
 
@@ -48,7 +48,7 @@ class PlatformHelper : IPlatformService
         var activity = CrossCurrentActivity.Current.Activity;
 
         // Light status bar icons need API 23; below that the call changes nothing.
-        if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+        if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.M)
         {
             // Assigning the whole value replaces any other system UI flags set earlier, not just
             // the light flag.
@@ -68,10 +68,10 @@ class PlatformHelper : IPlatformService
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
         // Inflated with no parent because a toast view is not attached to an activity layout.
-        Android.Views.View vegView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toastsuccess_symeria, null);
+        Android.Views.View toastView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toastsuccess_symeria, null);
 
         var toast = new Toast(Android.App.Application.Context);
-        toast.View = vegView;
+        toast.View = toastView;
         toast.Duration = ToastLength.Long;
         toast.SetGravity(GravityFlags.Bottom, 0, 0);
         toast.Show();
@@ -79,10 +79,10 @@ class PlatformHelper : IPlatformService
     public void ShowFailedToast()
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
-        Android.Views.View vegView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toastfaild_symeria, null);
+        Android.Views.View toastView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toastfaild_symeria, null);
 
         var toast = new Toast(Android.App.Application.Context);
-        toast.View = vegView;
+        toast.View = toastView;
         toast.Duration = ToastLength.Long;
         toast.SetGravity(GravityFlags.Bottom, 0, 0);
         toast.Show();
@@ -90,10 +90,10 @@ class PlatformHelper : IPlatformService
     public void ShowEpcToast()
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
-        Android.Views.View vegView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toaste_epc, null);
+        Android.Views.View toastView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toaste_epc, null);
 
         var toast = new Toast(Android.App.Application.Context);
-        toast.View = vegView;
+        toast.View = toastView;
         toast.Duration = ToastLength.Long;
         toast.SetGravity(GravityFlags.Bottom, 0, 0);
         toast.Show();
@@ -101,10 +101,10 @@ class PlatformHelper : IPlatformService
     public void ShowEpcSameToast()
     {
         LayoutInflater inflater = (LayoutInflater)Android.App.Application.Context.GetSystemService(Context.LayoutInflaterService);
-        Android.Views.View vegView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toaste_epc_same, null);
+        Android.Views.View toastView = inflater.Inflate(CaltaDor.Droid.Resource.Layout.toaste_epc_same, null);
 
         var toast = new Toast(Android.App.Application.Context);
-        toast.View = vegView;
+        toast.View = toastView;
         toast.Duration = ToastLength.Long;
         toast.SetGravity(GravityFlags.Bottom, 0, 0);
         toast.Show();

@@ -16,7 +16,7 @@ using Xamarin.Forms;
 /// exported, so only this app's broadcasts arrive.
 /// </summary>
 [BroadcastReceiver(Enabled = true, Exported = false)]
-[IntentFilter(new[] { "fi.symeria.SYMERIA_CODER_SCANNED" })]
+[IntentFilter(new[] { ScanIntents.ScannedIntentAction })]
 public class ScanResultReceiver : BroadcastReceiver
 {
     List<int> RSSIList = new List<int>();
