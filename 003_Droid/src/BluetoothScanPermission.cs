@@ -12,10 +12,10 @@ public class BluetoothScanPermission : Xamarin.Essentials.Permissions.BasePlatfo
     {
         get
         {
-            var storage = new List<(string androidPermission, bool isRuntime)>();
-            storage.Add((Android.Manifest.Permission.BluetoothScan, true));
-            storage.Add((Android.Manifest.Permission.BluetoothConnect, true));
-            return storage.ToArray();
+            var permissions = new List<(string androidPermission, bool isRuntime)>();
+            permissions.Add((Android.Manifest.Permission.BluetoothScan, true));
+            permissions.Add((Android.Manifest.Permission.BluetoothConnect, true));
+            return permissions.ToArray();
         }
     }
 }

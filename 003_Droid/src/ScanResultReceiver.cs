@@ -19,74 +19,74 @@ using Xamarin.Forms;
 [IntentFilter(new[] { ScanIntents.ScannedIntentAction })]
 public class ScanResultReceiver : BroadcastReceiver
 {
-    List<int> RSSIList = new List<int>();
+    List<int> rssiSamples = new List<int>();
 
-    Thread TimerThread;
-    static int counter;
-    static readonly int SampleSize;
-    static bool hasRead;
-    static bool signalSend;
+    Thread signalMonitor;
+    static int silentChecks;
+    static readonly int SilentChecksBeforeSignalOff;
+    static bool heardSinceLastCheck;
+    static bool signalOffSent;
     static ScanResultReceiver()
     {
-        counter = 0;
-        SampleSize = 5;
-        hasRead = false;
-        signalSend = false;
+        silentChecks = 0;
+        SilentChecksBeforeSignalOff = 5;
+        heardSinceLastCheck = false;
+        signalOffSent = false;
     }
 
-    override public void OnReceive(Context context, Intent intent)
+    public override void OnReceive(Context context, Intent intent)
     {
         int rssi;
-        int TagHistoryRSSI;
+        int averageRssi;
 
 
         // An RSSI of 0 is treated as no reading and is not counted.
         rssi = intent.GetIntExtra("ScannedRssi", 0); // Beacon RSSI
         if (rssi == 0)
             return;
-        RSSIList.Add(rssi);
-        hasRead = true;
+        rssiSamples.Add(rssi);
+        heardSinceLastCheck = true;
         // Averages only once 16 samples have arrived, to smooth single readings.
-        if (RSSIList.Count <= 15)
+        if (rssiSamples.Count <= 15)
             return;
         // The monitor thread exits after reporting signal loss, so it is restarted by the next
         // full batch.
-        if (TimerThread == null || !TimerThread.IsAlive)
+        if (signalMonitor == null || !signalMonitor.IsAlive)
         {
-            TimerThread = new Thread(new ThreadStart(SignalMonitoring));
-            TimerThread.Start();
+            signalMonitor = new Thread(new ThreadStart(SignalMonitoring));
+            signalMonitor.Start();
         }
         // The signal is back after a SignalOFF report, so the connection flag is reset once.
-        if (signalSend)
+        if (signalOffSent)
         {
             AppState.READER_CONNECTION = false;
-            signalSend = false;
+            signalOffSent = false;
         }
         // The cast truncates toward zero, e.g. an average of -70.6 is sent as -70.
-        TagHistoryRSSI = (int)RSSIList.Average();
-        MessagingCenter.Send(TagHistoryRSSI.ToString(), "ScannedReader");
-        RSSIList.Clear();
+        averageRssi = (int)rssiSamples.Average();
+        MessagingCenter.Send(averageRssi.ToString(), "ScannedReader");
+        rssiSamples.Clear();
     }
 
     static void SignalMonitoring()
     {
         // Stops after 5 consecutive one-second checks with no new reading; any reading resets the
         // count.
-        while (counter < SampleSize)
+        while (silentChecks < SilentChecksBeforeSignalOff)
         {
             Thread.Sleep(1000);
-            if (hasRead)
+            if (heardSinceLastCheck)
             {
-                counter = 0;
-                hasRead = false;
+                silentChecks = 0;
+                heardSinceLastCheck = false;
             }
             else
             {
-                counter++;
+                silentChecks++;
             }
         }
         MessagingCenter.Send("", "SignalOFF");
-        signalSend = true;
-        counter = 0;
+        signalOffSent = true;
+        silentChecks = 0;
     }
 }
