@@ -30,7 +30,7 @@ public class ConfigurationEditorTests
     {
         using var device = new Device();
         string osdp = Device.Last(device.Run(Editor(Tag(device, Osdp))));
-        foreach (string shown in new[] { "page ConfigurationsEditPage", "label ConfigHeaderTitle: OSDP", "entry inputEntry: 3", "picker paritySelector: Secure mode",
+        foreach (string shown in new[] { "page ConfigurationsEditPage", "label ConfigHeaderTitle: OSDP", "entry readerAddressEntry: 3", "picker secureChannelSelector: Secure mode",
             "entry NameEntry: Door 1", "slider customSlider: 70", "label signalValueLabel: -70dBm ≈ 60cm", "entry RereadDelayEntry: 5", "view BuzzerVolumeSection",
             "switch TamperDetectionSwitch: on", "entry valueEntry: 40", "picker backlightColorSelector: Green", "switch backlightSwitch: on", "view KeypadSection" })
             Assert.Contains(shown, osdp);
@@ -43,7 +43,7 @@ public class ConfigurationEditorTests
             "entry NameEntry: Gate", "switch TamperDetectionSwitch: off" })
             Assert.Contains(shown, wiegand);
         Assert.DoesNotContain("ProtocolSection", wiegand);
-        Assert.DoesNotContain("_02_FileEditor", wiegand);
+        Assert.DoesNotContain("BleThresholdSection", wiegand);
         Assert.DoesNotContain("BuzzerVolumeSection", wiegand);
         Assert.DoesNotContain("ConfigChangesIndicator", wiegand);
 
@@ -57,11 +57,11 @@ public class ConfigurationEditorTests
     public void ChangesShowTheCountAndThePreviousValue()
     {
         using var device = new Device();
-        string[] osdp = Screens(device.Run(Editor(Tag(device, Osdp), "select paritySelector Installation mode", "tap ReaderAddressArrowRight",
+        string[] osdp = Screens(device.Run(Editor(Tag(device, Osdp), "select secureChannelSelector Installation mode", "tap ReaderAddressArrowRight",
             "slide signalSliderTemplate 95", "toggle backlightSwitch", "type valueEntry 300", "tap TamperDetectionSwitchArrowRight")));
 
-        Assert.Contains("label paritySelectorOverlayLabel: Previous SelectionSecure mode", osdp[1]);
-        Assert.Contains("label inputEntryOverlayLabel: Previous Value:3", osdp[2]);
+        Assert.Contains("label secureChannelSelectorOverlayLabel: Previous SelectionSecure mode", osdp[1]);
+        Assert.Contains("label readerAddressEntryOverlayLabel: Previous Value:3", osdp[2]);
         Assert.Contains("ConfigChangesIndicator:  2Value Changes", osdp[2]);
         Assert.Contains("label signalValueLabel: -95dBm ≈ 11m", osdp[3]);
         Assert.Contains("label thresholdPreviousLabel: Previous Value:-70dBm", osdp[3]);
@@ -88,7 +88,7 @@ public class ConfigurationEditorTests
         using var device = new Device();
         string tag = Tag(device, Osdp);
         string output = device.Run(Editor(tag, "type NameEntry Front", "slide signalSliderTemplate 90", "tap RereadDelayArrowRight",
-            "select paritySelector Installation mode", "toggle TamperDetectionSwitch", "tap Save", "wait 3000", "tag " + tag, "wait 1000", "back"));
+            "select secureChannelSelector Installation mode", "toggle TamperDetectionSwitch", "tap Save", "wait 3000", "tag " + tag, "wait 1000", "back"));
 
         // Version 2, name "Front", length 6, timeout 90, as AccountStore.Serialize makes them.
         Assert.Equal("010102020546726F6E7403010604015A", File.ReadAllLines(tag)[4]);
@@ -116,9 +116,9 @@ public class ConfigurationEditorTests
         Assert.Contains("label: Back", load[1]);
         Assert.Contains("page ConfigurationsEditPage", load[2]);
         Assert.Contains("entry NameEntry: Lobby", load[2]);
-        Assert.Contains("entry inputEntry: 12", load[2]);
+        Assert.Contains("entry readerAddressEntry: 12", load[2]);
         Assert.Contains("entry valueEntry: 99", load[2]);
-        Assert.Contains("label inputEntryOverlayLabel: Previous Value:3", load[2]);
+        Assert.Contains("label readerAddressEntryOverlayLabel: Previous Value:3", load[2]);
 
         Assert.Contains("alert: Delete Configuration", Screens(device.Run(Editor(tag, "tap Load", "tap Back", "tap Remove", "tap Yes")))[3]);
         string list = Device.Last(device.Run(Editor(tag, "tap Load")));
@@ -133,14 +133,14 @@ public class ConfigurationEditorTests
         string tag = Tag(device, Osdp);
         string[] screens = Screens(device.Run(Editor(tag, "tap SHOW", "wait 3000", "tag " + tag, "wait 1000", "tap liveValueButton", "tap SHOW", "tap Cancel")));
 
-        Assert.Contains("view editPanel", screens[1]);
-        Assert.Contains("label valueLabel: 128", screens[4]);
+        Assert.Contains("view liveValuePanel", screens[1]);
+        Assert.Contains("label liveValueLabel: 128", screens[4]);
         Assert.Contains("slider liveValueSlider: 0.5", screens[4]);
         Assert.Contains("button liveValueButton: Save (128)", screens[4]);
-        Assert.DoesNotContain("view editPanel", screens[5]);
+        Assert.DoesNotContain("view liveValuePanel", screens[5]);
         Assert.Contains("entry valueEntry: 128", screens[5]);
-        Assert.Contains("view editPanel", screens[6]);
-        Assert.DoesNotContain("view editPanel", screens[7]);
+        Assert.Contains("view liveValuePanel", screens[6]);
+        Assert.DoesNotContain("view liveValuePanel", screens[7]);
     }
 
     [Fact]

@@ -19,27 +19,27 @@ public partial class ConfigurationsEditPage : ContentPage
     ProtocolPacket configuration;
     ProtocolPacket configurationModel;
     // The reader's Bluetooth MAC ("" without Bluetooth).
-    string pendingSelection;
+    string readerMac;
     // The protocol label ("OSDPv2", "ATS" or "Wiegand") and the NFC mode kept while the live value editor is open.
-    string savedValue;
-    int savedValue2;
+    string protocolLabel;
+    int savedNfcMode;
     int securityLevel;
     string pageMode;
-    List<string> radioStringList;
-    bool IsGoSignalViewOn;
+    List<string> bleModes;
+    bool isRssiShown;
     readonly ScreenLogger screenLogger = new ScreenLogger(nameof(ConfigurationsEditPage));
 
     void InitializeView()
     {
         InitializeComponent();
         // ItemPicker and the switches below have no event the XAML can name.
-        paritySelector.AddSelectionChanged(OnPageAppearing);
+        secureChannelSelector.AddSelectionChanged(OnPageAppearing);
         sensorSelector.AddSelectionChanged(OnPageAppearing);
         flagSelectorA.AddSelectionChanged(OnPageAppearing);
         flagSelectorB.AddSelectionChanged(OnPageAppearing);
         flagSelectorC.AddSelectionChanged(OnPageAppearing);
         // Compared once the text change is done, so a packet being applied is compared whole.
-        inputEntry.TextChanged += (sender, e) => Device.BeginInvokeOnMainThread(() => RefreshSettingsSummary());
+        readerAddressEntry.TextChanged += (sender, e) => Device.BeginInvokeOnMainThread(() => RefreshSettingsSummary());
         enableSwitch.Toggled += (sender, e) => RefreshSettingsSummary();
         backlightColorSelector.AddSelectionChanged((sender, e) => RefreshSettingsSummary(""));
         backlightSwitch.Toggled += (sender, e) => RefreshSettingsSummary("");
@@ -91,24 +91,24 @@ public partial class ConfigurationsEditPage : ContentPage
         packet.Length = length;
         packet.Name = NameEntry.Text;
         packet.Timeout = (int)signalSliderTemplate.GetSliderValue();
-        int.TryParse(inputEntry.Text, out int priority);
+        int.TryParse(readerAddressEntry.Text, out int priority);
         packet.Priority = priority;
-        packet.IsEnabled = paritySelector.GetSelectedIndex() == 1;
+        packet.IsEnabled = secureChannelSelector.GetSelectedIndex() == 1;
         int.TryParse(valueEntry.Text, out int mask);
         packet.Mask = mask;
         packet.IsHidden = TamperDetectionSwitch.IsToggled;
         packet.Kind = (ProtocolPacket.PacketKind)Index(backlightColorSelector);
-        packet.IsReady = enabledSwitch.IsToggled;
-        packet.Retries = (int)sliderTemplate.GetSliderValue();
+        packet.IsReady = backlightConstantSwitch.IsToggled;
+        packet.Retries = (int)backlightTimeSlider.GetSliderValue();
         packet.IsLocked = backlightSwitch.IsToggled;
         packet.IsVisible = keypadSoundSwitch.IsToggled;
         packet.Checksum = MapIndexToInt(Index(keypadFormatSelector));
-        packet.Level = (ProtocolPacket.PacketLevel)MapIndexToInt(Index(valueDisplay));
+        packet.Level = (ProtocolPacket.PacketLevel)MapIndexToInt(Index(bleModeSelector));
         packet.Offset = (int)BuzzerVolumeSlider.GetSliderValue();
         packet.Code = (byte)(MapIndexToByte(Index(flagSelectorA)) << 5 | MapIndexToByte(Index(flagSelectorC)) << 2);
         packet.Stride = (int)keypadSensitivitySlider.GetSliderValue();
         packet.Channel = (byte)(Index(dataSelectorLow) | Index(dataSelectorHigh) << 4);
-        packet.Version = Index(baudSelector) + 1;
+        packet.Version = Index(bleSecurityLevelSelector) + 1;
         // The packed form of DecodeFlags: top bit set, sense in bit 6, type in bits 3-5, channel in bits 0-2.
         packet.Tag = (byte)(0x80 | (enableSwitch.IsToggled ? 0x40 : 0) | Index(sensorSelector) << 3 | Index(flagSelectorB));
 

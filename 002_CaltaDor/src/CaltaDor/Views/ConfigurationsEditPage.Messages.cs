@@ -29,12 +29,12 @@ public partial class ConfigurationsEditPage : ContentPage
     {
         // Swaps the labels only on the first reading after the status label was shown, so later
         // readings just update the text and slider.
-        if (!IsGoSignalViewOn)
+        if (!isRssiShown)
         {
             rssiSlider.IsVisible = true;
             rssiLabel.IsVisible = true;
             signalStatusLabel.IsVisible = false;
-            IsGoSignalViewOn = true;
+            isRssiShown = true;
         }
         rssiLabel.Text = Strings.realtime_rssi + ": " + rssi;
         // Maps an RSSI string to the 0..1 slider range: -55 gives 0 and -120 gives 1, and values
@@ -47,11 +47,11 @@ public partial class ConfigurationsEditPage : ContentPage
         rssiSlider.IsVisible = false;
         rssiLabel.IsVisible = false;
         signalStatusLabel.IsVisible = true;
-        IsGoSignalViewOn = false;
+        isRssiShown = false;
     }
     void StartSignalMonitor(string status)
     {
-        DependencyService.Get<IBluetoothService>().SetScanning(true, pendingSelection);
+        DependencyService.Get<IBluetoothService>().SetScanning(true, readerMac);
     }
     void DispatchSignalOff(string status)
     {
@@ -64,7 +64,7 @@ public partial class ConfigurationsEditPage : ContentPage
         rssiLabel.IsVisible = false;
         signalStatusLabel.Text = Strings.signal_off;
         signalStatusLabel.IsVisible = true;
-        IsGoSignalViewOn = false;
+        isRssiShown = false;
     }
     void ReloadOnChange(string status)
     {
@@ -72,7 +72,7 @@ public partial class ConfigurationsEditPage : ContentPage
     }
     void ShowLiveTamperValue(string tamperLabel)
     {
-        valueLabel.Text = tamperLabel;
+        liveValueLabel.Text = tamperLabel;
         // Scales a 0..255 reading to 0..1, so 255 gives 1.0 and 128 gives about 0.5. double.Parse
         // throws on non-numeric text.
         var tamperNumber = double.Parse(tamperLabel) / 255;

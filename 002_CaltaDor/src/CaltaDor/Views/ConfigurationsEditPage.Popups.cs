@@ -45,42 +45,42 @@ public partial class ConfigurationsEditPage : ContentPage {
 	}
 
 	private void RefreshValueDisplay(object sender, System.EventArgs e) {
-		placeholderPanel.IsVisible = false;
-		valueDisplay.SetSelectedIndex(MapIntToIndex((int)configurationModel.Level));
+		bleModeWarningPopup.IsVisible = false;
+		bleModeSelector.SetSelectedIndex(MapIntToIndex((int)configurationModel.Level));
 	}
 
 	private void HidePlaceholder(object sender, System.EventArgs e) {
-		placeholderPanel.IsVisible = false;
+		bleModeWarningPopup.IsVisible = false;
 	}
 
 	private void OnShowEditor(object sender, System.EventArgs e) {
 		// Keeps the player position so save and cancel can both put it back.
-		savedValue2 = Xamarin.Forms.DependencyService.Get<INfcSession>().NfcMode();
+		savedNfcMode = Xamarin.Forms.DependencyService.Get<INfcSession>().NfcMode();
 		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(4);
-		editPanel.IsVisible = true;
+		liveValuePanel.IsVisible = true;
 	}
 
 	private void OnSaveClicked(object sender, System.EventArgs e) {
-		editPanel.IsVisible = false;
-		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(savedValue2);
-		valueEntry.Text = valueLabel.Text;
+		liveValuePanel.IsVisible = false;
+		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(savedNfcMode);
+		valueEntry.Text = liveValueLabel.Text;
 	}
 
 	private void OnCancelClicked(object sender, System.EventArgs e) {
-		editPanel.IsVisible = false;
-		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(savedValue2);
+		liveValuePanel.IsVisible = false;
+		Xamarin.Forms.DependencyService.Get<INfcSession>().SetNfcMode(savedNfcMode);
 	}
 
 	private void OnSliderToggled(object sender, Xamarin.Forms.ToggledEventArgs e) {
-		switch(enabledSwitch.IsToggled) {
+		switch(backlightConstantSwitch.IsToggled) {
 		case true:
-			sliderTemplate.IsEnabled = false;
+			backlightTimeSlider.IsEnabled = false;
 			// The sender string differs by state while the message name stays the same, so
 			// subscribers tell the states apart by the sender.
 			Xamarin.Forms.MessagingCenter.Send<string>("Timeout", "SliderTemplateDisabled");
 			break;
 		case false:
-			sliderTemplate.IsEnabled = true;
+			backlightTimeSlider.IsEnabled = true;
 			Xamarin.Forms.MessagingCenter.Send<string>("", "SliderTemplateDisabled");
 			break;
 		}

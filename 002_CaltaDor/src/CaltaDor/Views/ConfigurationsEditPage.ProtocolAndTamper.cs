@@ -13,21 +13,21 @@ namespace CaltaDor.Views;
 public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
 {
     /// <summary>
-    /// Applies only when savedValue equals "ATS". A blank, unparsable or zero entry becomes "1"
+    /// Applies only when protocolLabel equals "ATS". A blank, unparsable or zero entry becomes "1"
     /// when it gains focus, so the field never starts from zero.
     /// </summary>
     private void OnValueEntryFocused(object sender, FocusEventArgs e)
     {
         int localValue = 0;
 
-        switch (savedValue == "ATS")
+        switch (protocolLabel == "ATS")
         {
             case true:
                 {
-                    int.TryParse(inputEntry.Text, out localValue);
+                    int.TryParse(readerAddressEntry.Text, out localValue);
                     if (localValue == 0)
                     {
-                        inputEntry.Text = "1";
+                        readerAddressEntry.Text = "1";
                     }
 
                     break;
@@ -145,20 +145,20 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
         }
 
         //Input value validation
-        switch (int.TryParse(inputEntry.Text, out localValue))
+        switch (int.TryParse(readerAddressEntry.Text, out localValue))
         {
             case true:
                 {
                     // Reached only after TryParse succeeded, so this parse cannot throw.
-                    if (int.Parse(inputEntry.Text) == configurationModel.Priority)
+                    if (int.Parse(readerAddressEntry.Text) == configurationModel.Priority)
                     {
-                        inputEntryOverlay.IsVisible = false;
+                        readerAddressEntryOverlay.IsVisible = false;
                     }
                     else
                     {
                         validationTriggerCounter += 1;
-                        inputEntryOverlay.IsVisible = true;
-                        inputEntryOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_value + configurationModel.Priority.ToString();
+                        readerAddressEntryOverlay.IsVisible = true;
+                        readerAddressEntryOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_value + configurationModel.Priority.ToString();
                     }
                     break;
                 }
@@ -166,27 +166,27 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
             case false:
                 {
                     // Text that does not parse clears the entry and adds nothing to the count.
-                    inputEntry.Text = "";
+                    readerAddressEntry.Text = "";
                     break;
                 }
         }
 
         //Parity selection validation
-        switch (Convert.ToBoolean(paritySelector.GetSelectedIndex()) == configurationModel.IsEnabled)
+        switch (Convert.ToBoolean(secureChannelSelector.GetSelectedIndex()) == configurationModel.IsEnabled)
         {
             case true:
                 {
-                    paritySelectorOverlay.IsVisible = false;
+                    secureChannelSelectorOverlay.IsVisible = false;
                     break;
                 }
 
             case false:
                 {
                     validationTriggerCounter += 1;
-                    paritySelectorOverlay.IsVisible = true;
+                    secureChannelSelectorOverlay.IsVisible = true;
                     // Turns the stored bool back into an index, false to 0 and true to 1, to show
                     // the previous option.
-                    paritySelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + paritySelector.GetItemsSource()[configurationModel.IsEnabled ? 1 : 0];
+                    secureChannelSelectorOverlayLabel.Text = CaltaDor.Resources.Strings.settings_previous_selection + secureChannelSelector.GetItemsSource()[configurationModel.IsEnabled ? 1 : 0];
                     break;
                 }
         }

@@ -29,46 +29,46 @@ namespace CaltaDor.Views
 		{
 			// For "ATS" the entry steps within 1..16, and 0..128 otherwise. The lower bound is
 			// enforced only by exact text match, so a value typed below it is still decremented.
-			if (savedValue == "ATS")
+			if (protocolLabel == "ATS")
 			{
-				if (!inputEntry.IsEnabled || inputEntry.Text == "1" || inputEntry.Text == "")
+				if (!readerAddressEntry.IsEnabled || readerAddressEntry.Text == "1" || readerAddressEntry.Text == "")
 				{
 					return;
 				}
-				inputEntry.Text = (int.Parse(inputEntry.Text) - 1).ToString();
+				readerAddressEntry.Text = (int.Parse(readerAddressEntry.Text) - 1).ToString();
 				return;
 			}
-			if (!inputEntry.IsEnabled || inputEntry.Text == "0" || inputEntry.Text == "")
+			if (!readerAddressEntry.IsEnabled || readerAddressEntry.Text == "0" || readerAddressEntry.Text == "")
 			{
 				return;
 			}
-			inputEntry.Text = (int.Parse(inputEntry.Text) - 1).ToString();
+			readerAddressEntry.Text = (int.Parse(readerAddressEntry.Text) - 1).ToString();
 		}
 		public ICommand ReaderAddressArrowRight_Pressed { get => new Command(IncrementReaderAddress); }
 		private void IncrementReaderAddress(object sender)
 		{
 			// An empty entry jumps straight to "2" here and to "1" below, one step above the
 			// lowest value, rather than being parsed.
-			if (savedValue == "ATS")
+			if (protocolLabel == "ATS")
 			{
-				if (inputEntry.Text == "")
+				if (readerAddressEntry.Text == "")
 				{
-					inputEntry.Text = "2";
+					readerAddressEntry.Text = "2";
 					return;
 				}
 				// The upper limit is checked only after the empty case, so an empty entry is
 				// filled even when the entry is disabled.
-				if (!inputEntry.IsEnabled || inputEntry.Text == "16") return;
-				inputEntry.Text = (int.Parse(inputEntry.Text) + 1).ToString();
+				if (!readerAddressEntry.IsEnabled || readerAddressEntry.Text == "16") return;
+				readerAddressEntry.Text = (int.Parse(readerAddressEntry.Text) + 1).ToString();
 				return;
 			}
-			if (inputEntry.Text == "")
+			if (readerAddressEntry.Text == "")
 			{
-				inputEntry.Text = "1";
+				readerAddressEntry.Text = "1";
 				return;
 			}
-			if (!inputEntry.IsEnabled || inputEntry.Text == "128") return;
-			else inputEntry.Text = (int.Parse(inputEntry.Text) + 1).ToString();
+			if (!readerAddressEntry.IsEnabled || readerAddressEntry.Text == "128") return;
+			else readerAddressEntry.Text = (int.Parse(readerAddressEntry.Text) + 1).ToString();
 		}
 		private void OnOptionCheckedChanged(object sender, CheckedChangedEventArgs e)
 		{
@@ -84,8 +84,8 @@ namespace CaltaDor.Views
 			int counter = 0;
 			try
 			{
-				int backlight = (int)sliderTemplate.GetSliderValue();
-				bool backlight_constant = enabledSwitch.IsToggled;
+				int backlight = (int)backlightTimeSlider.GetSliderValue();
+				bool backlight_constant = backlightConstantSwitch.IsToggled;
 
 				// The constant flag is compared first. When it differs, the timer value is not
 				// compared, so the row counts once. For example, saved not-constant at 10s and now
@@ -185,12 +185,12 @@ namespace CaltaDor.Views
 				if ((int)BuzzerVolumeSlider.GetSliderValue() != configurationModel.Offset)
 				{
 					counter++;
-					TimerPIR.IsVisible = true;
-					PirValue.Text = Strings.settings_previous_value + configurationModel.Offset.ToString();
+					BuzzerVolumeChangedRow.IsVisible = true;
+					BuzzerVolumePreviousLabel.Text = Strings.settings_previous_value + configurationModel.Offset.ToString();
 				}
 				else
 				{
-					TimerPIR.IsVisible = false;
+					BuzzerVolumeChangedRow.IsVisible = false;
 				}
 				sectionFourHeader.SetCounter(counter.ToString());
 			}
@@ -218,28 +218,28 @@ namespace CaltaDor.Views
 			{
 				if (value == configurationModel.Stride)
 				{
-					detailValueChangedRow.IsVisible = false;
+					keypadSensitivityChangedRow.IsVisible = false;
 				}
 				else
 				{
 					counter++;
-					detailValueChangedRow.IsVisible = true;
-					detailValuePreviousLabel.Text = Strings.settings_previous_value + configurationModel.Stride.ToString();
+					keypadSensitivityChangedRow.IsVisible = true;
+					keypadSensitivityPreviousLabel.Text = Strings.settings_previous_value + configurationModel.Stride.ToString();
 				}
 			}
 
 			if (toggled != configurationModel.IsVisible)
 			{
 				counter++;
-				detailSwitchChangedRow.IsVisible = true;
+				keypadSoundChangedRow.IsVisible = true;
 				if (configurationModel.IsVisible)
-					detailSwitchPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_on;
+					keypadSoundPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_on;
 				else
-					detailSwitchPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
+					keypadSoundPreviousLabel.Text = Strings.settings_previous_selection + Strings.settings_value_off;
 			}
 			else
 			{
-				detailSwitchChangedRow.IsVisible = false;
+				keypadSoundChangedRow.IsVisible = false;
 			}
 
 			// The option is compared only while its row is visible, so a hidden row never adds to
@@ -248,15 +248,15 @@ namespace CaltaDor.Views
 			{
 				if (keypadFormatSelector.GetSelectedIndex() == MapIntToIndex(configurationModel.Checksum))
 				{
-					detailOptionChangedRow.IsVisible = false;
+					keypadFormatChangedRow.IsVisible = false;
 				}
 				else
 				{
 					counter++;
-					detailOptionChangedRow.IsVisible = true;
+					keypadFormatChangedRow.IsVisible = true;
 					// The previous label uses the saved checksum mapped back to a selector index.
 					// It relies on MapIntToIndex returning an index inside the item list.
-					detailOptionPreviousLabel.Text = Strings.settings_previous_selection + keypadFormatSelector.GetItemsSource()[MapIntToIndex(configurationModel.Checksum)];
+					keypadFormatPreviousLabel.Text = Strings.settings_previous_selection + keypadFormatSelector.GetItemsSource()[MapIntToIndex(configurationModel.Checksum)];
 				}
 			}
 

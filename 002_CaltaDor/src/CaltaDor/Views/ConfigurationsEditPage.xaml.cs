@@ -23,33 +23,33 @@ public partial class ConfigurationsEditPage : ContentPage
         configuration = readerConfiguration;
 
         configurationModel = DependencyService.Get<INfcSession>().Configuration();
-        pendingSelection = bluetoothMac;
+        readerMac = bluetoothMac;
 
         // An empty file name skips the protocol and Wiegand sections. A null name is not equal to
         // "" and does enter this block.
         if (bluetoothMac != "")
         {
-            savedValue = readerConfiguration.Label;
-            if (savedValue == "OSDPv2")
+            protocolLabel = readerConfiguration.Label;
+            if (protocolLabel == "OSDPv2")
             {
                 // Section visibility comes from the edit settings, while the security level
                 // sections are always shown for this protocol.
                 ProtocolSection.IsVisible = editSettings.Value<bool>("protocol_configuration");
                 sectionOneHeader.SetTitle(Strings.settings_protocol_osdp);
-                ProtocolScurityLevelSection.IsVisible = true;
-                OSPPScurityLevelSection.IsVisible = true;
+                ReaderAddressSection.IsVisible = true;
+                SecureChannelSection.IsVisible = true;
             }
-            else if (savedValue == "ATS")
+            else if (protocolLabel == "ATS")
             {
                 ProtocolSection.IsVisible = editSettings.Value<bool>("protocol_configuration");
                 sectionOneHeader.SetTitle(Strings.settings_protocol_ats);
-                ProtocolScurityLevelSection.IsVisible = true;
+                ReaderAddressSection.IsVisible = true;
                 LabelSecurityTitle.Text = Strings.setting_protocol_a_addressrange;
             }
-            else if (savedValue == "Wiegand")
+            else if (protocolLabel == "Wiegand")
             {
                 WiegandSection.IsVisible = editSettings.Value<bool>("wiegand_configuration");
-                ProFormatSection.IsVisible = true;
+                WiegandLedSection.IsVisible = true;
                 keypadFormatGrid.IsVisible = true;
             }
         }
@@ -75,7 +75,7 @@ public partial class ConfigurationsEditPage : ContentPage
         // when none of the earlier conditions hold and the model is not compressed.
         if (readerConfiguration.IsDirty)
         {
-            LEDConfigSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
+            BacklightSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
             KeypadSection.IsVisible = editSettings.Value<bool>("keypad_configuration");
         }
         else if (configurationModel.IsAsync)
@@ -84,7 +84,7 @@ public partial class ConfigurationsEditPage : ContentPage
         }
         else if (configurationModel.IsSealed)
         {
-            LEDConfigSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
+            BacklightSection.IsVisible = editSettings.Value<bool>("backlight_configuration");
         }
         else if (!configurationModel.IsCompressed)
         {
@@ -93,24 +93,24 @@ public partial class ConfigurationsEditPage : ContentPage
 
         if (readerConfiguration.Payload != null)
         {
-            // A payload of exactly six zero bytes hides _02_FileEditor, but the options grid and
+            // A payload of exactly six zero bytes hides BleThresholdSection, but the options grid and
             // read buffer are still shown. A payload of any other length or content keeps the
             // editor visible.
             if (readerConfiguration.Payload.SequenceEqual(new byte [6]))
             {
-                _02_FileEditor.IsVisible = false;
+                BleThresholdSection.IsVisible = false;
             }
             optionsGrid.IsVisible = true;
-            _01_ReadBuffer.IsVisible = true;
+            BluetoothSection.IsVisible = true;
         }
 
-        radioStringList = new List<string>()
+        bleModes = new List<string>()
                 { Strings.settings_ble_mode1_mobile_id_enabled, Strings.settings_ble_mode2_ble_off_advertising_enabled, Strings.settings_ble_mode3_ble_off_advertising_disabled };
         backlightColorSelector.SetItemsSource(new List<string>()
                 { Strings.settings_value_off, Strings.colorstring_green, Strings.colorstring_red, Strings.colorstring_blue });
-        valueDisplay.SetItemsSource(radioStringList);
+        bleModeSelector.SetItemsSource(bleModes);
 
-        baudSelector.SetItemsSource(new List<string>()
+        bleSecurityLevelSelector.SetItemsSource(new List<string>()
             { Strings.security_level_1, Strings.security_level_2, Strings.security_level_3 });
 
         dataSelectorLow.SetItemsSource(new List<string>()
@@ -121,7 +121,7 @@ public partial class ConfigurationsEditPage : ContentPage
         keypadFormatSelector.SetItemsSource(new List<string>()
             { "4 bit", "6 bit", "8 bit", "18 bit (4x4)", "26 bit (6x4)", "32 bit (4x8)" });
 
-        paritySelector.SetItemsSource(new List<string>()
+        secureChannelSelector.SetItemsSource(new List<string>()
             { "Installation mode", "Secure mode" });
 
         sensorSelector.SetItemsSource(new List<string>()
@@ -136,14 +136,14 @@ public partial class ConfigurationsEditPage : ContentPage
 
         // Index is securityLevel minus one, matching the three-entry security level list set just
         // above.
-        baudSelector.SetSelectedIndex(securityLevel - 1);
+        bleSecurityLevelSelector.SetSelectedIndex(securityLevel - 1);
         _ = DependencyService.Get<IDataStore<ActivationRecord>>().GetItemsAsync(false).Result;
         DependencyService.Get<INfcSession>().SetNfcMode(2);
         pageMode = DependencyService.Get<IPageState>().GetEditMode();
         // Displays shorter than 900 units get reduced padding.
         if (DeviceDisplay.MainDisplayInfo.Height < 900)
         {
-            JsonResult.Padding = 10;
+            SectionsStack.Padding = 10;
         }
         // Add mode offers a single primary Save. Any other mode puts Save and Load in the
         // secondary menu. Clearing first prevents toolbar items from stacking on top of existing
@@ -179,12 +179,12 @@ public partial class ConfigurationsEditPage : ContentPage
         // broadcast. An empty string is sent to signal the enabled state.
         if (configuration.IsReady)
         {
-            sliderTemplate.IsEnabled = false;
+            backlightTimeSlider.IsEnabled = false;
             MessagingCenter.Send<string>("Disabled", "SliderTemplateDisabled");
         }
         else
         {
-            sliderTemplate.IsEnabled = true;
+            backlightTimeSlider.IsEnabled = true;
             MessagingCenter.Send<string>("", "SliderTemplateDisabled");
         }
 
@@ -198,7 +198,7 @@ public partial class ConfigurationsEditPage : ContentPage
 
         // The scanning and Bluetooth handlers are subscribed only when a selection was passed in.
         // Any non-null file name counts, including "".
-        if (pendingSelection != null)
+        if (readerMac != null)
         {
             MessagingCenter.Subscribe<string>(this, "ScannedReader", ShowRssiReading);
             MessagingCenter.Subscribe<string>(this, "TurnOFFBluetooth", ShowStatusLabel);
@@ -261,9 +261,9 @@ public partial class ConfigurationsEditPage : ContentPage
 
         // The dialog message is shown only when there is a pending selection and the dialog is
         // already visible.
-        if (pendingSelection != null && DependencyService.Get<IBluetoothService>().IsBluetoothEnabled())
+        if (readerMac != null && DependencyService.Get<IBluetoothService>().IsBluetoothEnabled())
         {
-            DependencyService.Get<IBluetoothService>().SetScanning(true, pendingSelection);
+            DependencyService.Get<IBluetoothService>().SetScanning(true, readerMac);
         }
 
         ApplyConfiguration(DependencyService.Get<INfcSession>().Configuration());
@@ -301,10 +301,10 @@ public partial class ConfigurationsEditPage : ContentPage
             return;
         }
 
-        inputEntry.Text = packet.Priority.ToString();
+        readerAddressEntry.Text = packet.Priority.ToString();
         // An enabled packet selects "Secure mode" (index 1), and a disabled one selects
         // "Installation mode" (index 0).
-        paritySelector.SetSelectedIndex(packet.IsEnabled ? 1 : 0);
+        secureChannelSelector.SetSelectedIndex(packet.IsEnabled ? 1 : 0);
         valueEntry.Text = packet.Mask.ToString();
         TamperDetectionSwitch.IsToggled = packet.IsHidden;
 
@@ -326,13 +326,13 @@ public partial class ConfigurationsEditPage : ContentPage
                 break;
         }
 
-        enabledSwitch.IsToggled = packet.IsReady;
-        sliderTemplate.SetSliderValue(packet.Retries);
+        backlightConstantSwitch.IsToggled = packet.IsReady;
+        backlightTimeSlider.SetSliderValue(packet.Retries);
 
         backlightSwitch.IsToggled = packet.IsLocked;
         keypadSoundSwitch.IsToggled = packet.IsVisible;
         keypadFormatSelector.SetSelectedIndex(MapIntToIndex(packet.Checksum));
-        valueDisplay.SetSelectedIndex(MapIntToIndex((int)packet.Level));
+        bleModeSelector.SetSelectedIndex(MapIntToIndex((int)packet.Level));
         BuzzerVolumeSlider.SetSliderValue(packet.Offset);
 
         (byte, byte) codeFields = SplitCode(packet.Code);
@@ -379,7 +379,7 @@ public partial class ConfigurationsEditPage : ContentPage
 
         keypadSensitivitySlider.SetSliderValue(packet.Stride);
         keypadSoundSwitch.IsToggled = packet.IsVisible;
-        valueDisplay.SetSelectedIndex(MapIntToIndex((int)packet.Level));
+        bleModeSelector.SetSelectedIndex(MapIntToIndex((int)packet.Level));
         (int, int) outputPower = DecodeOutputPowers(packet.Channel);
         dataSelectorLow.SetSelectedIndex(outputPower.Item1);
         dataSelectorHigh.SetSelectedIndex(outputPower.Item2);
@@ -388,7 +388,7 @@ public partial class ConfigurationsEditPage : ContentPage
         securityLevel = packet.Version;
         // The picker is zero-based while Version counts from 1, so level 1 selects index 0. A
         // version of 0 gives -1.
-        baudSelector.SetSelectedIndex(packet.Version - 1);
+        bleSecurityLevelSelector.SetSelectedIndex(packet.Version - 1);
         (byte, byte, bool) flags = DecodeFlags(packet.Tag);
         flagSelectorB.SetSelectedIndex(flags.Item1);
         sensorSelector.SetSelectedIndex(flags.Item2);
