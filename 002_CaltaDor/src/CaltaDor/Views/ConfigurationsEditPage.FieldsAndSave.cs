@@ -33,17 +33,17 @@ public partial class ConfigurationsEditPage : ContentPage
     {
         InitializeComponent();
         // ItemPicker and the switches below have no event the XAML can name.
-        secureChannelSelector.AddSelectionChanged(OnPageAppearing);
-        sensorSelector.AddSelectionChanged(OnPageAppearing);
-        flagSelectorA.AddSelectionChanged(OnPageAppearing);
-        flagSelectorB.AddSelectionChanged(OnPageAppearing);
-        flagSelectorC.AddSelectionChanged(OnPageAppearing);
+        secureChannelSelector.AddSelectionChanged(OnPickerSelectionChanged);
+        sensorSelector.AddSelectionChanged(OnPickerSelectionChanged);
+        flagSelectorA.AddSelectionChanged(OnPickerSelectionChanged);
+        flagSelectorB.AddSelectionChanged(OnPickerSelectionChanged);
+        flagSelectorC.AddSelectionChanged(OnPickerSelectionChanged);
         // Compared once the text change is done, so a packet being applied is compared whole.
-        readerAddressEntry.TextChanged += (sender, e) => Device.BeginInvokeOnMainThread(() => RefreshSettingsSummary());
-        enableSwitch.Toggled += (sender, e) => RefreshSettingsSummary();
-        backlightColorSelector.AddSelectionChanged((sender, e) => RefreshSettingsSummary(""));
-        backlightSwitch.Toggled += (sender, e) => RefreshSettingsSummary("");
-        keypadFormatSelector.AddSelectionChanged((sender, e) => RefreshDetailValues());
+        readerAddressEntry.TextChanged += (sender, e) => Device.BeginInvokeOnMainThread(() => RefreshProtocolSummary());
+        enableSwitch.Toggled += (sender, e) => RefreshProtocolSummary();
+        backlightColorSelector.AddSelectionChanged((sender, e) => RefreshBacklightSummary(""));
+        backlightSwitch.Toggled += (sender, e) => RefreshBacklightSummary("");
+        keypadFormatSelector.AddSelectionChanged((sender, e) => RefreshKeypadSummary());
     }
 
     /// <summary>

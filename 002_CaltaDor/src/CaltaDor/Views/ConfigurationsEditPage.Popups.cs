@@ -84,10 +84,10 @@ public partial class ConfigurationsEditPage : ContentPage {
 			Xamarin.Forms.MessagingCenter.Send<string>("", "SliderTemplateDisabled");
 			break;
 		}
-		RefreshSettingsSummary("");
+		RefreshBacklightSummary("");
 	}
 
-	private void OnPageAppearing(object sender, SelectionChangedEventArgs e) {
-		RefreshSettingsSummary();
+	private void OnPickerSelectionChanged(object sender, SelectionChangedEventArgs e) {
+		RefreshProtocolSummary();
 	}
 }

@@ -40,7 +40,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
     /// previous value and adds one to the count; each match hides the overlay. Both summary
     /// counters get the same total.
     /// </summary>
-    private void RefreshSettingsSummary()
+    private void RefreshProtocolSummary()
     {
         int validationTriggerCounter = 0;
         int localValue = 0;
@@ -405,7 +405,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
         }
 
         // Tamper changes get their own count, kept separate from the total that
-        // RefreshSettingsSummary publishes.
+        // RefreshProtocolSummary publishes.
         sectionSixHeader.SetCounter(validationTriggerCounter.ToString());
     }
 
@@ -551,7 +551,7 @@ public partial class ConfigurationsEditPage : Xamarin.Forms.ContentPage
     {
         get
         {
-            return new Xamarin.Forms.Command(UpdateCounterEntry);
+            return new Xamarin.Forms.Command(IncreaseRereadDelay);
         }
     }
 }

@@ -7,9 +7,9 @@ namespace CaltaDor.Views
 {
 	public partial class ConfigurationsEditPage : ContentPage
 	{
-		private void UpdateCounterEntry(object sender)
+		private void IncreaseRereadDelay(object sender)
 		{
-			// An empty address becomes "1" before the enabled check runs, so this happens even
+			// An empty delay becomes "1" before the enabled check runs, so this happens even
 			// when the box is disabled. Otherwise the value steps up to a ceiling of 30.
 			if (RereadDelayEntry.Text == "")
 			{
@@ -72,14 +72,14 @@ namespace CaltaDor.Views
 		}
 		private void OnOptionCheckedChanged(object sender, CheckedChangedEventArgs e)
 		{
-			RefreshSettingsSummary("");
+			RefreshBacklightSummary("");
 		}
 		/// <summary>
 		/// Counts the section three settings that differ from the saved model, shows each changed
 		/// row with its previous value, and writes the total to the header. Any exception, such as
 		/// an unset control, leaves the rows and the counter as they were.
 		/// </summary>
-		private void RefreshSettingsSummary(string text = "")
+		private void RefreshBacklightSummary(string text = "")
 		{
 			int counter = 0;
 			try
@@ -200,13 +200,13 @@ namespace CaltaDor.Views
 		}
 		private void OnSecondaryToggled(object sender, ToggledEventArgs e)
 		{
-			RefreshDetailValues();
+			RefreshKeypadSummary();
 		}
 		/// <summary>
 		/// Unlike the other refreshes, this has no try/catch, so an exception from a control or the
 		/// model reaches the toggle handler.
 		/// </summary>
-		private void RefreshDetailValues()
+		private void RefreshKeypadSummary()
 		{
 			int counter = 0;
 			int value = (int)keypadSensitivitySlider.GetSliderValue();

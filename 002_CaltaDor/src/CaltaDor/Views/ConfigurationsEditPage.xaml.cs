@@ -278,10 +278,10 @@ public partial class ConfigurationsEditPage : ContentPage
                 RefreshBuzzerSummary();
                 break;
             case "Keypad":
-                RefreshDetailValues();
+                RefreshKeypadSummary();
                 break;
             case "Timeout":
-                RefreshSettingsSummary("");
+                RefreshBacklightSummary("");
                 break;
             case "Threshold":
                 RefreshThresholdSummary();
