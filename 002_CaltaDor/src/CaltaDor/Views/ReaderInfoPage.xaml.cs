@@ -140,7 +140,7 @@ public partial class ReaderInfoPage : ContentPage
             Xamarin.Forms.DependencyService.Get<IPlatformService>().ApplyStatusBarColor("reader_info_page_status_bar_background_color");
         }
 
-        // SetActive(true) here is matched by SetActive(false) in OnDisappearing, and both are
+        // SetScanning(true) here is matched by SetScanning(false) in OnDisappearing, and both are
         // guarded by the same payload check.
         if (currentConfiguration.Payload != null)
         {
