@@ -98,7 +98,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 			}
 			else if (IsMediaDocument(uri))
 			{
-				//This will get us to the image nfcSession data
+				//This will get us to the image media data
 				string docId = Android.Provider.DocumentsContract.GetDocumentId(uri);
 				string[] split = docId.Split(new char[] { ':' });
 				string docType = split[0];
@@ -180,7 +180,7 @@ public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompa
 
 	public static bool IsMediaDocument(Android.Net.Uri uri)
 	{
-		return "com.android.providers.nfcSession.documents".Equals(uri.Authority);
+		return "com.android.providers.media.documents".Equals(uri.Authority);
 	}
 
 	public static bool IsDownloadsDocument(Android.Net.Uri uri)
